@@ -162,7 +162,7 @@ namespace DrateFen
         private void setCurrentDate()
         {
             BLL.DB.CurrentDateTime = ClsDate.ServerDateTime();
-            BLL.ClsGeneral.CurrentDateTime = BLL.DB.CurrentDateTime;
+            ClsGeneral.CurrentDateTime = BLL.DB.CurrentDateTime;
         }
 
         private void AccesCodeNew_Load(object sender, EventArgs e)

@@ -4,7 +4,6 @@ using DrateFen.Controls;
 using DrateFen.Properties;
 using DrateFen.Reports;
 using DrateFen.Utils;
-using DrateFen.Printing;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -9,7 +9,6 @@ using DrateFen.Utils.EPCS;
 using System.Data.SqlClient;
 using SigPlusNET;
 using DrateFen.Inventory;
-using DrateFen.DataSet;
 using DrateFen.MSHP.BLL;
 using System.Data;
 using DrateFen.Professional;

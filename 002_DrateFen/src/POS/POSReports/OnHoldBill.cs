@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DrateFen.BLL;
 using DrateFen.BLL.POS;
 using DrateFen.Controls;
-using ClsDate = global::ClsDate;
 using DrateFen.Properties;
 using Validation = global::Validation;
 using HLSCustomControl;
