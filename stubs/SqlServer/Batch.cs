@@ -1,0 +1,237 @@
+// Stand-in for SQL Server: runs a T-SQL batch (or a stored procedure) statement by statement on
+// SQLite, keeps its @variables, and hands back the last result set as SQL Server's client would.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace SqlServer
+{
+    internal sealed class Batch
+    {
+        static readonly Regex IsoDateTime = new Regex(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2}$");
+
+        readonly SqliteConnection connection;
+        readonly SqliteTransaction transaction;
+        readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        readonly Dictionary<string, string> types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        public DataTable Result;
+        public int RecordsAffected = -1;
+
+        public Batch(SqliteConnection connection, SqliteTransaction transaction)
+        {
+            this.connection = connection;
+            this.transaction = transaction;
+        }
+
+        // A value passed in from .NET, in the form the database stores it.
+        public static object Stored(object value)
+        {
+            if (value == null || value is DBNull)
+                return DBNull.Value;
+            if (value is DateTime d)
+                return Conversion.Iso(d);
+            if (value is bool b)
+                return b ? 1L : 0L;
+            if (value is decimal m)
+                return (double)m;
+            if (value is Enum)
+                return System.Convert.ToInt64(value);
+            return value;
+        }
+
+        public void Declare(string name, string type, object value)
+        {
+            name = name.StartsWith("@") ? name : "@" + name;
+            types[name] = type;
+            values[name] = type == null ? Stored(value) : Conversion.To(type, Stored(value), 0);
+        }
+
+        public void Run(string sql)
+        {
+            foreach (var statement in TSql.Statements(TSql.Tokenize(sql)))
+                RunStatement(statement);
+        }
+
+        void RunStatement(List<Token> t)
+        {
+            string first = TSql.FirstWord(t);
+            int i = TSql.Next(t, -1);
+            if (first == "USE" || first == "PRINT" || first == "RETURN" || first == "GO")
+                return;
+            if (first == "DECLARE")
+            {
+                // DECLARE @a type[, @b type]
+                int start = TSql.Next(t, i);
+                for (int k = start; k <= t.Count; k++)
+                {
+                    if (k == t.Count || t[k].Is(","))
+                    {
+                        var part = t.GetRange(start, k - start).Where(x => x.Kind != TokenKind.Space).ToList();
+                        Declare(part[0].Text, TSql.Text(part.Skip(1)), null);
+                        start = k + 1;
+                    }
+                    else if (t[k].Is("("))
+                        k = TSql.Close(t, k);
+                }
+                return;
+            }
+            if (first == "SET")
+            {
+                // SET @a = expression; other SET options have no meaning here
+                int name = TSql.Next(t, i);
+                int eq = TSql.Next(t, name);
+                if (t[name].Text.StartsWith("@") && eq > 0 && t[eq].Is("="))
+                {
+                    var row = Query(TSql.Rewrite(new List<Token> { new Token(TokenKind.Word, "select ") }.Concat(t.Skip(eq + 1)).ToList()));
+                    if (row.Rows.Count > 0)
+                        Assign(t[name].Text, row.Rows[0][0]);
+                }
+                return;
+            }
+            if (first == "SELECT")
+            {
+                // SELECT [TOP n] @a = expression[, @b = expression] FROM ...: the first row's values go to the variables
+                var targets = new List<string>();
+                var copy = new List<Token>(t);
+                int depth = 0;
+                for (int k = i + 1; k < copy.Count; k++)
+                {
+                    if (copy[k].Is("(")) depth++;
+                    else if (copy[k].Is(")")) depth--;
+                    else if (depth == 0 && copy[k].Is("from")) break;
+                    else if (depth == 0 && copy[k].Kind == TokenKind.Word && copy[k].Text.StartsWith("@"))
+                    {
+                        int p = TSql.Prev(copy, k);
+                        int eq = TSql.Next(copy, k);
+                        bool listStart = copy[p].Is(",") || copy[p].Is("select") || (TSql.Prev(copy, p) >= 0 && copy[TSql.Prev(copy, p)].Is("top"));
+                        if (listStart && eq > 0 && copy[eq].Is("="))
+                        {
+                            targets.Add(copy[k].Text);
+                            copy.RemoveRange(k, eq - k + 1);
+                        }
+                    }
+                }
+                if (targets.Count > 0)
+                {
+                    var rows = Query(TSql.Rewrite(copy));
+                    if (rows.Rows.Count > 0)
+                        for (int k = 0; k < targets.Count; k++)
+                            Assign(targets[k], rows.Rows[0][k]);
+                    return;
+                }
+            }
+            var result = Query(TSql.Rewrite(t));
+            if (result.Columns.Count > 0)
+                Result = result;
+        }
+
+        void Assign(string name, object value)
+        {
+            string type;
+            types.TryGetValue(name, out type);
+            values[name] = type == null ? Stored(value) : Conversion.To(type, Stored(value), 0);
+        }
+
+        DataTable Query(string sql)
+        {
+            using (var command = connection.CreateCommand())
+            {
+                command.CommandText = sql;
+                command.Transaction = transaction;
+                foreach (var v in values)
+                    if (Regex.IsMatch(sql, Regex.Escape(v.Key) + @"\b", RegexOptions.IgnoreCase))
+                        command.Parameters.Add(new SqliteParameter(v.Key, v.Value));
+                using (var reader = command.ExecuteReader())
+                {
+                    var table = Read(reader);
+                    reader.Close();
+                    if (reader.RecordsAffected > 0)
+                        RecordsAffected = Math.Max(RecordsAffected, 0) + reader.RecordsAffected;
+                    return table;
+                }
+            }
+        }
+
+        // The rows of a result, each column typed as SQL Server would type it as far as the values tell.
+        static DataTable Read(SqliteDataReader reader)
+        {
+            var table = new DataTable();
+            int count = reader.FieldCount;
+            if (count == 0)
+                return table;
+            var rows = new List<object[]>();
+            while (reader.Read())
+            {
+                var row = new object[count];
+                for (int i = 0; i < count; i++)
+                {
+                    try
+                    {
+                        row[i] = reader.GetValue(i);
+                    }
+                    catch (FormatException)
+                    {
+                        row[i] = reader.GetString(i);
+                    }
+                }
+                rows.Add(row);
+            }
+            for (int i = 0; i < count; i++)
+            {
+                string name = reader.GetName(i);
+                if (string.IsNullOrEmpty(name))
+                    name = "Column1";
+                string unique = name;
+                for (int n = 1; table.Columns.Contains(unique); n++)
+                    unique = name + n;
+                var column = rows.Select(r => r[i]).Where(v => !(v is DBNull)).ToList();
+                Type type = ColumnType(column, reader, i);
+                table.Columns.Add(unique, type);
+            }
+            foreach (var row in rows)
+            {
+                for (int i = 0; i < count; i++)
+                    if (!(row[i] is DBNull) && row[i].GetType() != table.Columns[i].DataType)
+                        row[i] = table.Columns[i].DataType == typeof(string) ? Conversion.Text(row[i])
+                            : table.Columns[i].DataType == typeof(DateTime) ? DateTime.Parse((string)row[i], CultureInfo.InvariantCulture)
+                            : System.Convert.ChangeType(row[i] is string s ? s.Trim() : row[i], table.Columns[i].DataType, CultureInfo.InvariantCulture);
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+
+        static Type ColumnType(List<object> values, SqliteDataReader reader, int i)
+        {
+            if (values.Count == 0)
+            {
+                try
+                {
+                    return reader.GetFieldType(i) ?? typeof(string);
+                }
+                catch (Exception)
+                {
+                    return typeof(string);
+                }
+            }
+            var kinds = values.Select(v => v.GetType()).Distinct().ToList();
+            // A computed date (getdate(), convert(datetime, ...)) comes back as ISO text
+            if (kinds.Count == 1 && kinds[0] == typeof(string) && reader.GetDataTypeName(i) == "" && values.All(v => IsoDateTime.IsMatch((string)v)))
+                return typeof(DateTime);
+            if (kinds.Count == 1)
+                return kinds[0];
+            bool numeric = values.All(v => !(v is string) && !(v is DateTime) && !(v is byte[]) || v is string s && double.TryParse(s.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out _));
+            if (!numeric)
+                return typeof(string);
+            if (kinds.Contains(typeof(decimal)))
+                return typeof(decimal);
+            if (kinds.Contains(typeof(double)) || values.Any(v => v is string s && !long.TryParse(s.Trim(), out _)))
+                return typeof(double);
+            return typeof(long);
+        }
+    }
+}
