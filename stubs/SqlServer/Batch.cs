@@ -148,7 +148,7 @@ namespace SqlServer
                         command.Parameters.Add(new SqliteParameter(v.Key, v.Value));
                 using (var reader = command.ExecuteReader())
                 {
-                    var table = Read(reader);
+                    var table = Read(reader, ConvertedColumns(sql));
                     reader.Close();
                     if (reader.RecordsAffected > 0)
                         RecordsAffected = Math.Max(RecordsAffected, 0) + reader.RecordsAffected;
@@ -157,8 +157,38 @@ namespace SqlServer
             }
         }
 
-        // The rows of a result, each column typed as SQL Server would type it as far as the values tell.
-        static DataTable Read(SqliteDataReader reader)
+        // Result columns named after a convert(type, ...) of the statement, with the .NET type SQL Server gives them.
+        static Dictionary<string, Type> ConvertedColumns(string sql)
+        {
+            var columns = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
+            var t = TSql.Tokenize(sql);
+            for (int i = 0; i < t.Count; i++)
+            {
+                int open = TSql.Next(t, i);
+                if (!t[i].Is("tsql_convert") || open < 0)
+                    continue;
+                Type type;
+                switch (TSql.BaseType(TSql.Unquote(t[TSql.Next(t, open)].Text)))
+                {
+                    case "bit": type = typeof(bool); break;
+                    case "money": case "smallmoney": case "decimal": case "numeric": type = typeof(decimal); break;
+                    case "datetime": case "smalldatetime": case "datetime2": case "date": type = typeof(DateTime); break;
+                    case "int": case "smallint": case "tinyint": type = typeof(int); break;
+                    case "bigint": type = typeof(long); break;
+                    case "float": case "real": type = typeof(double); break;
+                    default: type = typeof(string); break;
+                }
+                int alias = TSql.Next(t, TSql.Close(t, open));
+                if (alias > 0 && t[alias].Is("as"))
+                    alias = TSql.Next(t, alias);
+                if (alias > 0 && (t[alias].Kind == TokenKind.String || t[alias].Kind == TokenKind.Quoted || (t[alias].Kind == TokenKind.Word && !t[alias].Is("from") && !t[alias].Is("end") && !t[alias].Is("and") && !t[alias].Is("or"))))
+                    columns[TSql.Unquote(t[alias].Text)] = type;
+            }
+            return columns;
+        }
+
+        // The rows of a result, each column typed as SQL Server would type it as far as the statement and values tell.
+        static DataTable Read(SqliteDataReader reader, Dictionary<string, Type> converted)
         {
             var table = new DataTable();
             int count = reader.FieldCount;
@@ -190,7 +220,9 @@ namespace SqlServer
                 for (int n = 1; table.Columns.Contains(unique); n++)
                     unique = name + n;
                 var column = rows.Select(r => r[i]).Where(v => !(v is DBNull)).ToList();
-                Type type = ColumnType(column, reader, i);
+                Type type;
+                if (!converted.TryGetValue(name, out type))
+                    type = ColumnType(column, reader, i);
                 table.Columns.Add(unique, type);
             }
             foreach (var row in rows)
@@ -198,6 +230,7 @@ namespace SqlServer
                 for (int i = 0; i < count; i++)
                     if (!(row[i] is DBNull) && row[i].GetType() != table.Columns[i].DataType)
                         row[i] = table.Columns[i].DataType == typeof(string) ? Conversion.Text(row[i])
+                            : table.Columns[i].DataType == typeof(bool) ? System.Convert.ToInt64(row[i], CultureInfo.InvariantCulture) != 0
                             : table.Columns[i].DataType == typeof(DateTime) ? DateTime.Parse((string)row[i], CultureInfo.InvariantCulture)
                             : System.Convert.ChangeType(row[i] is string s ? s.Trim() : row[i], table.Columns[i].DataType, CultureInfo.InvariantCulture);
                 table.Rows.Add(row);

@@ -79,7 +79,7 @@ namespace SqlServer
             if (value == null || value is DBNull)
                 return DBNull.Value;
             string name = TSql.BaseType(type);
-            string size = type.Contains("(") ? type.Substring(type.IndexOf('(') + 1).TrimEnd(')') : "";
+            string size = type.Contains("(") ? type.Substring(type.IndexOf('(') + 1).Replace(" ", "").TrimEnd(')') : "";
             switch (name)
             {
                 case "datetime":
@@ -187,16 +187,17 @@ namespace SqlServer
         }
     }
 
-    // dbo.FormatPhoneNumber: a 10-digit number as (555) 123-4567, any other text as given.
+    // dbo.FormatPhoneNumber: a phone of 10 characters once ( ) - . and spaces are dropped as
+    // (555) 123-4567, any other text as given, no phone as ''.
     [SqliteFunction(Name = "FormatPhoneNumber", Arguments = 1, FuncType = FunctionType.Scalar)]
     internal sealed class FormatPhoneNumberFunction : SqliteFunction
     {
         public override object Invoke(object[] args)
         {
             if (args[0] is DBNull)
-                return DBNull.Value;
+                return "";
             string phone = Conversion.Text(args[0]);
-            string digits = new string(phone.Where(char.IsDigit).ToArray());
+            string digits = new string(phone.Where(c => "()- .".IndexOf(c) < 0).ToArray());
             if (digits.Length != 10)
                 return phone;
             return "(" + digits.Substring(0, 3) + ") " + digits.Substring(3, 3) + "-" + digits.Substring(6);
