@@ -61,7 +61,8 @@ namespace SqlServer
         {
             string first = TSql.FirstWord(t);
             int i = TSql.Next(t, -1);
-            if (first == "USE" || first == "PRINT" || first == "RETURN" || first == "GO")
+            // options and messages have no meaning here
+            if (first == "USE" || first == "SET" || first == "PRINT" || first == "GO")
                 return;
             if (first == "DECLARE")
             {
@@ -77,19 +78,6 @@ namespace SqlServer
                     }
                     else if (t[k].Is("("))
                         k = TSql.Close(t, k);
-                }
-                return;
-            }
-            if (first == "SET")
-            {
-                // SET @a = expression; other SET options have no meaning here
-                int name = TSql.Next(t, i);
-                int eq = TSql.Next(t, name);
-                if (t[name].Text.StartsWith("@") && eq > 0 && t[eq].Is("="))
-                {
-                    var row = Query(TSql.Rewrite(new List<Token> { new Token(TokenKind.Word, "select ") }.Concat(t.Skip(eq + 1)).ToList()));
-                    if (row.Rows.Count > 0)
-                        Assign(t[name].Text, row.Rows[0][0]);
                 }
                 return;
             }
@@ -150,7 +138,7 @@ namespace SqlServer
                 {
                     var table = Read(reader, ConvertedColumns(sql));
                     reader.Close();
-                    if (reader.RecordsAffected > 0)
+                    if (table.Columns.Count == 0 && reader.RecordsAffected >= 0)
                         RecordsAffected = Math.Max(RecordsAffected, 0) + reader.RecordsAffected;
                     return table;
                 }
@@ -204,8 +192,9 @@ namespace SqlServer
                     {
                         row[i] = reader.GetValue(i);
                     }
-                    catch (FormatException)
+                    catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException)
                     {
+                        // a value that does not fit the column's declared type is read as stored
                         row[i] = reader.GetString(i);
                     }
                 }
