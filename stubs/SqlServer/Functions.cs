@@ -44,8 +44,8 @@ namespace SqlServer
         {
             if (TryDate(value, out DateTime date))
                 return date;
-            if (value is long || value is double)
-                return new DateTime(1900, 1, 1).AddDays(System.Convert.ToDouble(value));
+            if (value is string s && s.Trim() == "" || value is long || value is double)
+                return new DateTime(1900, 1, 1).AddDays(value is string ? 0 : System.Convert.ToDouble(value));
             throw new InvalidCastException("Conversion failed when converting date and/or time from character string.");
         }
 
