@@ -13,7 +13,9 @@ CREATE TABLE dbo.RX_Pharmacy (
     Phone varchar(20),
     Fax varchar(20),
     NCPDP varchar(20),
-    Email varchar(100)
+    Email varchar(100),
+    SiteID varchar(20),
+    StoreID varchar(20)
 )
 GO
 
@@ -64,7 +66,23 @@ CREATE TABLE dbo.RX_Miscellaneous (
     SMTPPort varchar(10),
     EnableSSL bit,
     CCTO varchar(255),
-    BCCTO varchar(255)
+    BCCTO varchar(255),
+    PaymentGatway varchar(10),
+    ConvenienceFee decimal(18,2),
+    MaxCashAmountAllowed money,
+    EsignBeforePayment varchar(10),
+    EsignPopup varchar(10),
+    IsManagePOSInventory bit,
+    SelectPatient varchar(10),
+    RxStuckWorkFlowWarning varchar(10),
+    PatientCounsellingWarning varchar(10),
+    Apply_ProductVerification_Queue varchar(10),
+    SkipManagerPassword varchar(10),
+    DisplayPoleType varchar(10),
+    ScanPendingRx varchar(10),
+    RebatesOnOTC varchar(10),
+    SMSFacility bit,
+    PollMessage varchar(255)
 )
 GO
 
@@ -867,15 +885,66 @@ GO
 
 -- Rows the program needs to start
 
-INSERT INTO dbo.RX_Master ([Type], Code, Description, Status) VALUES ('State', 'NY', 'New York', 1)
+INSERT INTO dbo.RX_Master ([Type], Code, Description, Status)
+SELECT 'state', 'AL', 'Alabama', 1 UNION ALL
+SELECT 'state', 'AK', 'Alaska', 1 UNION ALL
+SELECT 'state', 'AZ', 'Arizona', 1 UNION ALL
+SELECT 'state', 'AR', 'Arkansas', 1 UNION ALL
+SELECT 'state', 'CA', 'California', 1 UNION ALL
+SELECT 'state', 'CO', 'Colorado', 1 UNION ALL
+SELECT 'state', 'CT', 'Connecticut', 1 UNION ALL
+SELECT 'state', 'DE', 'Delaware', 1 UNION ALL
+SELECT 'state', 'DC', 'District of Columbia', 1 UNION ALL
+SELECT 'state', 'FL', 'Florida', 1 UNION ALL
+SELECT 'state', 'GA', 'Georgia', 1 UNION ALL
+SELECT 'state', 'HI', 'Hawaii', 1 UNION ALL
+SELECT 'state', 'ID', 'Idaho', 1 UNION ALL
+SELECT 'state', 'IL', 'Illinois', 1 UNION ALL
+SELECT 'state', 'IN', 'Indiana', 1 UNION ALL
+SELECT 'state', 'IA', 'Iowa', 1 UNION ALL
+SELECT 'state', 'KS', 'Kansas', 1 UNION ALL
+SELECT 'state', 'KY', 'Kentucky', 1 UNION ALL
+SELECT 'state', 'LA', 'Louisiana', 1 UNION ALL
+SELECT 'state', 'ME', 'Maine', 1 UNION ALL
+SELECT 'state', 'MD', 'Maryland', 1 UNION ALL
+SELECT 'state', 'MA', 'Massachusetts', 1 UNION ALL
+SELECT 'state', 'MI', 'Michigan', 1 UNION ALL
+SELECT 'state', 'MN', 'Minnesota', 1 UNION ALL
+SELECT 'state', 'MS', 'Mississippi', 1 UNION ALL
+SELECT 'state', 'MO', 'Missouri', 1 UNION ALL
+SELECT 'state', 'MT', 'Montana', 1 UNION ALL
+SELECT 'state', 'NE', 'Nebraska', 1 UNION ALL
+SELECT 'state', 'NV', 'Nevada', 1 UNION ALL
+SELECT 'state', 'NH', 'New Hampshire', 1 UNION ALL
+SELECT 'state', 'NJ', 'New Jersey', 1 UNION ALL
+SELECT 'state', 'NM', 'New Mexico', 1 UNION ALL
+SELECT 'state', 'NY', 'New York', 1 UNION ALL
+SELECT 'state', 'NC', 'North Carolina', 1 UNION ALL
+SELECT 'state', 'ND', 'North Dakota', 1 UNION ALL
+SELECT 'state', 'OH', 'Ohio', 1 UNION ALL
+SELECT 'state', 'OK', 'Oklahoma', 1 UNION ALL
+SELECT 'state', 'OR', 'Oregon', 1 UNION ALL
+SELECT 'state', 'PA', 'Pennsylvania', 1 UNION ALL
+SELECT 'state', 'RI', 'Rhode Island', 1 UNION ALL
+SELECT 'state', 'SC', 'South Carolina', 1 UNION ALL
+SELECT 'state', 'SD', 'South Dakota', 1 UNION ALL
+SELECT 'state', 'TN', 'Tennessee', 1 UNION ALL
+SELECT 'state', 'TX', 'Texas', 1 UNION ALL
+SELECT 'state', 'UT', 'Utah', 1 UNION ALL
+SELECT 'state', 'VT', 'Vermont', 1 UNION ALL
+SELECT 'state', 'VA', 'Virginia', 1 UNION ALL
+SELECT 'state', 'WA', 'Washington', 1 UNION ALL
+SELECT 'state', 'WV', 'West Virginia', 1 UNION ALL
+SELECT 'state', 'WI', 'Wisconsin', 1 UNION ALL
+SELECT 'state', 'WY', 'Wyoming', 1
 GO
 
 INSERT INTO dbo.RX_Pharmacy (Name, Address, City, State, Zip, Phone, Fax, NCPDP, Email)
-VALUES ('Sample Pharmacy', '1 Main Street', 'Albany', 1, '12207', '5185550100', '5185550101', '0000000', 'pharmacy@example.com')
+VALUES ('Sample Pharmacy', '1 Main Street', 'Albany', (SELECT RecordID FROM dbo.RX_Master WHERE [Type] = 'state' AND Code = 'NY'), '12207', '5185550100', '5185550101', '0000000', 'pharmacy@example.com')
 GO
 
 INSERT INTO dbo.RX_User (Userid, Username, FirstName, LastName, Rph_Initials, Pass, accesscode, status, AdminUser, PharmacyManager, usertype, PCChargeUserID)
-VALUES ('admin', 'Admin', 'Admin', 'User', 'AU', '', '1234', 1, 1, 1, 1, 0)
+VALUES ('admin', 'Admin', 'Admin', 'User', 'AU', '', '1234', 1, 1, 1, 0, 0)
 GO
 
 INSERT INTO dbo.RX_UserRights (UserID, RightsID, Rights)
@@ -899,7 +968,11 @@ SELECT 1, '594', 'FullAccess' UNION ALL
 SELECT 1, '595', 'FullAccess'
 GO
 
-INSERT INTO dbo.RX_Miscellaneous (Apply_Verification_Queue, IsSigPadDisplay, EnableSSL) VALUES (0, 0, 0)
+INSERT INTO dbo.RX_Miscellaneous (Apply_Verification_Queue, IsSigPadDisplay, EnableSSL, PaymentGatway, ConvenienceFee,
+    MaxCashAmountAllowed, EsignBeforePayment, EsignPopup, IsManagePOSInventory, SelectPatient, RxStuckWorkFlowWarning,
+    PatientCounsellingWarning, Apply_ProductVerification_Queue, SkipManagerPassword, DisplayPoleType, ScanPendingRx,
+    RebatesOnOTC, SMSFacility, PollMessage)
+VALUES (0, 0, 0, '0', 0, 0, '0', '0', 1, '0', '0', '0', '0', '0', '0', '14', '0', 0, '')
 GO
 
 INSERT INTO dbo.pos_othersetting (IsConsiderDisc, DiscountAllowed) VALUES (0, 0)
