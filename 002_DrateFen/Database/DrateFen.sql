@@ -260,6 +260,7 @@ CREATE TABLE dbo.RX_Patient (
     ChargeAccount bit,
     delivery bit,
     NursingID int,
+    Remark varchar(500),
     status bit,
     AutoRefill bit,
     IsAutoRefillApproved bit,
@@ -581,6 +582,7 @@ GO
 CREATE TABLE dbo.POS_InventoryUpdate (
     RecordID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Type] varchar(50),
+    InventoryType int,
     ItemID int,
     VendorID int,
     InvoiceNo varchar(50),
