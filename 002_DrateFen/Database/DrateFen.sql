@@ -821,9 +821,7 @@ GO
 
 -- Procedures
 
-CREATE PROCEDURE dbo.RXP_GetGroupPayments
-    @BillingID int
-AS
+CREATE PROCEDURE dbo.RXP_GetGroupPayments @BillingID int AS
 SELECT convert(bit, 0) AS [Select], row_number() OVER (ORDER BY t.RecordID) AS SNo, t.RecordID,
     t.BillingID AS GroupID, t.BillingID, t.PatientID, convert(varchar(10), t.TransactionDate, 101) AS Dated,
     g.Groupname AS GroupName, t.Perticular AS Particular, isnull(c.RoutID, '') AS RoutID, isnull(t.Remark, '') AS Remark,
@@ -835,25 +833,20 @@ WHERE t.BillingID = @BillingID AND t.Status = 1 AND isnull(t.AmtCredited, 0) <> 
 ORDER BY t.RecordID
 GO
 
-CREATE PROCEDURE dbo.getNursingHomeByPrice
-AS
+CREATE PROCEDURE dbo.getNursingHomeByPrice AS
 SELECT RecordID, Nursing_HomeName
 FROM dbo.RX_NursingHome
 WHERE isnull(HighCopayTrackLimit, 0) > 0
 ORDER BY Nursing_HomeName
 GO
 
-CREATE PROCEDURE dbo.Get_RX_Copay_Amount
-    @rxid int
-AS
+CREATE PROCEDURE dbo.Get_RX_Copay_Amount @rxid int AS
 SELECT CASE isnull(InsurancePlanID, 0) WHEN 0 THEN Total ELSE Copay END AS CopayAmount
 FROM dbo.RX_Process
 WHERE RecordID = @rxid
 GO
 
-CREATE PROCEDURE dbo.RXP_GetWorkFlowStuckRx
-    @RxID varchar(max)
-AS
+CREATE PROCEDURE dbo.RXP_GetWorkFlowStuckRx @RxID varchar(max) AS
 SELECT s.Status AS RxS, r.RxPrintID AS RxNo
 FROM dbo.RX_Process r
 LEFT JOIN dbo.mRxStatus s ON s.ID = r.RxStatus
@@ -863,9 +856,7 @@ WHERE r.RxStatus IN (1, 2, 4, 5, 6, 7, 11, 12)
 ORDER BY r.RxPrintID
 GO
 
-CREATE PROCEDURE dbo.POSP_UpdateQTYInHand
-    @ItemID int
-AS
+CREATE PROCEDURE dbo.POSP_UpdateQTYInHand @ItemID int AS
 UPDATE dbo.POS_OneClickItem
 SET Qty_In_Hand = (SELECT isnull(sum(isnull(QtyCredited, 0)), 0) - isnull(sum(isnull(QtyDebited, 0)), 0)
                    FROM dbo.POS_InventoryUpdate WHERE ItemID = @ItemID)
