@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using DrateFen.BLL;
+using DrateFen.CardProcess;
 using GlobalData;
  
 namespace DrateFen

@@ -1197,7 +1197,7 @@ rxSearchid = '" + txtSearch2.TextBox1.Text.Replace("-", "").Trim().Replace("'", 
             }
             else if (EsignDeviceName.ToLower().Trim() == "ingenico")
             {
-                DrateFen.MonetraUniterm objIng = new DrateFen.MonetraUniterm();
+                DrateFen.CardProcess.MonetraUniterm objIng = new DrateFen.CardProcess.MonetraUniterm();
                 string IngenicoErrMsg = "";
                 DataTable ingResponse = new DataTable();
                 ingResponse = objIng.ProcessRequestSignature(patientid, GlobalVariables.PharmacyName.Trim(), out IngenicoErrMsg);

@@ -14,6 +14,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using HLSCustomControl;
 using DrateFen.BLL.POS;
+using DrateFen.CardProcess;
 
 
 namespace DrateFen.PCCharge

@@ -1,5 +1,6 @@
 using DrateFen.BLL;
 using DrateFen.BLL.POS;
+using DrateFen.CardProcess;
 using DrateFen.Utils;
 using System;
 using System.Collections.Generic;
