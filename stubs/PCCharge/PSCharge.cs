@@ -96,8 +96,11 @@ namespace PSCharge
         {
             string kind = Command == "1" ? "CreditSale" : Command == "2" ? "CreditReturn" : Command == "3" ? "CreditVoid" : Command == "ZI" ? "Inquiry" : Command == "" ? "Report" : Command;
             request = Server.Request(this, kind);
-            request["Start"] = Street;
-            request["End"] = member;
+            if (kind == "Report")
+            {
+                request["Start"] = Street;
+                request["End"] = member;
+            }
             response = Server.Execute(CommMethod == CommMethod.PSPATHONLY, Path, IPAddress, Port.ToString(), request);
         }
 

@@ -71,7 +71,7 @@ namespace PSCharge
             string kind = q["Kind"];
             string merchant = q["Processor"] + "/" + q["MerchantNumber"];
             Dictionary<string, string> r = new Dictionary<string, string>();
-            List<Record> open = ledger.Where(x => x.Merchant == merchant && x.Status != "SETTLED").ToList();
+            List<Record> open = ledger.Where(x => x.Merchant == merchant && x.Batch == "").ToList();
             Record rec = ledger.FirstOrDefault(x => x.Merchant == merchant && x.TroutD == q["TroutD"].Trim());
             if (kind.EndsWith("Sale") || kind.EndsWith("Return"))
             {
@@ -121,7 +121,7 @@ namespace PSCharge
             else if (kind == "Report")
             {
                 DateTime from, to;
-                if (!DateTime.TryParse(q["Start"], CultureInfo.InvariantCulture, DateTimeStyles.None, out from) || !DateTime.TryParse(q["End"], CultureInfo.InvariantCulture, DateTimeStyles.None, out to))
+                if (!DateTime.TryParse(Get(q, "Start"), CultureInfo.InvariantCulture, DateTimeStyles.None, out from) || !DateTime.TryParse(Get(q, "End"), CultureInfo.InvariantCulture, DateTimeStyles.None, out to))
                 {
                     return Error(4, "Invalid report dates");
                 }
@@ -204,12 +204,12 @@ namespace PSCharge
         internal static Dictionary<string, string> Request(object client, string kind)
         {
             Dictionary<string, string> q = new Dictionary<string, string>();
-            foreach (FieldInfo f in client.GetType().GetFields())
+            foreach (FieldInfo f in client.GetType().GetFields().Where(f => !f.Name.StartsWith("Error")))
             {
                 q[f.Name] = Convert.ToString(f.GetValue(client), CultureInfo.InvariantCulture) ?? "";
             }
             q["Kind"] = kind;
-            foreach (string k in new[] { "Processor", "MerchantNumber", "TroutD", "Amount", "Card", "Ticket", "Start", "End" })
+            foreach (string k in new[] { "Processor", "MerchantNumber", "TroutD", "Amount", "Card", "Ticket" })
             {
                 if (!q.ContainsKey(k))
                 {
