@@ -25,10 +25,11 @@ namespace PSCharge
         public string Path = "", IPAddress = "", Command = "", User = "", Processor = "", MerchantNumber = "", CashierName = "", CashierPassword = "";
         public string LastValidDate = "", Multi = "", Track = "", Amount = "", Card = "", CustCode = "", CVV2 = "", ExpDate = "", FSA = "";
         public string HealthCareAmount = "", PrescriptionAmount = "", GratuityAmount = "", member = "", Street = "", TaxAmt = "", Ticket = "";
-        public string TroutD = "", Zip = "", PrintReceipts = "", PeriodicPayment = "", TRANSID = "", SSLCertificate = "";
+        public string TroutD = "", Zip = "", PrintReceipts = "", PeriodicPayment = "", TRANSID = "";
         public short Port, TimeOut;
         public int Manual, Action;
         public bool EnableSSL, XMLTrans;
+        private string SSLCertificate = "";
         private Dictionary<string, string> request, response;
 
         public bool PccSysExists()
@@ -131,10 +132,11 @@ namespace PSCharge
     {
         public CommMethod CommMethod;
         public string Path = "", IPAddress = "", User = "", Processor = "", MerchantNumber = "", CashierName = "", CashierPassword = "";
-        public string Track = "", Amount = "", Card = "", ExpDate = "", member = "", Ticket = "", TroutD = "", Pin = "", KeySerialNumber = "", SSLCertificate = "";
+        public string Track = "", Amount = "", Card = "", ExpDate = "", member = "", Ticket = "", TroutD = "", Pin = "", KeySerialNumber = "";
         public short Port, TimeOut, Action;
         public int Manual;
         public bool EnableSSL, XMLTran;
+        private string SSLCertificate = "";
         private Dictionary<string, string> request, response;
 
         public bool PccSysExists()
