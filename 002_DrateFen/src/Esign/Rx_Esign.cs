@@ -36,7 +36,7 @@ namespace Esign
         DataTable dtList;
         Thread Thread_LoadDevice;
         Thread LoadSigThread;
-        SigPlusNET sigPlusNET1;
+        Topaz.SigPlusNET sigPlusNET1;
         public string arrRxID = "";
         PictureBox picSigBox;
         DataTable dtEsignDevice;
@@ -939,7 +939,7 @@ rxSearchid = '" + txtSearch2.TextBox1.Text.Replace("-", "").Trim().Replace("'", 
                     if (EsignDeviceID == "100")
                     {
                         EsignDeviceName = "Topaz";
-                        sigPlusNET1 = new SigPlusNET();
+                        sigPlusNET1 = new Topaz.SigPlusNET();
                         this.groupBox1.Controls.Add(this.sigPlusNET1);
                         sigPlusNET1.BackColor = System.Drawing.Color.White;
                         sigPlusNET1.BackgroundImageLayout = ImageLayout.None;
