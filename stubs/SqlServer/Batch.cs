@@ -1,5 +1,5 @@
 // Stand-in for SQL Server: runs a T-SQL batch (or a stored procedure) statement by statement on
-// SQLite, keeps its @variables, and hands back the last result set as SQL Server's client would.
+// SQLite, keeps its @variables, and hands back its result sets as SQL Server would.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -19,7 +19,7 @@ namespace SqlServer
         readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, string> types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
-        public DataTable Result;
+        public readonly List<DataTable> Results = new List<DataTable>();
         public int RecordsAffected = -1;
 
         public Batch(SqliteConnection connection, SqliteTransaction transaction)
@@ -115,7 +115,7 @@ namespace SqlServer
             }
             var result = Query(TSql.Rewrite(t));
             if (result.Columns.Count > 0)
-                Result = result;
+                Results.Add(result);
         }
 
         void Assign(string name, object value)

@@ -51,14 +51,14 @@ namespace SqlServer
 
         public override object ExecuteScalar()
         {
-            var result = Execute().Result;
-            return result != null && result.Rows.Count > 0 ? result.Rows[0][0] : null;
+            var results = Execute().Results;
+            return results.Count > 0 && results[0].Rows.Count > 0 ? results[0].Rows[0][0] : null;
         }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             var batch = Execute();
-            var reader = (batch.Result ?? new DataTable()).CreateDataReader();
+            var reader = new DataTableReader(batch.Results.Count > 0 ? batch.Results.ToArray() : new[] { new DataTable() });
             if ((behavior & CommandBehavior.CloseConnection) != 0)
                 Connection.Close();
             return reader;
