@@ -279,7 +279,7 @@ namespace DrateFen
         private void reportsToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             if (GlobalData.GlobalVariables.PaymentGatway == "2")
-                LoadForm(new PCCharge.PaxReporting());
+                LoadForm(new POS.PCCharge.PaxReporting());
             else
                 LoadForm(new PCCharge.Report());
         }
@@ -287,7 +287,7 @@ namespace DrateFen
         private void transactionInquiryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (GlobalData.GlobalVariables.PaymentGatway == "2")
-                LoadForm(new PCCharge.ManagePaxRequest());
+                LoadForm(new POS.PCCharge.ManagePaxRequest());
             else
                 LoadForm(new PCCharge.TransInquiry());
 
@@ -318,7 +318,7 @@ namespace DrateFen
                         if ((DateTime.Now - ClsGeneral.LastActionDatetime).TotalSeconds > ClsGeneral.AutoLockTimeGapInSec)
                         {
                             ClsGeneral.IsLocked = true;
-                            Administration.AccesCodeNew frmNewAccessCode = new Administration.AccesCodeNew();
+                            AccesCodeNew frmNewAccessCode = new AccesCodeNew();
                             ClsGeneral.MDIFormSetting(frmNewAccessCode);
                             ClsGeneral.BackGroundBlackPopup(frmNewAccessCode);
                             ClsGeneral.LastActionDatetime = DateTime.Now;
@@ -462,6 +462,7 @@ namespace DrateFen
 
         private void SigisItemToolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            LoadForm(new DrateFen.POS.AddSigisOtcItem());
         }
 
         private void returnItemToolStripMenuItem_Click(object sender, EventArgs e)
@@ -489,7 +490,7 @@ namespace DrateFen
 
         private void pCChargeSetttingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            LoadForm(new DrateFen.PCCharge.PCSystemConfig());
+            LoadForm(new DrateFen.PCSystemConfig());
 
         }
 
@@ -586,7 +587,7 @@ namespace DrateFen
                 }
                 catch
                 {
-                    var versions = new[] { "4", "5", "5.1", "6", "7", "8", "9" }.Reverse().ToList();
+                    var versions = new[] { "4", "5", "5.1", "6", "7", "8", "9" }.AsEnumerable().Reverse().ToList();
                     var subKeys = new[] { @"SOFTWARE\TeamViewer", @"SOFTWARE\Wow6432Node\TeamViewer" };
                     foreach (var subKeyName in subKeys)
                     {

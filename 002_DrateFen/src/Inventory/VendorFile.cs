@@ -1,0 +1,45 @@
+using System.Windows.Forms;
+
+namespace DrateFen.Inventory
+{
+    /// <summary>
+    /// Inv Mgmt ▸ Vendor Master. Its callers need only the form: Tag = true so MDIPOS.LoadForm shows
+    /// it, and the title of its menu item.
+    /// </summary>
+    public class VendorFile : Form
+    {
+        private Label label1;
+
+        public VendorFile()
+        {
+            Tag = true;
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.Location = new System.Drawing.Point(4, 11);
+            this.label1.Name = "label1";
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Vendor Master";
+            // 
+            // VendorFile
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(968, 585);
+            this.Controls.Add(this.label1);
+            this.Name = "VendorFile";
+            this.Text = "Vendor Master";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
