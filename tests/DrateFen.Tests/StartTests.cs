@@ -1,0 +1,88 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrateFen.BLL;
+using GlobalData;
+using Xunit;
+
+namespace DrateFen.Tests
+{
+    // The start: the settings Program reads from the database, and the sign-in through the
+    // access-code form's own handler on a form that is created but not shown.
+    public class StartTests
+    {
+        public StartTests()
+        {
+            FreshDatabase.Create();
+            GlobalVariables.UserRID = "";
+            GlobalVariables.UserId = "";
+            GlobalVariables.Rph = "";
+        }
+
+        // Enters the code and presses OK; returns the text of the message box it shows, if any.
+        static string SignIn(string code)
+        {
+            string message = null;
+            Timer closer = new Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                BelmeRixOkPopup popup = Application.OpenForms.OfType<BelmeRixOkPopup>().FirstOrDefault();
+                if (popup == null) return;
+                message = popup.txt______Msg.Text;
+                popup.Close();
+            };
+            closer.Start();
+            using (AccesCodeNew frm = new AccesCodeNew())
+            {
+                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((TextBox)typeof(AccesCodeNew).GetField("txtAccessCode", flags).GetValue(frm)).Text = code;
+                typeof(AccesCodeNew).GetMethod("btnok_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+            }
+            closer.Dispose();
+            return message;
+        }
+
+        [Fact]
+        public void SeededAccessCodeSignsInItsUser()
+        {
+            Assert.Null(SignIn("1234"));
+
+            Assert.Equal("1", GlobalVariables.UserRID);
+            Assert.Equal("1", GlobalVariables.RPH_RecordID);
+            Assert.Equal("admin", GlobalVariables.UserId);
+            Assert.Equal("AU", GlobalVariables.Rph);
+        }
+
+        [Fact]
+        public void WrongAccessCodeIsRefusedAndSetsNoUser()
+        {
+            Assert.Equal("Invalid Access Code.", SignIn("9999"));
+
+            Assert.Equal("", GlobalVariables.UserRID);
+            Assert.Equal("", GlobalVariables.UserId);
+        }
+
+        [Fact]
+        public void SettingsComeFromThePharmacyTheSettingsRowAndThisWorkstationsPrinters()
+        {
+            Program.LoadSettings();
+            DB.Query("insert into RX_Printing (printingid, DefaultPrinter, POSPrinter) values (@p0, @p1, @p2)", "another-workstation", "Back Office", "Counter 2");
+            DB.Query("insert into RX_Printing (printingid, DefaultPrinter, POSPrinter) values (@p0, @p1, @p2)", GlobalVariables.harddiskid, "Office", "Receipt");
+            DB.Query("update RX_Miscellaneous set PaymentGatway = @p0, ScanPendingRx = @p1", "2", "30");
+
+            Program.LoadSettings();
+
+            Assert.Equal(Environment.MachineName, GlobalVariables.ComputerName);
+            Assert.NotEqual("", GlobalVariables.harddiskid);
+            Assert.Equal("Sample Pharmacy", GlobalVariables.PharmacyName);
+            Assert.Equal("NY", GlobalVariables.PhState);
+            Assert.Equal("0000000", GlobalVariables.PharmacyNCPDP);
+            Assert.Equal("2", GlobalVariables.PaymentGatway);
+            Assert.Equal("30", GlobalVariables.ScanPendingRx);
+            Assert.True(GlobalVariables.IsManagePOSInventory);
+            Assert.Equal("Office", GlobalVariables.DefaultPrinter);
+            Assert.Equal("Receipt", GlobalVariables.POSPrinter);
+        }
+    }
+}
