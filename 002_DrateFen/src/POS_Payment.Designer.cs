@@ -1,4 +1,5 @@
 using System;
+using DrateFen.CardProcess;
 using System.Collections;
 using System.Windows.Forms;
 using DrateFen.BLL;
