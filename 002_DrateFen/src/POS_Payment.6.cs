@@ -687,12 +687,15 @@ namespace DrateFen
                 format.SetTabStops(0, new float[] { 40, 40, 40, 40, 40, 40, 40, 40 });
                 float y = 0;
                 float lineHeight = font.GetHeight(e1.Graphics);
-                float width = e1.PageSettings.PrintableArea.Width;
-                float bottom = e1.PageSettings.PrintableArea.Height;
+                RectangleF area = e1.PageSettings.PrintableArea;
+                if (area.Width <= 0 || area.Height <= 0) area = e1.PageBounds;
+                float width = area.Width;
+                float bottom = area.Height;
                 while (nextLine < lines.Length)
                 {
-                    if (y + lineHeight > bottom) { e1.HasMorePages = true; return; }
-                    e1.Graphics.DrawString(lines[nextLine], font, Brushes.Black, new RectangleF(0, y, width, lineHeight), format);
+                    // A page holds at least one line, so printing always gets to the end.
+                    if (y > 0 && y + lineHeight > bottom) { e1.HasMorePages = true; return; }
+                    e1.Graphics.DrawString(lines[nextLine], font, Brushes.Black, 0, y, format);
                     y += lineHeight;
                     nextLine++;
                 }
@@ -749,11 +752,24 @@ namespace DrateFen
             return 40;
         }
 
+        /// <summary>
+        /// Centres the text on the line; text wider than the line is broken between words, each
+        /// part centred on a line of its own.
+        /// </summary>
         private static string Center(string text, int width)
         {
-            text = (text ?? "").Trim();
-            if (text.Length >= width) return text;
-            return new string(' ', (width - text.Length) / 2) + text;
+            string str = "";
+            string line = "";
+            foreach (string word in (text ?? "").Trim().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if (line != "" && line.Length + 1 + word.Length > width)
+                {
+                    str += new string(' ', Math.Max(0, (width - line.Length) / 2)) + line + "\r\n";
+                    line = "";
+                }
+                line = line == "" ? word : line + " " + word;
+            }
+            return str + new string(' ', Math.Max(0, (width - line.Length) / 2)) + line;
         }
 
         private static string Columns(string left, string right, int width)
