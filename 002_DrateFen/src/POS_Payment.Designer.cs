@@ -3,6 +3,7 @@ using DrateFen.CardProcess;
 using System.Collections;
 using System.Windows.Forms;
 using DrateFen.BLL;
+using DrateFen.CardProcess;
 using GlobalData;
  
 namespace DrateFen
