@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DrateFen.BLL;
+using DrateFen.BLL.POS;
+using GlobalData;
+using Xunit;
+
+namespace DrateFen.Tests
+{
+    public class PaymentTests
+    {
+        // Answers every popup the payment screen opens (notes, messages, change) by closing it,
+        // and keeps the messages shown.
+        private sealed class PopupCloser : IDisposable
+        {
+            public readonly List<string> Messages = new List<string>();
+            private readonly Timer timer = new Timer();
+            private readonly Form owner;
+
+            public PopupCloser(Form owner)
+            {
+                this.owner = owner;
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    List<Form> forms = new List<Form>();
+                    foreach (Form f in Application.OpenForms) forms.Add(f);
+                    foreach (Form f in forms)
+                    {
+                        if (f == owner || f is BackGroundPopup || !f.Visible) continue;
+                        if (f is BelmeRixOkPopup) Messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
+                        if (f is BelmeRixYesNoPopup) Messages.Add(((BelmeRixYesNoPopup)f).txtMsg.Text);
+                        f.Close();
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        private static void Globals()
+        {
+            GlobalVariables.ComputerName = "POS-1";
+            GlobalVariables.UserRID = "1";
+            GlobalVariables.Rph = "JS";
+            GlobalVariables.StoreID = "";
+            GlobalVariables.SiteID = "";
+            GlobalVariables.PaymentGatway = "0";
+            GlobalVariables.RegularRecPrintNo = "";
+            GlobalVariables.POSPrinter = "";
+        }
+
+        private static POSParent Bill(decimal amount, string description)
+        {
+            POSParent parent = new POSParent();
+            parent.SubTotal = amount;
+            parent.AmountToCollect = amount;
+            parent.CreatedBy = 1;
+            parent.ModifiedBy = 1;
+            POSChild child = new POSChild();
+            child.RxID = "OTC1";
+            child.OTCRecordID = "0";
+            child.Description = description;
+            child.Qty = 1;
+            child.UnitPrice = amount;
+            child.TotalAmount = amount;
+            child.CreatedBy = 1;
+            child.ModifiedBy = 1;
+            parent.PosChilds = new POSChild[] { child };
+            return parent;
+        }
+
+        private static T Field<T>(POS_Payment form, string name)
+        {
+            return (T)typeof(POS_Payment).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        // Picks a tender in the payment-type grid, as a click on its row does.
+        private static void PickTender(POS_Payment form, string type)
+        {
+            DataGridView grid = Field<DataGridView>(form, "dgvDisplayPrint1");
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                if (row.Cells["type"].Value.ToString() == type)
+                {
+                    typeof(POS_Payment).GetMethod("dgvRecords_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, row.Index) });
+                    return;
+                }
+            }
+            throw new InvalidOperationException(type + " is not offered");
+        }
+
+        [Fact]
+        public void ChequeForTheWholeBillSavesTheBillAndItsPaymentAndPrintsTheReceipt()
+        {
+            FreshDatabase.Create();
+            Globals();
+            POS_Payment form = new POS_Payment();
+            form.obj_Parent = Bill(25.50m, "VITAMIN C 500MG");
+            using (new PopupCloser(form))
+            {
+                form.Show();
+                PickTender(form, "Cheque");
+                form.txtCheckAmount.Text = "25.50";
+                form.txtCheckNo.Text = "1234";
+                Field<TextBox>(form, "txtBank").Text = "FIRST BANK";
+                Field<Button>(form, "btnChkOK").PerformClick();
+            }
+
+            string bill = form.BillNumber;
+            Assert.Equal(1, form.IspaymentMaid);
+            DataTable pos = DB.Query("select AmountToCollect from pos_pos where RecordID = @p0", bill);
+            Assert.Equal(25.50m, Convert.ToDecimal(pos.Rows[0]["AmountToCollect"]));
+            DataTable pay = DB.Query("select PaymentType,Amount,CheckNo,Bank,ComputerName from pos_payment where POSID = @p0", bill);
+            Assert.Equal(1, pay.Rows.Count);
+            Assert.Equal("CHEQUE", pay.Rows[0]["PaymentType"].ToString());
+            Assert.Equal(25.50m, Convert.ToDecimal(pay.Rows[0]["Amount"]));
+            Assert.Equal("1234", pay.Rows[0]["CheckNo"].ToString());
+            Assert.Equal("POS-1", pay.Rows[0]["ComputerName"].ToString());
+
+            string receipt = new POS_Payment().GetBill(bill, "SALES", "", false);
+            Assert.Contains("Bill No : " + bill, receipt);
+            Assert.Contains("VITAMIN C 500MG", receipt);
+            Assert.Matches(@"TOTAL\s+\$ 25\.50", receipt);
+            Assert.Matches(@"Cheque # 1234\s+25\.50", receipt);
+            Assert.Contains("Total Item : 1", receipt);
+            foreach (string line in receipt.Replace("\r\n", "\n").Split('\n')) Assert.True(line.Length <= 40, line);
+        }
+
+        [Fact]
+        public void ChequeShortOfTheTotalLeavesTheRestToCollect()
+        {
+            FreshDatabase.Create();
+            Globals();
+            POS_Payment form = new POS_Payment();
+            form.obj_Parent = Bill(40m, "ASPIRIN");
+            using (new PopupCloser(form))
+            {
+                form.Show();
+                PickTender(form, "Cheque");
+                form.txtCheckAmount.Text = "30.00";
+                form.txtCheckNo.Text = "77";
+                Field<Button>(form, "btnChkOK").PerformClick();
+                Assert.Equal(0, form.IspaymentMaid);
+                Assert.Equal("$ 10.00", Field<Label>(form, "lblRemaining").Text);
+                Assert.Equal(10m, form.Balance);
+                form.Hide();
+            }
+            DataTable pay = DB.Query("select Amount from pos_payment where POSID = @p0", form.BillNumber);
+            Assert.Equal(1, pay.Rows.Count);
+            Assert.Equal(30m, Convert.ToDecimal(pay.Rows[0]["Amount"]));
+        }
+
+        [Fact]
+        public void CardRefundShortOfTheReturnTotalIsRefused()
+        {
+            FreshDatabase.Create();
+            Globals();
+            POS_Payment form = new POS_Payment();
+            form.obj_Parent = Bill(20m, "COUGH SYRUP");
+            form.IsReturnedTransaction = true;
+            form.ReturnedBillNumber = "1";
+            using (PopupCloser closer = new PopupCloser(form))
+            {
+                form.Show();
+                form.txtCCAmt.Text = "15.00";
+                form.ProcessReturnFSAIngenico();
+                Assert.Contains(closer.Messages, m => m.Contains("Partial Payment is not allowed"));
+                form.Hide();
+            }
+            Assert.Equal(0, DB.Query("select * from pos_payment").Rows.Count);
+        }
+
+        [Fact]
+        public void ClosedDailyBatchRefusesThePayment()
+        {
+            FreshDatabase.Create();
+            Globals();
+            DB.Query("insert into POS_CashLedger ([Description], IsDailyBatchClosed) values (3, 1)");
+            POS_Payment form = new POS_Payment();
+            form.obj_Parent = Bill(12m, "BANDAGES");
+            using (PopupCloser closer = new PopupCloser(form))
+            {
+                form.Show();
+                PickTender(form, "Cheque");
+                form.txtCheckAmount.Text = "12.00";
+                form.txtCheckNo.Text = "5";
+                Field<Button>(form, "btnChkOK").PerformClick();
+                Assert.Contains(closer.Messages, m => m.Contains("Current Batch has been closed"));
+                form.Hide();
+            }
+            Assert.Equal("0", form.BillNumber);
+            Assert.Equal(0, DB.Query("select * from pos_pos").Rows.Count);
+        }
+    }
+}
