@@ -1,5 +1,4 @@
 using System;
-using DrateFen.CardProcess;
 using System.Collections;
 using System.Windows.Forms;
 using DrateFen.BLL;
