@@ -21,7 +21,7 @@ namespace DrateFen
         public string Flag = "";
         ReportDocument crReportDocument;
         Reportview objReportview;
-        RxPOSOpeningBalence objBatch = new RxPOSOpeningBalence();
+        DrateFen.BLL.POS.RxPOSOpeningBalence objBatch = new DrateFen.BLL.POS.RxPOSOpeningBalence();
         decimal CCTotal = 0, DebitTotal = 0, ChkTotal =0, CashTotal=0, ChangeTotal =0, DiscountTotal = 0, Termilal2Total =0;
         String AllVisibleColumns="", PrinterName="";
 

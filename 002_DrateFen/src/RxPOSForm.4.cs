@@ -151,7 +151,7 @@ namespace DrateFen
                         dgvRecords.Rows.Remove(Row);
                     }
                 }
-                GetPatient(out PatActiveStatus);
+                GetPatient(ref PatActiveStatus);
                 dgvRecords.EndEdit();
                 AddDatainTextBoxOTC();
                 setcursor();
@@ -365,7 +365,7 @@ namespace DrateFen
                 if (!ResetBill()) { return; }
                 try
                 {
-                    GetPatient(out PatActiveStatus);
+                    GetPatient(ref PatActiveStatus);
                     // An inactive patient only asks for confirmation; answering Yes continues to
                     // payment.
                     if (!PatActiveStatus)

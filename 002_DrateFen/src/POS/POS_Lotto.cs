@@ -505,7 +505,7 @@ namespace DrateFen.POS
 				// uses the current culture.
 				if (txtAmount.Text != null && txtAmount.Text != "" && Convert.ToDecimal(txtAmount.Text) >= 0m)
 				{
-					RxPOSOpeningBalence m = new RxPOSOpeningBalence();
+					DrateFen.BLL.POS.RxPOSOpeningBalence m = new DrateFen.BLL.POS.RxPOSOpeningBalence();
 
                         m.CreatedBy = GlobalVariables.UserRID;
                         // The amount is stored as typed, not as the parsed decimal.

@@ -28,7 +28,7 @@ namespace DrateFen.POS.POSReports
         public String HoldBillNo = "";
         DataTable dt = null;
         private int paidcashcounter = 0;
-        RxPOSOpeningBalence objBatch = new RxPOSOpeningBalence();
+        DrateFen.BLL.POS.RxPOSOpeningBalence objBatch = new DrateFen.BLL.POS.RxPOSOpeningBalence();
         private string[] BillNoArr = null;
         public OnHoldBill()
         {

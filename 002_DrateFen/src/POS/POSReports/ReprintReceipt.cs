@@ -26,7 +26,7 @@ namespace DrateFen.POS.POSReports
         DataTable dt = null;
         int paidcashcounter = 0;
         DrateFen.BLL.POS.POSParent obj_Parent;
-        RxPOSOpeningBalence objBatch = new RxPOSOpeningBalence();
+        DrateFen.BLL.POS.RxPOSOpeningBalence objBatch = new DrateFen.BLL.POS.RxPOSOpeningBalence();
         POS_Payment objPayment;
         string StrPrint = "";
         string strcount = "";
