@@ -570,6 +570,8 @@ CREATE TABLE dbo.POS_OneClickItem (
     FSAType int,
     ShowWarningOnPOS int,
     WarningMsg varchar(255),
+    ApplyRebatesOnOTC int,
+    RebatesOnOTC decimal(18,2),
     UpdateAcqOnline int,
     UpdateAWPOnline int,
     CreatedBy int,

@@ -17,7 +17,7 @@ namespace DrateFen
         public string Amount;
         public string DiscountType;
         public int lockselectedindex = 0;
-        public decimal Tax = 0;
+        public decimal Tax { get; set; }
         public int OkPressed = 0;
 
         private HLSCustomControl.NumCtrl txtTax;

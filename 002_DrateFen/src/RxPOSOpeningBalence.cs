@@ -13,7 +13,7 @@ namespace DrateFen
         public string openMode = "";
         public string DiscountType;
         public decimal unitPrice = 0;
-        public decimal DiscountAmount = 0;
+        public decimal DiscountAmount { get; set; }
         public int OkPressed = 0;
 
         public HLSCustomControl.NumCtrl txtAmount;
