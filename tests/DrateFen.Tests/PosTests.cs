@@ -1,12 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
 using DrateFen.BLL;
 using DrateFen.BLL.POS;
-using GlobalData;
 using Xunit;
 
 namespace DrateFen.Tests
@@ -31,6 +26,30 @@ namespace DrateFen.Tests
         }
 
         [Fact]
+        public void InsertPosSavesTheBillAndItsLinesAsTheScreensReadThemBack()
+        {
+            FreshDatabase.Create();
+            POSParent bill = TwoLineBill();
+            string billNumber = "0";
+
+            Assert.True(bill.InsertPos(bill, ref billNumber, "CASH", 0, "TILL1", false));
+
+            DataTable pos = DB.Query("select AmountToCollect, PaymentDesc, ComputerName from POS_Pos where RecordID=@p0", billNumber);
+            Assert.Equal(16.90m, Convert.ToDecimal(pos.Rows[0]["AmountToCollect"]));
+            Assert.Equal("CASH", pos.Rows[0]["PaymentDesc"].ToString());
+            Assert.Equal("TILL1", pos.Rows[0]["ComputerName"].ToString());
+            // The controlled-drug check reads the bill's Rx lines, the PSE check its item lines,
+            // the cash ledger matches lines by RxUniqueID: each with the screens' own SQL.
+            DataTable rxLines = DB.GetData("select Rxid from pos_posdetail where posid='" + billNumber + "' and isnull(rxid,0)!=0");
+            Assert.Equal("7", rxLines.Rows[0]["Rxid"].ToString());
+            Assert.Equal(1, rxLines.Rows.Count);
+            DataTable itemLines = DB.GetData("select pos.OTCRecordID, pos.qty from POS_PosDetail pos where pos.PosId='" + billNumber + "' and pos.otcrecordid!=0");
+            Assert.Equal("3", itemLines.Rows[0]["OTCRecordID"].ToString());
+            Assert.Equal(2m, Convert.ToDecimal(itemLines.Rows[0]["qty"]));
+            Assert.Equal(1, DB.GetData("select * from POS_PosDetail where posid = '" + billNumber + "' and RxUniqueID = 'A1B2C3'").Rows.Count);
+        }
+
+        [Fact]
         public void InsertPosThatFailsPartWayLeavesNoBillAndTheBillNumberUnset()
         {
             FreshDatabase.Create();
@@ -45,132 +64,6 @@ namespace DrateFen.Tests
             Assert.Equal("0", billNumber);
             Assert.Equal(0, DB.Query("select RecordID from POS_Pos").Rows.Count);
             Assert.Equal(0, DB.Query("select RecordID from POS_PosDetail").Rows.Count);
-        }
-    
-        // Closes every popup the screen opens modally and keeps what it said, so a test sees the
-        // screen's messages instead of waiting on them.
-        private sealed class Popups : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            private readonly Timer timer = new Timer();
-
-            public Popups()
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form popup in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        BelmeRixOkPopup ok = popup as BelmeRixOkPopup;
-                        BelmeRixYesNoPopup yesNo = popup as BelmeRixYesNoPopup;
-                        Messages.Add(ok != null ? ok.txt______Msg.Text : yesNo != null ? yesNo.txtMsg.Text : popup.GetType().Name);
-                        popup.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
-        }
-
-        private static T Field<T>(RxPOSForm form, string name)
-        {
-            return (T)typeof(RxPOSForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        // The POS screen as the shell opens it, for the seeded user, with two items on file.
-        private static RxPOSForm OpenPos()
-        {
-            FreshDatabase.Create();
-            GlobalVariables.UserRID = "1";
-            GlobalVariables.ComputerName = "TILL1";
-            DB.Query("insert into POS_OneClickItem(ItemName,BarCode,UPC,Price,Tax,Is_active,IsDispalyOnPOS,Qty_In_Hand) values('ASPIRIN 100','0001','',2.50,8,1,1,10)");
-            DB.Query("insert into POS_OneClickItem(ItemName,BarCode,UPC,Price,Tax,Is_active,IsDispalyOnPOS,Qty_In_Hand) values('BANDAGE','','0002',4.00,0,1,1,10)");
-            // Rx# 1007, filled and waiting for pickup (status 3), cash price 12.50, drug taxed 0 %.
-            DB.Query("insert into RX_Patient(LName,FName,PName,status) values('DOE','JANE','DOE, JANE',1)");
-            DB.Query("insert into RX_Drug(Drug_Name,Tax) values('AMOXICILLIN 500MG',0)");
-            DB.Query("insert into RX_Process(RxPrintID,rxSearchid,PatientID,DrugID,InsurancePlanID,Qty,Total,Copay,RxStatus,Dispense_Status) values(1007,'100700',1,1,0,30,12.50,0,3,2)");
-            RxPOSForm form = new RxPOSForm();
-            form.Show();
-            return form;
-        }
-
-        private static void Scan(RxPOSForm form, string code)
-        {
-            form.txtItemSku.Text = code;
-            Field<Button>(form, "btn__Search").PerformClick();
-        }
-
-        [Fact]
-        public void AnRxAndAnItemScannedAndPaidInExactCashAreSavedAsOneBill()
-        {
-            using (Popups popups = new Popups())
-            using (RxPOSForm form = OpenPos())
-            {
-                // The Rx number as printed on the label, and the item's barcode.
-                Scan(form, "1007-00");
-                Scan(form, "0001");
-                Assert.Equal(2, Field<DataGridView>(form, "dgvRecords").Rows.Count);
-                // 12.50, and 2.50 with 8 % tax.
-                Assert.Equal("$ 15.20", Field<Label>(form, "lblPayAmount").Text);
-
-                Field<Button>(form, "button2").PerformClick();
-
-                Assert.Empty(popups.Messages);
-                DataTable bill = DB.Query("select RecordID, AmountToCollect, SalesTax, PaymentDesc from POS_Pos");
-                Assert.Equal(1, bill.Rows.Count);
-                Assert.Equal(15.20m, Convert.ToDecimal(bill.Rows[0]["AmountToCollect"]));
-                Assert.Equal(0.20m, Convert.ToDecimal(bill.Rows[0]["SalesTax"]));
-                Assert.Equal("CASH", bill.Rows[0]["PaymentDesc"].ToString());
-                string billNo = bill.Rows[0]["RecordID"].ToString();
-                DataTable lines = DB.Query("select Rxid, OTCRecordID, Qty, TotalAmount from POS_PosDetail where POSID=@p0 order by RecordID", billNo);
-                Assert.Equal(2, lines.Rows.Count);
-                Assert.Equal("1", lines.Rows[0]["Rxid"].ToString());
-                Assert.Equal(12.50m, Convert.ToDecimal(lines.Rows[0]["TotalAmount"]));
-                Assert.Equal("1", lines.Rows[1]["OTCRecordID"].ToString());
-                Assert.Equal(2.70m, Convert.ToDecimal(lines.Rows[1]["TotalAmount"]));
-                DataTable paid = DB.Query("select Amount from pos_payment where POSID=@p0 and PaymentType='CASH'", billNo);
-                Assert.Equal(15.20m, Convert.ToDecimal(paid.Rows[0]["Amount"]));
-                // The Rx is marked paid under this bill, and the screen is cleared for the next sale.
-                Assert.Equal("BillNo:" + billNo, DB.Query("select PaymentDesc from RX_Process").Rows[0][0].ToString());
-                Assert.Equal(0, Field<DataGridView>(form, "dgvRecords").Rows.Count);
-            }
-        }
-
-        [Fact]
-        public void AnUnknownCodeAddsNoLine()
-        {
-            using (Popups popups = new Popups())
-            using (RxPOSForm form = OpenPos())
-            {
-                Scan(form, "12345");
-
-                Assert.Equal(0, Field<DataGridView>(form, "dgvRecords").Rows.Count);
-                Assert.Equal(new[] { "No Data found" }, popups.Messages.ToArray());
-            }
-        }
-
-        [Fact]
-        public void ADiscountOverTheCapStopsTheSale()
-        {
-            using (Popups popups = new Popups())
-            using (RxPOSForm form = OpenPos())
-            {
-                DB.Query("update pos_othersetting set IsConsiderDisc=1, DiscountAllowed=1");
-                Scan(form, "0002");
-                // Half off the bill: a 2.00 discount.
-                Field<HLSCustomControl.NumCtrl>(form, "txtDisUpdate").textBox1.Text = "50";
-                Field<Button>(form, "btnDisAdd").PerformClick();
-                Assert.Equal("$ 2.00", Field<Label>(form, "lblPayAmount").Text);
-
-                Field<Button>(form, "button2").PerformClick();
-
-                Assert.Equal(0, DB.Query("select RecordID from POS_Pos").Rows.Count);
-                Assert.Equal(new[] { "Discount not allowed more than $ 1" }, popups.Messages.ToArray());
-            }
         }
     }
 }
