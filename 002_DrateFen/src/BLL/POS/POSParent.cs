@@ -50,7 +50,8 @@ namespace DrateFen.BLL.POS
                 foreach (POSChild child in obj.PosChilds)
                 {
                     // Only a prescription line carries its Rx record ID in Rxid; RxUniqueID keeps the
-                    // grid's line ID, which the cash ledger stores as ItemNo.
+                    // grid's line ID, which the cash ledger stores as ItemNo. The lines take the
+                    // bill's own RecordID and date.
                     DB.Query("insert into POS_PosDetail(POSID,Rxid,RxUniqueID,OTCRecordID,Description,Qty,UnitPrice,Discount,Tax,TotalAmount,ReturnStatus,CreatedBy,CreatedDate,ModifiedBy,ModifiedDate) " +
                         "select RecordID,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,CreatedDate,@p12,CreatedDate from POS_Pos where RecordID=@p0",
                         newBillNo, IsNumeric(child.RxID) == "1" ? child.RxID : "0", child.RxID, child.OTCRecordID ?? "0", child.Description,
