@@ -16,7 +16,6 @@ namespace DrateFen.BLL
     {
         private static string providerName;
         private static string connectionString;
-        private static DateTime currentDateTime;
 
         /// <summary>
         /// Invariant name of the ADO.NET provider. When null it is read from the providerName of
@@ -49,17 +48,14 @@ namespace DrateFen.BLL
         }
 
         /// <summary>
-        /// The database server's clock (select getdate()). Reading it asks the server each time;
-        /// the value read or assigned last is kept.
+        /// The database server's clock (select getdate()), asked each time it is read. The sign-in
+        /// form assigns back the time it has just read; the server stays the only clock, so an
+        /// assigned value is not kept.
         /// </summary>
         public static DateTime CurrentDateTime
         {
-            get
-            {
-                currentDateTime = Convert.ToDateTime(GetData("select getdate()").Rows[0][0]);
-                return currentDateTime;
-            }
-            set { currentDateTime = value; }
+            get { return Convert.ToDateTime(GetData("select getdate()").Rows[0][0]); }
+            set { }
         }
 
         /// <summary>
