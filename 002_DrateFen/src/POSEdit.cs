@@ -3,8 +3,9 @@ using System.Windows.Forms;
 namespace DrateFen
 {
     /// <summary>
-    /// Return menu (and the POS screen's Return button). Its callers need Tag = true so MDIPOS.LoadForm
-    /// shows it, the title of its menu item, and the POS screen's device settings they hand over.
+    /// Return menu (and the POS screen's Return button). Its callers need Tag = true so
+    /// MDIPOS.LoadForm shows it, the title of its menu item, and the POS screen's device settings
+    /// and bill object they hand over.
     /// </summary>
     public class POSEdit : Form
     {
@@ -17,6 +18,8 @@ namespace DrateFen
         public string PcChargeVersion = "";
         public bool IsPinPadInit = false;
         public bool IsVerifoneSwiper = false;
+        // The POS screen's bill object.
+        public DrateFen.BLL.POS.POSParent objPOSParent;
 
         public POSEdit()
         {
