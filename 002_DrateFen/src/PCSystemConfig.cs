@@ -10,7 +10,7 @@ namespace DrateFen
 {
     public partial class PCSystemConfig : Form
     {
-        PCCharge objPCCharge = new PCCharge();
+        BLL.PCCharge objPCCharge = new BLL.PCCharge();
         public string Flag = "";
         System.Data.DataTable dtList;
         Validation objValidation = new Validation();
