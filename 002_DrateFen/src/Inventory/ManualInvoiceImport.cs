@@ -299,6 +299,8 @@ namespace DrateFen.Inventory
                 safeFileName = safeFileName.Replace(".xlsx", "").Replace(".xls", "").Replace(".csv", "");
                 var sheetName = "Sheet1";
                 var TableName = "dbo.POS_InvoiceImport";
+                // Mono has no OleDb: its OleDbConnection throws when made and again when finalised, which ends the program.
+                if (Type.GetType("Mono.Runtime") != null) throw new NotSupportedException("Excel files are read through the Microsoft ACE OLEDB driver, which is not available here.");
                 OleDbConnection objexlCon = new OleDbConnection(oconn);
                 OleDbCommand objOleDbCommand = new OleDbCommand(@"SELECT * FROM [" + sheetName + "$]", objexlCon);
                 objexlCon.Open();
