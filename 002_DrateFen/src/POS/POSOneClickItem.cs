@@ -15,6 +15,7 @@ using DrateFen.Professional;
 using System.Text;
 using System.IO;
 using DrateFen.Administration;
+using InventoryUpdate = DrateFen.Administration.InventoryUpdate;
 namespace DrateFen.POS
 {
     partial class POSOneClickItem : Form
