@@ -136,7 +136,7 @@ namespace SqlServer
                         command.Parameters.Add(new SqliteParameter(v.Key, v.Value));
                 using (var reader = command.ExecuteReader())
                 {
-                    var table = Read(reader, ConvertedColumns(sql));
+                    var table = Read(reader, ConvertedColumns(sql), SpelledColumns(sql));
                     reader.Close();
                     if (table.Columns.Count == 0 && reader.RecordsAffected >= 0)
                         RecordsAffected = Math.Max(RecordsAffected, 0) + reader.RecordsAffected;
@@ -176,7 +176,36 @@ namespace SqlServer
         }
 
         // The rows of a result, each column typed as SQL Server would type it as far as the statement and values tell.
-        static DataTable Read(SqliteDataReader reader, Dictionary<string, Type> converted)
+        // The columns the select list names without an alias, spelled as the statement spells them: SQL Server
+        // names such a result column so, SQLite as the table declares it.
+        static List<string> SpelledColumns(string sql)
+        {
+            var names = new List<string>();
+            var t = TSql.Tokenize(sql);
+            int select = TSql.Next(t, -1);
+            if (select < 0 || !t[select].Is("select"))
+                return names;
+            int depth = 0;
+            for (int k = select + 1; k <= t.Count; k++)
+            {
+                bool end = k == t.Count || (depth == 0 && t[k].Is("from"));
+                if (k < t.Count && t[k].Is("(")) depth++;
+                else if (k < t.Count && t[k].Is(")")) depth--;
+                else if (end || (depth == 0 && t[k].Is(",")))
+                {
+                    int last = TSql.Prev(t, k);
+                    int before = last > 0 ? TSql.Prev(t, last) : -1;
+                    if (last > select && t[last].Kind == TokenKind.Word && before >= 0
+                        && (t[before].Is(".") || t[before].Is(",") || t[before].Is("select") || t[before].Is("distinct")))
+                        names.Add(t[last].Text.Substring(t[last].Text.LastIndexOf('.') + 1));
+                    if (end)
+                        break;
+                }
+            }
+            return names;
+        }
+
+        static DataTable Read(SqliteDataReader reader, Dictionary<string, Type> converted, List<string> spelled)
         {
             var table = new DataTable();
             int count = reader.FieldCount;
@@ -205,6 +234,7 @@ namespace SqlServer
                 string name = reader.GetName(i);
                 if (string.IsNullOrEmpty(name))
                     name = "Column1";
+                name = spelled.FirstOrDefault(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)) ?? name;
                 string unique = name;
                 for (int n = 1; table.Columns.Contains(unique); n++)
                     unique = name + n;

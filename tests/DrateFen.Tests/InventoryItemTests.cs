@@ -104,6 +104,7 @@ namespace DrateFen.Tests
                 form.Show();
                 Field<Button>(form, "btnSearch").PerformClick();
 
+                Assert.Empty(popups.Messages);
                 DataGridView grid = Field<DataGridView>(form, "dgvBatchCash");
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("COLD RELIEF 24 TAB", grid.Rows[0].Cells["ItemName"].Value.ToString());
@@ -137,6 +138,7 @@ namespace DrateFen.Tests
                 form.Show();
                 Field<Button>(form, "btnSearch").PerformClick();
 
+                Assert.Empty(popups.Messages);
                 DataGridView grid = Field<DataGridView>(form, "dgvBatchCash");
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("COLD RELIEF 24 TAB", grid.Rows[0].Cells["ItemName"].Value.ToString());
