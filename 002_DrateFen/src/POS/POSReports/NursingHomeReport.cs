@@ -181,7 +181,7 @@ namespace DrateFen.POS.POSReports
         {
             try
             {
-                ClsGeneral.DgvSetting(grvDrugHistry, false, "", "SNo ");
+                ClsGeneral.DgvSetting(grvDrugHistry, false, "", "SNO ");
                 // Data rows use 6.75 regular, and header rows get the same size in bold.
                 this.grvDrugHistry.DefaultCellStyle.Font = new Font(this.grvDrugHistry.DefaultCellStyle.Font.FontFamily, 6.75f, FontStyle.Regular);
 
@@ -191,18 +191,18 @@ namespace DrateFen.POS.POSReports
                 grvDrugHistry.Columns["CopayAmt"].Visible = false;
                 grvDrugHistry.Columns["Nursing_HomeName"].Visible = false;
                 grvDrugHistry.Columns["Phone"].Visible = false;
-                // DataGridView finds columns by name without regard to case, so "SNo", "total" and
-                // "payAmt" match the query's SNO, Total and PayAmt.
-                grvDrugHistry.Columns["SNo"].Width = 21;
-                grvDrugHistry.Columns["SNo"].HeaderText = "";
+                // Columns are named as the query names them (SNO, Total, Fill_Date, PayAmt): Mono's
+                // DataGridView matches column names with regard to case.
+                grvDrugHistry.Columns["SNO"].Width = 21;
+                grvDrugHistry.Columns["SNO"].HeaderText = "";
                 
 
-                grvDrugHistry.Columns["total"].Width = 66;
-                grvDrugHistry.Columns["fill_date"].HeaderText = "FillDate";
+                grvDrugHistry.Columns["Total"].Width = 66;
+                grvDrugHistry.Columns["Fill_Date"].HeaderText = "FillDate";
 
                 grvDrugHistry.Columns["InsPaid"].Width = 66;
                 grvDrugHistry.Columns["RxPrintID"].Width = 80;
-                grvDrugHistry.Columns["payAmt"].Width = 66;
+                grvDrugHistry.Columns["PayAmt"].Width = 66;
 
                 grvDrugHistry.Columns["Drug_Name"].Width = 210;
                 grvDrugHistry.Columns["Drug_Name"].HeaderText = "Drug";
@@ -224,7 +224,7 @@ namespace DrateFen.POS.POSReports
             {
                 // A null SNO from a header row reads as an empty string here, so only header rows
                 // are highlighted and bolded.
-                if (grvDrugHistry.Rows[item.Index].Cells["SNo"].Value.ToString() == "")
+                if (grvDrugHistry.Rows[item.Index].Cells["SNO"].Value.ToString() == "")
                 {
                     grvDrugHistry.Rows[item.Index].DefaultCellStyle.BackColor = Color.LightGreen;
                     grvDrugHistry.Rows[item.Index].DefaultCellStyle.SelectionBackColor = Color.LightGreen;
