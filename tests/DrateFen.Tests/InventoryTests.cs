@@ -134,6 +134,25 @@ namespace DrateFen.Tests
         }
 
         [Fact]
+        public void AnInvoiceFileThatCannotBeReadHereImportsNothingAndTheProgramCarriesOn()
+        {
+            SignIn();
+            string file = Path.Combine(Path.GetTempPath(), "invoice-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            File.WriteAllText(file, "");
+            using (Popups popups = new Popups())
+            using (ManualInvoiceImport form = new ManualInvoiceImport())
+            {
+                form.ReadAndImportExcelData(file, Path.GetFileName(file));
+
+                // Mono has no OleDb: the read is refused with a message instead of ending the program.
+                Assert.Single(popups.Messages);
+            }
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal("0", Scalar("select count(*) from POS_InvoiceImport"));
+        }
+
+        [Fact]
         public void ASigisFixedWidthFileFillsTheVerifiedItemListByTheImportLayout()
         {
             SignIn();
