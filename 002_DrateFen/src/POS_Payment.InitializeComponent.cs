@@ -309,6 +309,7 @@ namespace DrateFen
             this.btn7.Text = "7";
             this.btn7.UseVisualStyleBackColor = true;
             this.btn7.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btn7.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btn7);
             // btn8
             this.btn8.Location = new System.Drawing.Point(205, 75);
@@ -317,6 +318,7 @@ namespace DrateFen
             this.btn8.Text = "8";
             this.btn8.UseVisualStyleBackColor = true;
             this.btn8.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btn8.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btn8);
             // btn9
             this.btn9.Location = new System.Drawing.Point(275, 75);
@@ -325,6 +327,7 @@ namespace DrateFen
             this.btn9.Text = "9";
             this.btn9.UseVisualStyleBackColor = true;
             this.btn9.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btn9.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btn9);
             // btn4
             this.btn4.Location = new System.Drawing.Point(135, 130);
@@ -333,6 +336,7 @@ namespace DrateFen
             this.btn4.Text = "4";
             this.btn4.UseVisualStyleBackColor = true;
             this.btn4.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btn4.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btn4);
             // btn5
             this.btn5.Location = new System.Drawing.Point(205, 130);
@@ -341,6 +345,7 @@ namespace DrateFen
             this.btn5.Text = "5";
             this.btn5.UseVisualStyleBackColor = true;
             this.btn5.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btn5.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btn5);
             // btn6
             this.btn6.Location = new System.Drawing.Point(275, 130);
@@ -349,6 +354,7 @@ namespace DrateFen
             this.btn6.Text = "6";
             this.btn6.UseVisualStyleBackColor = true;
             this.btn6.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btn6.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btn6);
             // btn1
             this.btn1.Location = new System.Drawing.Point(135, 185);
@@ -357,6 +363,7 @@ namespace DrateFen
             this.btn1.Text = "1";
             this.btn1.UseVisualStyleBackColor = true;
             this.btn1.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btn1.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btn1);
             // btn2
             this.btn2.Location = new System.Drawing.Point(205, 185);
@@ -365,6 +372,7 @@ namespace DrateFen
             this.btn2.Text = "2";
             this.btn2.UseVisualStyleBackColor = true;
             this.btn2.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btn2.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btn2);
             // btn3
             this.btn3.Location = new System.Drawing.Point(275, 185);
@@ -373,6 +381,7 @@ namespace DrateFen
             this.btn3.Text = "3";
             this.btn3.UseVisualStyleBackColor = true;
             this.btn3.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btn3.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btn3);
             // btn0
             this.btn0.Location = new System.Drawing.Point(135, 240);
@@ -381,6 +390,7 @@ namespace DrateFen
             this.btn0.Text = "0";
             this.btn0.UseVisualStyleBackColor = true;
             this.btn0.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btn0.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btn0);
             // btn00
             this.btn00.Location = new System.Drawing.Point(205, 240);
@@ -389,6 +399,7 @@ namespace DrateFen
             this.btn00.Text = "00";
             this.btn00.UseVisualStyleBackColor = true;
             this.btn00.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btn00.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btn00);
             // btnPoint
             this.btnPoint.Location = new System.Drawing.Point(275, 240);
@@ -397,12 +408,14 @@ namespace DrateFen
             this.btnPoint.Text = ".";
             this.btnPoint.UseVisualStyleBackColor = true;
             this.btnPoint.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.btnPoint.Click += new System.EventHandler(this.btnKeypad_Click);
             this.groupBox3.Controls.Add(this.btnPoint);
             // btnBack
             this.btnBack.Location = new System.Drawing.Point(350, 75);
             this.btnBack.Name = "btnBack";
             this.btnBack.Size = new System.Drawing.Size(80, 50);
             this.btnBack.Text = "Back";
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
             this.btnBack.UseVisualStyleBackColor = true;
             this.groupBox3.Controls.Add(this.btnBack);
             // btnClear
@@ -410,20 +423,23 @@ namespace DrateFen
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(80, 50);
             this.btnClear.Text = "Clear";
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             this.btnClear.UseVisualStyleBackColor = true;
             this.groupBox3.Controls.Add(this.btnClear);
             // button15
-            this.button15.Location = new System.Drawing.Point(350, 185);
+            this.button15.Location = new System.Drawing.Point(205, 310);
             this.button15.Name = "button15";
-            this.button15.Size = new System.Drawing.Size(80, 50);
-            this.button15.Text = "$ 10";
+            this.button15.Size = new System.Drawing.Size(95, 40);
+            this.button15.Text = "&OK";
+            this.button15.Click += new System.EventHandler(this.btnCashOK_Click);
             this.button15.UseVisualStyleBackColor = true;
             this.groupBox3.Controls.Add(this.button15);
             // button16
-            this.button16.Location = new System.Drawing.Point(350, 240);
+            this.button16.Location = new System.Drawing.Point(305, 310);
             this.button16.Name = "button16";
-            this.button16.Size = new System.Drawing.Size(80, 50);
-            this.button16.Text = "$ 20";
+            this.button16.Size = new System.Drawing.Size(95, 40);
+            this.button16.Text = "&Reset";
+            this.button16.Click += new System.EventHandler(this.btnCashReset_Click);
             this.button16.UseVisualStyleBackColor = true;
             this.groupBox3.Controls.Add(this.button16);
             // btnClearGrid
@@ -676,6 +692,7 @@ namespace DrateFen
             this.btnCCOk.Name = "btnCCOk";
             this.btnCCOk.Size = new System.Drawing.Size(95, 40);
             this.btnCCOk.Text = "&OK";
+            this.btnCCOk.Click += new System.EventHandler(this.btnCCOk_Click);
             this.btnCCOk.UseVisualStyleBackColor = true;
             this.groupBox4.Controls.Add(this.btnCCOk);
             // btnCCReset
