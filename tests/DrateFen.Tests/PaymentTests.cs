@@ -33,6 +33,8 @@ namespace DrateFen.Tests
                         if (f == owner || f is BackGroundPopup || !f.Visible) continue;
                         if (f is BelmeRixOkPopup) Messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
                         if (f is BelmeRixYesNoPopup) Messages.Add(((BelmeRixYesNoPopup)f).txtMsg.Text);
+                        if (f is ChangePopUp) Messages.Add(((ChangePopUp)f).label1.Text);
+                        if (f is IngenicoResponse) Messages.Add(((IngenicoResponse)f).print.Text);
                         f.Close();
                     }
                 };
@@ -200,6 +202,111 @@ namespace DrateFen.Tests
             }
             Assert.Equal("0", form.BillNumber);
             Assert.Equal(0, DB.Query("select * from pos_pos").Rows.Count);
+        }
+
+        private static POSChild Item(string id, string description, decimal amount)
+        {
+            POSChild child = new POSChild();
+            child.RxID = id;
+            child.OTCRecordID = "0";
+            child.Description = description;
+            child.Qty = 1;
+            child.UnitPrice = amount;
+            child.TotalAmount = amount;
+            child.CreatedBy = 1;
+            child.ModifiedBy = 1;
+            return child;
+        }
+
+        private static POSParent TwoItemBill(decimal first, decimal second)
+        {
+            POSParent parent = Bill(first + second, "SHAMPOO");
+            parent.PosChilds = new POSChild[] { Item("OTC1", "SHAMPOO", first), Item("OTC2", "TOOTHPASTE", second) };
+            return parent;
+        }
+
+        [Fact]
+        public void CashOverTheTotalIsKeptWithItsChangeAndTheChangeIsShown()
+        {
+            FreshDatabase.Create();
+            Globals();
+            POS_Payment form = new POS_Payment();
+            form.obj_Parent = TwoItemBill(20m, 5.50m);
+            using (PopupCloser closer = new PopupCloser(form))
+            {
+                form.Show();
+                Field<Button>(form, "btnClear").PerformClick();
+                Field<Button>(form, "btn3").PerformClick();
+                Field<Button>(form, "btn0").PerformClick();
+                Field<Button>(form, "button15").PerformClick();
+                Assert.Contains("Change Due = 4.50", closer.Messages);
+            }
+
+            Assert.Equal(1, form.IspaymentMaid);
+            DataTable pay = DB.Query("select PaymentType,Amount from pos_payment where POSID = @p0 order by RecordID", form.BillNumber);
+            Assert.Equal(2, pay.Rows.Count);
+            Assert.Equal("CASH", pay.Rows[0]["PaymentType"].ToString());
+            Assert.Equal(30m, Convert.ToDecimal(pay.Rows[0]["Amount"]));
+            Assert.Equal("CHANGE", pay.Rows[1]["PaymentType"].ToString());
+            Assert.Equal(-4.50m, Convert.ToDecimal(pay.Rows[1]["Amount"]));
+            Assert.Equal(2, DB.Query("select * from pos_posdetail where posid = @p0", form.BillNumber).Rows.Count);
+        }
+
+        // The PAX terminal of this workstation (PCChargeUser, processortype 2) is the card gateway.
+        private static void PaxGateway()
+        {
+            GlobalVariables.PaymentGatway = "2";
+            GlobalVariables.harddiskid = "HD-POS-1";
+            GlobalVariables.EsignImagePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "DrateFenEsign");
+            DB.Query("insert into PCChargeUser (harddiskid, ComputerName, ProcessorType, PaxCommType, PaxTimeOut, PaxDestIP, PaxDestPort) values (@p0, @p1, 2, 'TCP', '60000', '127.0.0.1', '10009')",
+                GlobalVariables.harddiskid, GlobalVariables.ComputerName);
+        }
+
+        [Fact]
+        public void PaxCreditSaleApprovedIsRecordedAndClosesTheScreen()
+        {
+            FreshDatabase.Create();
+            Globals();
+            PaxGateway();
+            POS_Payment form = new POS_Payment();
+            form.obj_Parent = TwoItemBill(10m, 2.50m);
+            using (new PopupCloser(form))
+            {
+                form.Show();
+                PickTender(form, "Credit Card");
+                Assert.Equal("12.50", form.txtCCAmt.Text);
+                Field<Button>(form, "btnCCOk").PerformClick();
+            }
+
+            Assert.Equal(1, form.IspaymentMaid);
+            DataTable pay = DB.Query("select PaymentType,Amount,RefNumber,TroutD,TicketNumber from pos_payment where POSID = @p0", form.BillNumber);
+            Assert.Equal(1, pay.Rows.Count);
+            Assert.Equal("CC", pay.Rows[0]["PaymentType"].ToString());
+            Assert.Equal(12.50m, Convert.ToDecimal(pay.Rows[0]["Amount"]));
+            Assert.NotEqual("", pay.Rows[0]["RefNumber"].ToString());
+            Assert.NotEqual("", pay.Rows[0]["TroutD"].ToString());
+        }
+
+        [Fact]
+        public void PaxDeclinedCardShowsTheTerminalAnswerAndSavesNothing()
+        {
+            FreshDatabase.Create();
+            Globals();
+            PaxGateway();
+            POS_Payment form = new POS_Payment();
+            form.obj_Parent = TwoItemBill(10m, 2.13m);
+            using (PopupCloser closer = new PopupCloser(form))
+            {
+                form.Show();
+                PickTender(form, "Credit Card");
+                Field<Button>(form, "btnCCOk").PerformClick();
+                Assert.Contains(closer.Messages, m => m.Contains("Transaction Failed.") && m.Contains("Result Txt : DECLINE"));
+                Assert.Equal(0, form.IspaymentMaid);
+                Assert.Equal("$ 12.13", Field<Label>(form, "lblRemaining").Text);
+                form.Hide();
+            }
+            Assert.Equal("0", form.BillNumber);
+            Assert.Equal(0, DB.Query("select * from pos_payment").Rows.Count);
         }
     }
 }
