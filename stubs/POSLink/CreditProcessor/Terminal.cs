@@ -5,8 +5,9 @@
 //   Stand-in decline rule: an amount whose cents end in 13 (e.g. "5113" = $51.13) is declined.
 // - VOID / RETURN: names the original by OrigRefNum, or by ECRRefNum when OrigRefNum is empty,
 //   matched against the RefNum or HRef of an approved transaction. A void gives back the whole
-//   approved amount, a return the amount asked (the whole amount when none is asked). An unknown
-//   reference, or one already voided, is refused.
+//   approved amount, a return the amount asked (the whole amount when none is asked). A return
+//   that names no known sale refunds the amount asked, as a terminal's blind refund does; a void of
+//   an unknown reference, or of one already voided, is refused.
 // - A refusal answers ResultCode "000100" / ResultTxt "DECLINE" with the reason in Message; an
 //   approval answers "000000" / "OK".
 // - Manage commands: screen commands (SHOWMESSAGE, CLEARMESSAGE, SHOWTHANKYOU, REMOVECARD, RESET)
@@ -89,7 +90,11 @@ namespace POSLink.CreditProcessor
                     string named = (request.OrigRefNum ?? "").Trim() != "" ? request.OrigRefNum.Trim() : (request.ECRRefNum ?? "").Trim();
                     Record original = named == "" ? null : records.Find(r => r.Approved && r.TransType != "VOID"
                         && (transType == "VOID" || r.TransType != "RETURN") && (r.RefNum == named || r.HRef == named));
-                    if (original == null)
+                    if (original == null && transType == "RETURN" && amount > 0)
+                    {
+                        approved = amount;
+                    }
+                    else if (original == null)
                     {
                         refusal = "UNKNOWN REFERENCE " + named;
                     }
