@@ -1,4 +1,4 @@
-// Stand-in for the PAX POSLink terminal SDK (a device): a manage request (a screen or signature
+// Stand-in for the PAX POSLink terminal SDK (a device): a manage request (a screen, signature, variable or card
 // command for the terminal) and the terminal's answer. ConvertSigToPic draws a signature file
 // ('^'-separated "x,y" points, y = 65535 lifting the pen) into a picture file.
 using System.Collections.Generic;
@@ -28,6 +28,74 @@ namespace POSLink
         public string Message1 { get; set; }
         public string Message2 { get; set; }
         public string ExtData { get; set; }
+        public string VarName { get; set; }
+        public string VarValue { get; set; }
+        public string VarName1 { get; set; }
+        public string VarValue1 { get; set; }
+        public string VarName2 { get; set; }
+        public string VarValue2 { get; set; }
+        public string VarName3 { get; set; }
+        public string VarValue3 { get; set; }
+        public string VarName4 { get; set; }
+        public string VarValue4 { get; set; }
+        public string Text { get; set; }
+        public string ButtonColor1 { get; set; }
+        public string ButtonColor2 { get; set; }
+        public string ButtonColor3 { get; set; }
+        public string ButtonColor4 { get; set; }
+        public string ButtonKey1 { get; set; }
+        public string ButtonKey2 { get; set; }
+        public string ButtonKey3 { get; set; }
+        public string ButtonKey4 { get; set; }
+        public string EnableHardKeyOnly { get; set; }
+        public string HardKeyList { get; set; }
+        public string ImagePath { get; set; }
+        public string ImageName { get; set; }
+        public string ThankYouTitle { get; set; }
+        public string ThankYouMessage1 { get; set; }
+        public string ThankYouMessage2 { get; set; }
+        public string ThankYouTimeout { get; set; }
+        public string AccountNumber { get; set; }
+        public string KeySlot { get; set; }
+        public string MinLength { get; set; }
+        public string MaxLength { get; set; }
+        public string NullPinFlag { get; set; }
+        public string PinAlgorithm { get; set; }
+        public string MagneticSwipeEntryFlag { get; set; }
+        public string ManualEntryFlag { get; set; }
+        public string ScannerEntryFlag { get; set; }
+        public string ContactlessEntryFlag { get; set; }
+        public string ContactEMVEntryFlag { get; set; }
+        public string ExpiryDatePrompt { get; set; }
+        public string InputType { get; set; }
+        public string DefaultValue { get; set; }
+        public string FileName { get; set; }
+        public string Amount { get; set; }
+        public string TipAmount { get; set; }
+        public string CashBackAmount { get; set; }
+        public string MerchantFee { get; set; }
+        public string TaxAmount { get; set; }
+        public string MerchantDecision { get; set; }
+        public string OnlineAuthResult { get; set; }
+        public string ResponseCode { get; set; }
+        public string AuthorizationCode { get; set; }
+        public string IssuerAuthData { get; set; }
+        public string IssuerScript1 { get; set; }
+        public string IssuerScript2 { get; set; }
+        public string TagList { get; set; }
+        public string TLVType { get; set; }
+        public string EMVData { get; set; }
+        public string SAFMode { get; set; }
+        public string StartDateTime { get; set; }
+        public string EndDateTime { get; set; }
+        public string DurationInDays { get; set; }
+        public string MaxNumber { get; set; }
+        public string TotalCeilingAmount { get; set; }
+        public string CeilingAmountPerCardType { get; set; }
+        public string HALOPerCardType { get; set; }
+        public string SAFUploadMode { get; set; }
+        public string AutoUploadIntervalTime { get; set; }
+        public string DeleteSAFConfirmation { get; set; }
 
         public int ParseEDCType(string name)
         {

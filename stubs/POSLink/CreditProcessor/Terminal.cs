@@ -9,8 +9,10 @@
 //   reference, or one already voided, is refused.
 // - A refusal answers ResultCode "000100" / ResultTxt "DECLINE" with the reason in Message; an
 //   approval answers "000000" / "OK".
-// - Manage commands: screen commands (SHOWMESSAGE, CLEARMESSAGE, SHOWTHANKYOU, REMOVECARD, RESET)
-//   just answer OK; SHOWDIALOG answers that the first button offered was pressed; DOSIGNATURE takes
+// - Manage commands: screen and device commands (INIT, SHOWMESSAGE, CLEARMESSAGE, SHOWTHANKYOU,
+//   REMOVECARD, RESET, RESETMSR, REBOOT) just answer OK; SHOWDIALOG and SHOWTEXTBOX answer that the
+//   first button offered was pressed; SETVAR keeps each named variable's value in the terminal's
+//   memory and GETVAR answers the values kept under the names asked ("" for one never set); DOSIGNATURE takes
 //   a signature and GETSIGNATURE saves it into SigSavePath and names the file. Nobody signs on the
 //   stand-in, so the signature holds no stroke (a single pen lift, "0,65535^").
 // The terminal reads no card: card type, account number, AVS and CV answers stay "".
@@ -28,6 +30,7 @@ namespace POSLink.CreditProcessor
         internal const string Declined = "000100";
 
         private static bool signatureTaken;
+        private static readonly Dictionary<string, string> variables = new Dictionary<string, string>();
 
         /// <summary>
         /// Answers a payment request. Returns null with the response filled, or the reason the
@@ -154,14 +157,45 @@ namespace POSLink.CreditProcessor
             string command = TypeNames.Name(TypeNames.ManageTypes, request.TransType);
             switch (command)
             {
+                case "INIT":
                 case "SHOWMESSAGE":
                 case "CLEARMESSAGE":
                 case "SHOWTHANKYOU":
                 case "REMOVECARD":
                 case "RESET":
+                case "RESETMSR":
+                case "REBOOT":
+                    return null;
+
+                case "SETVAR":
+                    string[,] pairs =
+                    {
+                        { request.VarName, request.VarValue }, { request.VarName1, request.VarValue1 },
+                        { request.VarName2, request.VarValue2 }, { request.VarName3, request.VarValue3 },
+                        { request.VarName4, request.VarValue4 }
+                    };
+                    lock (variables)
+                    {
+                        for (int i = 0; i < pairs.GetLength(0); i++)
+                        {
+                            if ((pairs[i, 0] ?? "").Trim() != "") variables[pairs[i, 0].Trim()] = pairs[i, 1] ?? "";
+                        }
+                    }
+                    return null;
+
+                case "GETVAR":
+                    lock (variables)
+                    {
+                        response.VarValue = Variable(request.VarName);
+                        response.VarValue1 = Variable(request.VarName1);
+                        response.VarValue2 = Variable(request.VarName2);
+                        response.VarValue3 = Variable(request.VarName3);
+                        response.VarValue4 = Variable(request.VarName4);
+                    }
                     return null;
 
                 case "SHOWDIALOG":
+                case "SHOWTEXTBOX":
                     string[] buttons = { request.Button1, request.Button2, request.Button3, request.Button4 };
                     int pressed = Array.FindIndex(buttons, b => (b ?? "").Trim() != "");
                     if (pressed == -1)
@@ -195,6 +229,12 @@ namespace POSLink.CreditProcessor
                     response = null;
                     return "Command not supported: " + (command == "" ? request.TransType.ToString() : command);
             }
+        }
+
+        private static string Variable(string name)
+        {
+            string value;
+            return variables.TryGetValue((name ?? "").Trim(), out value) ? value : "";
         }
 
         /// <summary>
