@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Threading;
 using System.Windows.Forms;
 using POSLink;
 using DrateFen.BLL;
@@ -211,9 +210,9 @@ namespace DrateFen.POS.PCCharge
         }
 
         /// <summary>
-        /// Sends the command named in the Command list with the request inputs as typed. The reply
-        /// is shown by Run1, which runs on a thread of its own while the wait form shows, so Cancel
-        /// stays usable.
+        /// Sends the command named in the Command list with the request inputs as typed, and shows
+        /// the reply through Run1. Run1 runs on this (the form's) thread: it hides the wait form
+        /// and fills the reply boxes, which only the thread that made them may do.
         /// </summary>
         private void RT_BN_STP_Click(object sender, EventArgs e)
         {
@@ -312,9 +311,8 @@ namespace DrateFen.POS.PCCharge
 
                 RT_BN_STP.Enabled = false;
                 waitform_sample1.Show();
-                Thread thread = new Thread(new ThreadStart(Run1));
-                thread.IsBackground = true;
-                thread.Start();
+                Application.DoEvents();
+                Run1();
             }
             catch (Exception ex)
             {

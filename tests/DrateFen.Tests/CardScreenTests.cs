@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DrateFen.POS.PCCharge;
+using GlobalData;
+using Xunit;
+
+namespace DrateFen.Tests
+{
+    // The card screens, driven through their own controls against the terminal stand-in.
+    public class CardScreenTests
+    {
+        public CardScreenTests()
+        {
+            FreshDatabase.Create();
+            GlobalVariables.UserRID = "1";
+            GlobalVariables.EsignImagePath = Path.Combine(Path.GetTempPath(), "DrateFen-Sig-" + Guid.NewGuid().ToString("N"));
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        // Clicks Process; the form shows the terminal's reply before the click returns.
+        private static void Process(ManagePaxRequest form)
+        {
+            Button process = Field<Button>(form, "RT_BN_STP");
+            process.PerformClick();
+            Assert.True(process.Enabled);
+        }
+
+        [Fact]
+        public void ManageRequestSetsAVariableAndReadsItBack()
+        {
+            using (ManagePaxRequest form = new ManagePaxRequest())
+            {
+                form.Show();
+                ComboBox command = Field<ComboBox>(form, "RT_CB_TransType");
+
+                command.SelectedItem = "SETVAR";
+                Assert.True(Field<TextBox>(form, "RT_TB_VarValue").Visible);
+                Field<TextBox>(form, "RT_TB_VarName").Text = "tipRequest";
+                Field<TextBox>(form, "RT_TB_VarValue").Text = "Y";
+                Field<TextBox>(form, "RT_TB_VarName2").Text = "receiptCopies";
+                Field<TextBox>(form, "RT_TB_VarValue2").Text = "2";
+                Process(form);
+
+                command.SelectedItem = "GETVAR";
+                Assert.False(Field<TextBox>(form, "RT_TB_VarValue").Visible);
+                Field<TextBox>(form, "RT_TB_VarName").Text = "receiptCopies";
+                Field<TextBox>(form, "RT_TB_VarName1").Text = "tipRequest";
+                Process(form);
+
+                Assert.True(Field<GroupBox>(form, "GB_Manage_Response").Visible);
+                Assert.Equal("000000", Field<TextBox>(form, "RS_TB_ResultCode").Text);
+                Assert.Equal("2", Field<TextBox>(form, "RS_TB_VarValue").Text);
+                Assert.Equal("Y", Field<TextBox>(form, "RS_TB_VarValue1").Text);
+            }
+        }
+    }
+}
