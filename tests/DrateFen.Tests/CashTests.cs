@@ -1,6 +1,9 @@
 using System;
 using System.Data;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using DrateFen.BLL;
 using DrateFen.BLL.POS;
 using GlobalData;
@@ -10,6 +13,59 @@ namespace DrateFen.Tests
 {
     public class CashTests
     {
+        // Closes every popup a screen opens and keeps the messages shown.
+        private sealed class Popups : IDisposable
+        {
+            public readonly List<string> Messages = new List<string>();
+            private readonly Timer timer = new Timer();
+
+            public Popups(Form owner)
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f == owner || f is BackGroundPopup || !f.Visible) continue;
+                        if (f is BelmeRixOkPopup) Messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
+                        f.Close();
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static void Call(object form, string name, params object[] args)
+        {
+            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        private static void Globals()
+        {
+            FreshDatabase.Create();
+            GlobalVariables.UserRID = "1";
+            GlobalVariables.Rph = "AU";
+            GlobalVariables.ComputerName = "TILL1";
+            GlobalVariables.POSPrinter = "";
+        }
+
+        // The sold lines RxPOSForm writes to the cash ledger once a bill is paid.
+        private static void Ledger(string bill, string item, string description, string total, string payMode)
+        {
+            DB.GetData("insert into POS_CashLedger(Itemdesc,BillNo,ItemNo,[Description],Debit,Credit,CreatedDate,CreatedBy,PaymentModeDesc)  values('" +
+                description + "'," + bill + ",'" + item + "',1,'0.00','" + total + "','" + ClsDate.ServerDateTime() + "'," + 1 + ",'" + payMode + "')");
+        }
+
         private static string Today
         {
             get { return ClsDate.ServerDateTime().ToString("MM/dd/yyyy"); }
@@ -47,9 +103,7 @@ namespace DrateFen.Tests
         [Fact]
         public void TheDailyBatchListsTheDaysTendersAndDrawerEntries()
         {
-            FreshDatabase.Create();
-            GlobalVariables.UserRID = "1";
-            GlobalVariables.ComputerName = "TILL1";
+            Globals();
             DrateFen.BLL.POS.RxPOSOpeningBalence cash = Cash("100.00");
             Assert.True(cash.InsertCash(cash, "1"));
             string first = Bill(20.00m, 2.00m, "CASH", "25.00", "CHANGE", "-5.00");
@@ -75,6 +129,77 @@ namespace DrateFen.Tests
             Assert.Equal(52.50m, till1.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Debit"])));
             // The bill's discount stands once, on its first tender.
             Assert.Equal(2.00m, till1.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Discount"])));
+        }
+    
+        [Fact]
+        public void AReceiptIsReprintedByItsBillNumber()
+        {
+            Globals();
+            string first = Bill(5.40m, 0m, "CASH", "5.40");
+            Ledger(first, "L1", "ASPIRIN 100", "5.40", "CASH");
+            string second = Bill(9.00m, 0m, "CASH", "9.00");
+            Ledger(second, "L1", "ASPIRIN 100", "9.00", "CASH");
+
+            DrateFen.POS.POSReports.ReprintReceipt form = new DrateFen.POS.POSReports.ReprintReceipt();
+            using (new Popups(form))
+            {
+                form.Show();
+                TextBox billNo = Field<TextBox>(form, "txtBillNo");
+                billNo.Text = first;
+                Call(form, "txtBillNo_KeyPress", billNo, new KeyPressEventArgs((char)Keys.Enter));
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("Sales Bill No " + first, grid.Rows[0].Cells["Description"].Value.ToString());
+
+                Call(form, "dgvSearch_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["SNo"].Index, 0));
+                Field<Button>(form, "btnPrint").PerformClick();
+                form.Hide();
+            }
+            string receipt = Field<string>(Field<POS_Payment>(form, "objPayment"), "StrPrint");
+            Assert.Contains("DUPLICATE RECEIPT", receipt);
+            Assert.Contains("Bill No : " + first, receipt);
+            Assert.Matches(@"TOTAL\s+\$ 5\.40", receipt);
+        }
+
+        [Fact]
+        public void ALottoPayoutIsTakenFromTheDrawersCash()
+        {
+            Globals();
+            DrateFen.POS.POS_Lotto form = new DrateFen.POS.POS_Lotto();
+            using (Popups popups = new Popups(form))
+            {
+                form.Show();
+                Field<TextBox>(form, "txtAmount").Text = "12.50";
+                Field<TextBox>(form, "txtRemark").Text = "TICKET 4471";
+                Field<Button>(form, "btnSave").PerformClick();
+                Application.DoEvents();
+                form.Hide();
+                Assert.Contains("Transaction Saved Successfully", popups.Messages);
+            }
+            DataTable row = DB.Query("select Debit, Credit, PaymentModeDesc, Remark, ComputerName, CreatedBy from POS_CashLedger");
+            Assert.Equal(12.50m, Convert.ToDecimal(row.Rows[0]["Debit"]));
+            Assert.Equal("CASH", row.Rows[0]["PaymentModeDesc"].ToString());
+            Assert.Equal("TICKET 4471", row.Rows[0]["Remark"].ToString());
+            Assert.Equal("TILL1", row.Rows[0]["ComputerName"].ToString());
+            Assert.Equal("Lotto", new DrateFen.BLL.POS.RxPOSOpeningBalence().GetBatchData(Today, Today, "1", "0").Rows[0]["Description"].ToString());
+        }
+
+        [Fact]
+        public void AHeldBillIsPickedFromTheDaysHolds()
+        {
+            Globals();
+            // The rows RxPOSForm writes when a bill is put on hold.
+            DB.GetData("insert into POS_PosOnHoldDetail(RxRecordID,Department,Category,Description,Qty,UnitPrice,Amount,Discount, Tax,Total,DisType,DisAmount,RxStatus,OTCRecordID,FSAType,FoodStamp,Coupons,DiscountableItem,DiscountEligibleAmt, CreatedDate,CreatedBy,HoldBillNo,ComputerName)" +
+                " values('L1','OTC','','ASPIRIN 100','1','2.50','2.50','0','0','2.50','$','0','0','1','0','0','0','1','0','" + ClsDate.ServerDateTime() + "','1','4417305','TILL1')");
+            DrateFen.POS.POSReports.OnHoldBill form = new DrateFen.POS.POSReports.OnHoldBill();
+            using (new Popups(form))
+            {
+                form.Show();
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(1, grid.Rows.Count);
+                Call(form, "dgvSearch_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["HoldBillNo"].Index, 0));
+            }
+            Assert.Equal("4417305", form.HoldBillNo);
         }
     }
 }
