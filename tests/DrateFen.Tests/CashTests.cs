@@ -201,5 +201,28 @@ namespace DrateFen.Tests
             }
             Assert.Equal("4417305", form.HoldBillNo);
         }
+    
+        [Fact]
+        public void AChargeAccountPaymentReceiptIsReprintedFromTheLedger()
+        {
+            Globals();
+            DB.Query("insert into RX_Patient(LName,FName,PName,status) values('DOE','JANE','DOE, JANE',1)");
+            DB.Query("insert into POS_CashLedger(ItemNo,[Description],Debit,Credit,PaymentModeDesc,RoutID,ComputerName,CreatedBy,CreatedDate) values('1',5,0,25.50,'CASH','',@p0,1,getdate())", "TILL1");
+
+            DrateFen.POS.POSReports.ChargeAccReceiptReprint form = new DrateFen.POS.POSReports.ChargeAccReceiptReprint();
+            string receipt;
+            using (new Popups(form))
+            {
+                form.Show();
+                Field<Button>(form, "btnGenerate").PerformClick();
+                DataGridView grid = Field<DataGridView>(form, "dgvSearch");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("DOE, JANE", grid.Rows[0].Cells["Patient"].Value.ToString());
+                receipt = form.GetBillCC(grid.Rows[0].Cells["BillNo"].Value.ToString(), "", grid.Rows[0].Cells["Amount"].Value.ToString(), grid.Rows[0].Cells["Patient"].Value.ToString());
+                form.Hide();
+            }
+            Assert.Contains("CHG A/C CASH PAYMENT", receipt);
+            Assert.Contains("25.50", receipt);
+        }
     }
 }
