@@ -118,19 +118,26 @@ namespace DrateFen.Tests
             Assert.True(cash.Process1(cash, "1"));
             DB.Query("update POS_CashLedger set CreatedDate = dateadd(day,-1,CreatedDate) where ComputerName = 'TILL2'");
 
-            DataTable all = new DrateFen.BLL.POS.RxPOSOpeningBalence().GetBatchData(Today, Today, "0", "0");
-            DataTable till1 = new DrateFen.BLL.POS.RxPOSOpeningBalence().GetBatchData(Today, Today, "0", "till1");
+            // The daily batch screen as the menu opens it: today, every user, every PC.
+            POS_BatchReport form = new POS_BatchReport();
+            using (new Popups(form))
+            {
+                form.Show();
+                DataGridView grid = Field<DataGridView>(form, "dgvBatchCash");
+                string[] descriptions = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Description"].Value.ToString()).OrderBy(d => d).ToArray();
+                Assert.Equal(new[] { "Cash Removed", "Lotto", "Opening Bal Set", "Sales Bill No " + first, "Sales Bill No " + first, "Sales Bill No " + second, "Sales Bill No " + second }, descriptions);
 
-            Assert.Equal(7, till1.Rows.Count);
-            Assert.Equal(7, all.Rows.Count);
-            string[] descriptions = till1.Rows.Cast<DataRow>().Select(r => r["Description"].ToString()).OrderBy(d => d).ToArray();
-            Assert.Equal(new[] { "Cash Removed", "Lotto", "Opening Bal Set", "Sales Bill No " + first, "Sales Bill No " + first, "Sales Bill No " + second, "Sales Bill No " + second }, descriptions);
-            Assert.Equal(100m + 25m - 5m + 10m + 20m, till1.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Credit"])));
-            Assert.Equal(52.50m, till1.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Debit"])));
-            // The bill's discount stands once, on its first tender.
-            Assert.Equal(2.00m, till1.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Discount"])));
+                // Cash: 25.00 paid, 100.00 opening, 40.00 picked up, 12.50 lotto, 5.00 change.
+                Assert.Equal("67.50", Field<Label>(form, "lblCash").Text);
+                Assert.Equal("10.00", Field<Label>(form, "lblCheck").Text);
+                Assert.Equal("20.00", Field<Label>(form, "lblCC").Text);
+                Assert.Equal("5.00", Field<Label>(form, "lblChange").Text);
+                // The bill's discount counts once, however many tenders paid it.
+                Assert.Equal("2.00", Field<Label>(form, "lblDiscount").Text);
+                form.Hide();
+            }
         }
-    
+
         [Fact]
         public void AReceiptIsReprintedByItsBillNumber()
         {
