@@ -13,20 +13,27 @@ namespace DrateFen.Tests
 {
     public class CashTests
     {
-        // Closes every popup a screen opens and keeps the messages shown.
+        // Closes every popup a screen opens and keeps the messages shown. An answer may act on a
+        // popup instead (it returns true for the popups it takes); each popup is answered once.
         private sealed class Popups : IDisposable
         {
             public readonly List<string> Messages = new List<string>();
+            private readonly HashSet<Form> answered = new HashSet<Form>();
             private readonly Timer timer = new Timer();
 
-            public Popups(Form owner)
+            public Popups(Form owner, Func<Form, bool> answer = null)
             {
                 timer.Interval = 50;
                 timer.Tick += delegate
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (f == owner || f is BackGroundPopup || !f.Visible) continue;
+                        if (f == owner || f is BackGroundPopup || !f.Visible || answered.Contains(f)) continue;
+                        if (answer != null && answer(f))
+                        {
+                            answered.Add(f);
+                            continue;
+                        }
                         if (f is BelmeRixOkPopup) Messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
                         f.Close();
                     }
@@ -38,6 +45,13 @@ namespace DrateFen.Tests
             {
                 timer.Dispose();
             }
+        }
+
+        // Clicks a popup's button once the timer tick is over, so the popup it opens gets ticks too.
+        private static void Click(Form form, string button)
+        {
+            Button b = Field<Button>(form, button);
+            form.BeginInvoke((Action)(() => b.PerformClick()));
         }
 
         private static T Field<T>(object form, string name)
@@ -230,6 +244,69 @@ namespace DrateFen.Tests
             }
             Assert.Contains("CHG A/C CASH PAYMENT", receipt);
             Assert.Contains("25.50", receipt);
+        }
+    
+        [Fact]
+        public void TheEodClosesTheDaysBatchAndASaleIsThenRefused()
+        {
+            Globals();
+            DrateFen.BLL.POS.RxPOSOpeningBalence cash = Cash("100.00");
+            Assert.True(cash.InsertCash(cash, "1"));
+
+            // The cashier counts the opening float, which the reconciliation does not expect, so
+            // a manager confirms and gives the reason.
+            DrateFen.POS.EODClosed eod = new DrateFen.POS.EODClosed();
+            using (new Popups(eod, f =>
+            {
+                DrateFen.POS.UserReconcileEOD reconcile = f as DrateFen.POS.UserReconcileEOD;
+                DrateFen.POS.VerifyCredential verify = f as DrateFen.POS.VerifyCredential;
+                DrateFen.POS.ManualReconcileMismatchReasonPopup reason = f as DrateFen.POS.ManualReconcileMismatchReasonPopup;
+                if (reconcile != null)
+                {
+                    reconcile.txtCash.Text = "100.00";
+                    reconcile.txtCheque.Text = "0";
+                    Click(reconcile, "btnchargeAccOK");
+                }
+                else if (verify != null)
+                {
+                    verify.txtPassword.Text = "1234";
+                    Click(verify, "btnLogin");
+                }
+                else if (reason != null)
+                {
+                    reason.txtReason.Text = "opening float";
+                    Click(reason, "btnLogin");
+                }
+                return reconcile != null || verify != null || reason != null;
+            }))
+            {
+                eod.Show();
+                eod.Hide();
+            }
+            DataTable batch = DB.Query("select ManualReconcile, Cash, MisMatchReason, IsDailyBatchClosed from POS_CashLedger where [Description] = 3");
+            Assert.Equal(100m, Convert.ToDecimal(batch.Rows[0]["Cash"]));
+            Assert.Equal("OPENING FLOAT", batch.Rows[0]["MisMatchReason"].ToString());
+            Assert.Equal(1, Convert.ToInt32(batch.Rows[0]["IsDailyBatchClosed"]));
+
+            POSParent bill = new POSParent();
+            bill.SubTotal = 12m;
+            bill.AmountToCollect = 12m;
+            bill.PosChilds = new[] { new POSChild { RxID = "L1", OTCRecordID = "1", Description = "BANDAGES", Qty = 1, UnitPrice = 12m, TotalAmount = 12m } };
+            POS_Payment payment = new POS_Payment();
+            payment.obj_Parent = bill;
+            using (Popups popups = new Popups(payment))
+            {
+                payment.Show();
+                DataGridView tenders = Field<DataGridView>(payment, "dgvDisplayPrint1");
+                DataGridViewRow cheque = tenders.Rows.Cast<DataGridViewRow>().First(r => r.Cells["type"].Value.ToString() == "Cheque");
+                Call(payment, "dgvRecords_CellClick", tenders, new DataGridViewCellEventArgs(0, cheque.Index));
+                payment.txtCheckAmount.Text = "12.00";
+                payment.txtCheckNo.Text = "5";
+                Field<Button>(payment, "btnChkOK").PerformClick();
+                Assert.Contains(popups.Messages, m => m.StartsWith("Current Batch has been closed"));
+                payment.Hide();
+            }
+            Assert.Equal(0, DB.Query("select RecordID from POS_Pos").Rows.Count);
         }
     }
 }

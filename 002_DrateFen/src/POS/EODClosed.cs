@@ -1,11 +1,13 @@
 using System;
 using System.Windows.Forms;
+using DrateFen.BLL;
 
 namespace DrateFen.POS
 {
     /// <summary>
     /// EOD menu. Its caller needs Tag = true so MDIPOS.LoadForm shows it, and the title of its menu
-    /// item; on opening it leads to the user reconciliation at EOD (UserReconcileEOD).
+    /// item; on opening it leads to the user reconciliation at EOD (UserReconcileEOD), and a saved
+    /// reconciliation closes the daily batch.
     /// </summary>
     public class EODClosed : Form
     {
@@ -22,6 +24,9 @@ namespace DrateFen.POS
             UserReconcileEOD frm = new UserReconcileEOD();
             ClsGeneral.FormSetting(frm);
             ClsGeneral.BackGroundPopup(frm);
+            // A saved reconciliation (UserReconcileEOD marks the newest daily batch
+            // ManualReconcile = 1) closes that batch; the tenders refuse sales from then on.
+            DB.Query("update POS_CashLedger set IsDailyBatchClosed = 1 where isnull(ManualReconcile,0) = 1 and RecordID = (select top 1 RecordID from POS_CashLedger where [Description] = 3 order by RecordID desc)");
         }
 
         private void InitializeComponent()
