@@ -9,7 +9,8 @@ namespace DrateFen.BLL.POS
     /// The cash drawer's ledger (POS_CashLedger): cash taken out of the drawer or put into it, lotto
     /// payouts, and the lists the daily batch and receipt reprint screens show. The newest row with
     /// [Description] 3 is the daily batch: its Credit is the opening balance and the EOD closes it
-    /// (IsDailyBatchClosed = 1).
+    /// (IsDailyBatchClosed = 1). An entry keeps the user who made it (CreatedBy) and the computer;
+    /// the ledger has no column for the pharmacist the screens also pass (RphID).
     /// </summary>
     public class RxPOSOpeningBalence
     {
