@@ -473,7 +473,7 @@ namespace DrateFen
                     }
 
                     FileName = ClsGeneral.GenerateUniqueStringId().Substring(0, 8);
-                    picSigBox.Image.Save(imgPath + "\\" + FileName + ".jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                    picSigBox.Image.Save(Path.Combine(imgPath, FileName + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
                     return "1";
                 }
                 return "0";

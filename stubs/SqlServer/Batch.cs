@@ -229,6 +229,10 @@ namespace SqlServer
 
         static Type ColumnType(List<object> values, SqliteDataReader reader, int i)
         {
+            // An int IDENTITY key is kept as SQLite's INTEGER key (the only column declared INTEGER),
+            // which SQL Server reads as int
+            if (string.Equals(reader.GetDataTypeName(i), "INTEGER", StringComparison.OrdinalIgnoreCase))
+                return typeof(int);
             if (values.Count == 0)
             {
                 try

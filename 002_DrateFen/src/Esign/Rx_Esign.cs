@@ -1274,7 +1274,7 @@ rxSearchid = '" + txtSearch2.TextBox1.Text.Replace("-", "").Trim().Replace("'", 
                 VerifoneFileName = DrateFen.ClsGeneral.GenerateUniqueStringId().Substring(0, 8);
 
                 byte[] b = Convert.FromBase64String(sigdata);
-                FileStream stream = File.Create(estpath + "\\" + VerifoneFileName + ".jpg", b.Length);
+                FileStream stream = File.Create(Path.Combine(estpath, VerifoneFileName + ".jpg"), b.Length);
 
                 stream.Write(b, 0, b.Length);
                 stream.Close();
@@ -1282,17 +1282,17 @@ rxSearchid = '" + txtSearch2.TextBox1.Text.Replace("-", "").Trim().Replace("'", 
                 {
                     try
                     {
-                        System.Drawing.Image imgPhoto = System.Drawing.Image.FromFile(estpath + "\\" + VerifoneFileName + ".jpg");
+                        System.Drawing.Image imgPhoto = System.Drawing.Image.FromFile(Path.Combine(estpath, VerifoneFileName + ".jpg"));
                         System.Drawing.Image eigImg = new System.Drawing.Bitmap(imgPhoto, new System.Drawing.Size(299, 100));
                         String newName = DrateFen.ClsGeneral.GenerateUniqueStringId().Substring(0, 8);
-                        eigImg.Save(estpath + "\\" + newName + ".jpg");
+                        eigImg.Save(Path.Combine(estpath, newName + ".jpg"));
                         VerifoneFileName = newName;
                     }
                     catch
                     {
                     }
                 }
-                picSigBox.ImageLocation = estpath + "\\" + VerifoneFileName + ".jpg";
+                picSigBox.ImageLocation = Path.Combine(estpath, VerifoneFileName + ".jpg");
             }
             catch
             {
@@ -1323,7 +1323,7 @@ rxSearchid = '" + txtSearch2.TextBox1.Text.Replace("-", "").Trim().Replace("'", 
                             {
                                 Directory.CreateDirectory(DirectoryPath);
                             }
-                            bmpSign.Save(DirectoryPath + "\\" + EsignImage + ".jpg", ImageFormat.Jpeg);
+                            bmpSign.Save(Path.Combine(DirectoryPath, EsignImage + ".jpg"), ImageFormat.Jpeg);
                             sigPlusNET1.ClearTablet();
                             sigPlusNET1.LCDClear();
                             return EsignImage;
@@ -1349,7 +1349,7 @@ rxSearchid = '" + txtSearch2.TextBox1.Text.Replace("-", "").Trim().Replace("'", 
                                 Directory.CreateDirectory(DirectoryPath);
                             }
                             VerifoneFileName = DrateFen.ClsGeneral.GenerateUniqueStringId().Substring(0, 8);
-                            picSigBox.Image.Save(DirectoryPath + "\\" + VerifoneFileName + ".jpg", ImageFormat.Jpeg);
+                            picSigBox.Image.Save(Path.Combine(DirectoryPath, VerifoneFileName + ".jpg"), ImageFormat.Jpeg);
                             btnRefillAuth.Enabled = true;
                             btnRefillAuthDisEnrol.Enabled = true;
                             return VerifoneFileName == "" ? "error" : VerifoneFileName;

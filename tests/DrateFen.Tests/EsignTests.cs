@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrateFen.BLL;
+using Esign;
+using GlobalData;
+using Xunit;
+
+namespace DrateFen.Tests
+{
+    public class EsignTests
+    {
+        // Two strokes on the pad, in pad units (240 x 128): a line across and a line down.
+        private const string Strokes = "40,40^80,45^120,50^160,55^200,60^0,65535^120,20^121,60^122,100^0,65535^";
+
+        // Closes every popup the screen opens modally and keeps what it said (for the report
+        // viewer, the report's text).
+        private sealed class Popups : IDisposable
+        {
+            public readonly List<string> Messages = new List<string>();
+            private readonly Timer timer = new Timer();
+
+            public Popups()
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (Form popup in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList())
+                    {
+                        BelmeRixOkPopup ok = popup as BelmeRixOkPopup;
+                        BelmeRixYesNoPopup yesNo = popup as BelmeRixYesNoPopup;
+                        Reportview report = popup as Reportview;
+                        Messages.Add(ok != null ? ok.txt______Msg.Text : yesNo != null ? yesNo.txtMsg.Text : report != null ? report.Rpt.Text : popup.GetType().Name);
+                        popup.Close();
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(condition());
+        }
+
+        // A pharmacy with the signature pad on (Topaz, device 100), the seeded user signed in, and
+        // Rx# 1007 of DOE, JANE filled today and waiting for pickup (status 3, dispense status 2).
+        private static string PharmacyWithPadAndOneRx()
+        {
+            FreshDatabase.Create();
+            GlobalVariables.UserRID = "1";
+            GlobalVariables.RPH_RecordID = "1";
+            GlobalVariables.PaymentGatway = "0";
+            GlobalVariables.PharmacyName = "Sample Pharmacy";
+            GlobalVariables.CurrentDate = DateTime.Today;
+            GlobalVariables.CurrentDateTime = DateTime.Now;
+            GlobalVariables.EsignImagePath = Path.Combine(Path.GetTempPath(), "DrateFen-esign-" + Guid.NewGuid().ToString("N"));
+            DB.Query("update RX_Miscellaneous set IsSigPadDisplay=1");
+            DB.Query("insert into pos_devicesetting([Type],DeviceID,SwipeTimeout) values('Esign',100,'')");
+            DB.Query("insert into RX_Patient(LName,FName,PName,status) values('DOE','JANE','DOE, JANE',1)");
+            DB.Query("insert into RX_Drug(Drug_Name,Tax) values('AMOXICILLIN 500MG',0)");
+            DB.Query("insert into RX_Process(RxPrintID,rxSearchid,PatientID,DrugID,InsurancePlanID,Fill_Date,Qty,Total,RxStatus,Dispense_Status,IsEsigned) values(1007,'100700',1,1,0,@p0,30,12.50,3,2,0)", DateTime.Today);
+            return DB.Query("select RecordID from RX_Process").Rows[0][0].ToString();
+        }
+
+        // The Rx Esign screen searched by the Rx number, with the pad ready and the Rx ticked.
+        private static Rx_Esign SearchRx(string rxNumber)
+        {
+            Rx_Esign form = new Rx_Esign();
+            Assert.True((bool)form.Tag);
+            form.Show();
+            form.txtSearch2.TextBox1.Text = rxNumber;
+            Field<Button>(form, "btnGetList").PerformClick();
+            // The pad is set up on a thread of its own; Save is enabled when it is ready.
+            WaitFor(() => Field<Button>(form, "btn__Save").Enabled);
+            Field<Button>(form, "btnSelectAll").PerformClick();
+            return form;
+        }
+
+        // The pen pressed and lifted at a point of the pad (pad units).
+        private static void Tap(Topaz.SigPlusNET pad, int x, int y)
+        {
+            Point at = new Point((x * pad.ClientSize.Width + 239) / 240, (y * pad.ClientSize.Height + 127) / 128);
+            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
+            down.Invoke(pad, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            up.Invoke(pad, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+        }
+
+        private static int DarkPixels(Bitmap image, Rectangle area)
+        {
+            int count = 0;
+            for (int x = area.Left; x < area.Right; x++)
+                for (int y = area.Top; y < area.Bottom; y++)
+                    if (image.GetPixel(x, y).GetBrightness() < 0.5f)
+                        count++;
+            return count;
+        }
+
+        [Fact]
+        public void ASignatureOnThePadIsSavedAsAnImageRecordedForTheRxAndHipaaAndListedInTheReport()
+        {
+            string recordId = PharmacyWithPadAndOneRx();
+            using (Popups popups = new Popups())
+            using (Rx_Esign form = SearchRx("1007-00"))
+            {
+                Topaz.SigPlusNET pad = Field<Topaz.SigPlusNET>(form, "sigPlusNET1");
+                // The patient has no HIPAA record yet, so the pad offers its check box; then signs.
+                Tap(pad, 18, 67);
+                Assert.True(form.IsHippaCheck);
+                pad.SetSigString(Strokes);
+
+                Field<Button>(form, "btn__Save").PerformClick();
+
+                Assert.Contains("Signature saved successfully.", popups.Messages);
+                DataTable rx = DB.Query("select IsEsigned, EsignImage, Dispense_Status, PickupDate from RX_Process where RecordID=@p0", recordId);
+                string image = rx.Rows[0]["EsignImage"].ToString();
+                Assert.True(Convert.ToBoolean(rx.Rows[0]["IsEsigned"]));
+                Assert.Equal(8, image.Length);
+                // Waiting for pickup (2) becomes picked up (1).
+                Assert.Equal("1", rx.Rows[0]["Dispense_Status"].ToString());
+                Assert.NotEqual(DBNull.Value, rx.Rows[0]["PickupDate"]);
+                DataTable hipaa = DB.Query("select EsignImage, Rph, Status from rx_rphinfo where PatientID=1");
+                Assert.Equal(image, hipaa.Rows[0]["EsignImage"].ToString());
+                Assert.Equal("1", hipaa.Rows[0]["Rph"].ToString());
+                Assert.Equal(1, DB.Query("select RecordID from tTransactions where TransID=33 and RefID=@p0", recordId).Rows.Count);
+
+                // The image holds the strokes: ink along the line across and the line down, none
+                // in the corner the pen never touched.
+                string file = Path.Combine(GlobalVariables.EsignImagePath, image + ".jpg");
+                Assert.True(File.Exists(file));
+                using (Bitmap signature = new Bitmap(file))
+                {
+                    Assert.Equal(new Size(300, 95), signature.Size);
+                    Assert.True(DarkPixels(signature, new Rectangle(60, 28, 180, 20)) > 50);
+                    Assert.True(DarkPixels(signature, new Rectangle(148, 10, 10, 70)) > 30);
+                    Assert.Equal(0, DarkPixels(signature, new Rectangle(0, 70, 60, 25)));
+                }
+
+                // Reprint: the Rx shows again when signed ones are listed too, and the report of the
+                // list carries it with its signature.
+                form.txtSearch2.TextBox1.Text = "1007-00";
+                Field<ComboBox>(form, "cmbRxType").SelectedIndex = 5;
+                Field<Button>(form, "btnGetList").PerformClick();
+                popups.Messages.Clear();
+                Invoke(form, "btnPrint_Click", form, EventArgs.Empty);
+                string report = popups.Messages.Single(m => m.Contains("Rxv_Esign"));
+                Assert.Contains("Table Rxv_Esign (1 rows)", report);
+                Assert.Contains("1007", report);
+                Assert.Contains(image, report);
+                Assert.Contains("PharmacyName: Sample Pharmacy", report);
+            }
+        }
+
+        [Fact]
+        public void SavingWithNothingSignedIsRefusedAndWritesNothing()
+        {
+            string recordId = PharmacyWithPadAndOneRx();
+            using (Popups popups = new Popups())
+            using (Rx_Esign form = SearchRx("1007-00"))
+            {
+                Field<Button>(form, "btn__Save").PerformClick();
+
+                Assert.Contains("Invalid Signature..!!", popups.Messages);
+                DataTable rx = DB.Query("select isnull(IsEsigned,0) as IsEsigned, isnull(EsignImage,'') as EsignImage, Dispense_Status from RX_Process where RecordID=@p0", recordId);
+                Assert.False(Convert.ToBoolean(rx.Rows[0]["IsEsigned"]));
+                Assert.Equal("", rx.Rows[0]["EsignImage"].ToString());
+                Assert.Equal("2", rx.Rows[0]["Dispense_Status"].ToString());
+                Assert.Equal(0, DB.Query("select RecordID from rx_rphinfo").Rows.Count);
+                Assert.False(Directory.Exists(GlobalVariables.EsignImagePath) && Directory.GetFiles(GlobalVariables.EsignImagePath).Length > 0);
+            }
+        }
+    }
+}
