@@ -130,6 +130,7 @@ namespace DrateFen.Tests
             using (Popups popups = new Popups())
             using (Rx_Esign form = SearchRx("1007-00"))
             {
+                Assert.Empty(popups.Messages);
                 Topaz.SigPlusNET pad = Field<Topaz.SigPlusNET>(form, "sigPlusNET1");
                 // The patient has no HIPAA record yet, so the pad offers its check box; then signs.
                 Tap(pad, 18, 67);
@@ -195,6 +196,50 @@ namespace DrateFen.Tests
                 Assert.Equal(0, DB.Query("select RecordID from rx_rphinfo").Rows.Count);
                 Assert.False(Directory.Exists(GlobalVariables.EsignImagePath) && Directory.GetFiles(GlobalVariables.EsignImagePath).Length > 0);
             }
+        }
+        [Fact]
+        public void TheCheckoutSignatureMarksEveryRxOfTheBillAndRecordsTheHipaaNotice()
+        {
+            PharmacyWithPadAndOneRx();
+            DB.Query("insert into RX_Process(RxPrintID,rxSearchid,PatientID,DrugID,InsurancePlanID,Fill_Date,Qty,Total,RxStatus,Dispense_Status,IsEsigned) values(1008,'100800',1,1,0,@p0,10,4.00,3,2,0)", DateTime.Today);
+            EsignForm popup = new EsignForm();
+            // As RxPOSForm.ShowEsignPopup opens it for a bill with both Rx.
+            popup.RxId = "1,2";
+            popup.RxCount = "2";
+            popup.PaidAmount = "16.50";
+            List<string> seen = new List<string>();
+            Timer signer = new Timer { Interval = 50 };
+            signer.Tick += delegate
+            {
+                if (!popup.Visible)
+                    return;
+                signer.Stop();
+                seen.Add(Field<Label>(popup, "lblPatient").Text);
+                CheckBox hipaa = Field<CheckBox>(popup, "chkHipaa");
+                seen.Add(hipaa.Visible.ToString());
+                hipaa.Checked = true;
+                Field<Topaz.SigPlusNET>(popup, "sigPlusNET1").SetSigString(Strokes);
+                Field<Button>(popup, "btnSave").PerformClick();
+            };
+            signer.Start();
+            ClsGeneral.FormSetting(popup);
+            ClsGeneral.BackGroundPopup(popup);
+            signer.Dispose();
+
+            Assert.Equal("DOE, JANE\r\nTotal Rx : 2    Amount : $ 16.50", seen[0]);
+            Assert.Equal("True", seen[1]);
+            DataTable rx = DB.Query("select IsEsigned, EsignImage, Dispense_Status from RX_Process order by RecordID");
+            string image = rx.Rows[0]["EsignImage"].ToString();
+            Assert.Equal(8, image.Length);
+            foreach (DataRow row in rx.Rows)
+            {
+                Assert.True(Convert.ToBoolean(row["IsEsigned"]));
+                Assert.Equal(image, row["EsignImage"].ToString());
+                Assert.Equal("1", row["Dispense_Status"].ToString());
+            }
+            Assert.Equal(2, DB.Query("select RecordID from tTransactions where TransID=33").Rows.Count);
+            Assert.Equal(image, DB.Query("select EsignImage from rx_rphinfo where PatientID=1").Rows[0][0].ToString());
+            Assert.True(File.Exists(Path.Combine(GlobalVariables.EsignImagePath, image + ".jpg")));
         }
     }
 }

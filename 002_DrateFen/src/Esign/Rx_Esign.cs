@@ -1586,10 +1586,10 @@ rxSearchid = '" + txtSearch2.TextBox1.Text.Replace("-", "").Trim().Replace("'", 
             dgvSearch.Columns["RecordID"].Visible = false;
             dgvSearch.Columns["IsEsigned"].Visible = false;
             dgvSearch.Columns["EsignImage"].Visible = false;
-            dgvSearch.Columns["select"].HeaderText = "";
+            dgvSearch.Columns["Select"].HeaderText = "";
             dgvSearch.Columns["SNo"].HeaderText = "";
 
-            dgvSearch.Columns["select"].Width = 25;
+            dgvSearch.Columns["Select"].Width = 25;
             dgvSearch.Columns["SNo"].Width = 25;
             dgvSearch.Columns["Rx#"].Width = 50;
             dgvSearch.Columns["FillDate"].Width = 60;
