@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.POS.PCCharge;
+using POSLink;
 using GlobalData;
 using Xunit;
 
@@ -57,6 +58,31 @@ namespace DrateFen.Tests
                 Assert.Equal("000000", Field<TextBox>(form, "RS_TB_ResultCode").Text);
                 Assert.Equal("2", Field<TextBox>(form, "RS_TB_VarValue").Text);
                 Assert.Equal("Y", Field<TextBox>(form, "RS_TB_VarValue1").Text);
+            }
+        }
+
+        [Fact]
+        public void TransactionsReportShowsTheSaleTheTerminalRecorded()
+        {
+            PosLink terminal = new PosLink();
+            PaymentRequest sale = new PaymentRequest();
+            sale.TenderType = sale.ParseTenderType("CREDIT");
+            sale.TransType = sale.ParseTransType("SALE");
+            sale.Amount = "5150";
+            terminal.PaymentRequest = sale;
+            Assert.Equal(ProcessTransResultCode.OK, terminal.ProcessTrans().Code);
+            string refNum = terminal.PaymentResponse.RefNum;
+
+            using (PaxReporting form = new PaxReporting())
+            {
+                form.Show();
+                Field<ComboBox>(form, "RT_CB_TransType").SelectedItem = "LOCALDETAILREPORT";
+                Field<TextBox>(form, "RT_TB_RefNum").Text = refNum;
+                Field<Button>(form, "RT_BN_STP").PerformClick();
+
+                Assert.Equal("000000", Field<TextBox>(form, "RS_TB_ResultCode").Text);
+                Assert.Equal(refNum, Field<TextBox>(form, "RS_TB_RefNum").Text);
+                Assert.Equal("5150", Field<TextBox>(form, "RS_TB_ApprovAmount").Text);
             }
         }
     }

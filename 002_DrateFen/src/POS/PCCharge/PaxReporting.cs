@@ -232,9 +232,9 @@ namespace DrateFen.POS.PCCharge
                 // A short pause so the dialog thread can reach ShowDialog before Hide is sent.
                 Thread.Sleep(100);
 
-                // Hiding the form ends its ShowDialog and lets the wait thread finish. Any error
-                // from Hide is ignored.
-                this.Invoke((MethodInvoker)(() => { try { waitform_sample1.Hide(); } catch { } }));
+                // Hiding the form ends its ShowDialog and lets the wait thread finish. The Hide runs
+                // on the wait thread, which owns the form. Any error from Hide is ignored.
+                waitform_sample1.Invoke((MethodInvoker)(() => { try { waitform_sample1.Hide(); } catch { } }));
 
                 // Fields are filled only for an OK result with a non-null ResultCode. Other
                 // outcomes show a message instead.
