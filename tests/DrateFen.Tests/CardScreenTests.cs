@@ -1,4 +1,8 @@
 using System;
+using System.Collections;
+using System.Data;
+using DrateFen.BLL;
+using DrateFen.CardProcess;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -83,6 +87,31 @@ namespace DrateFen.Tests
                 Assert.Equal("000000", Field<TextBox>(form, "RS_TB_ResultCode").Text);
                 Assert.Equal(refNum, Field<TextBox>(form, "RS_TB_RefNum").Text);
                 Assert.Equal("5150", Field<TextBox>(form, "RS_TB_ApprovAmount").Text);
+            }
+        }
+
+        [Fact]
+        public void MonetraTransactionReportListsTheUnsettledSale()
+        {
+            GlobalVariables.harddiskid = "HD-CARDUI";
+            GlobalVariables.PaymentGatway = "1";
+            DB.Query("insert into pos_devicesetting (harddiskid, [Type], ComPort) values (@p0, 'CardProcessor', 'COM3')", GlobalVariables.harddiskid);
+            // UniTerm counts as started when a process of its name runs: the test runner's own.
+            string user = "store" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DB.Query("insert into PCChargeUser (harddiskid, ProcessorType, UnitermPath, UnitermHost, UnitermPort, UnitermUserName, UnitermPassword, UnitermProfileNo) values (@p0, 1, @p1, '127.0.0.1', 8123, @p2, 'pw', '1')", GlobalVariables.harddiskid, System.Diagnostics.Process.GetCurrentProcess().ProcessName, user);
+            string error;
+            Hashtable sale = new MonetraUniterm().ProcessCreditCard(false, "0", "0", true, "4111111111111111", "123", "1230", "1 Main Street", "12207", "51.50", "1001", "Sample Pharmacy", out error);
+            Assert.Equal("Transaction SUCCESSFUL.", error);
+
+            using (DrateFen.PCCharge.Report form = new DrateFen.PCCharge.Report())
+            {
+                form.Show();
+                Field<ComboBox>(form, "cboTrans").SelectedIndex = 0;
+                Field<Button>(form, "btnProcess").PerformClick();
+
+                DataTable listed = (DataTable)Field<DataGridView>(form, "dgvResponse").DataSource;
+                DataRow row = Assert.Single(listed.Select("ttid = '" + sale["ttid"] + "'"));
+                Assert.Equal("51.50", row["amount"].ToString());
             }
         }
     }
