@@ -136,7 +136,7 @@ namespace SqlServer
                         command.Parameters.Add(new SqliteParameter(v.Key, v.Value));
                 using (var reader = command.ExecuteReader())
                 {
-                    var table = Read(reader, ConvertedColumns(sql));
+                    var table = Read(reader, ConvertedColumns(sql), WrittenColumns(sql));
                     reader.Close();
                     if (table.Columns.Count == 0 && reader.RecordsAffected >= 0)
                         RecordsAffected = Math.Max(RecordsAffected, 0) + reader.RecordsAffected;
@@ -175,8 +175,42 @@ namespace SqlServer
             return columns;
         }
 
+        // Bare columns of the outer select list as the statement spells them: SQL Server names such a result
+        // column as written, SQLite as the table declares it.
+        static Dictionary<string, string> WrittenColumns(string sql)
+        {
+            var names = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            var t = TSql.Tokenize(sql);
+            int depth = 0;
+            bool inList = false;
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].Is("(")) { depth++; continue; }
+                if (t[i].Is(")")) { depth--; continue; }
+                if (depth != 0)
+                    continue;
+                if (!inList)
+                {
+                    inList = t[i].Is("select");
+                    continue;
+                }
+                if (t[i].Is("from"))
+                    break;
+                if (t[i].Kind != TokenKind.Word && t[i].Kind != TokenKind.Quoted)
+                    continue;
+                int next = TSql.Next(t, i);
+                int prev = TSql.Prev(t, i);
+                bool ends = next < 0 || t[next].Is(",") || t[next].Is("from");
+                bool starts = prev >= 0 && (t[prev].Is(",") || t[prev].Is("select") || t[prev].Is("distinct") || t[prev].Is("."));
+                string name = TSql.Unquote(t[i].Text);
+                if (ends && starts && !names.ContainsKey(name))
+                    names[name] = name;
+            }
+            return names;
+        }
+
         // The rows of a result, each column typed as SQL Server would type it as far as the statement and values tell.
-        static DataTable Read(SqliteDataReader reader, Dictionary<string, Type> converted)
+        static DataTable Read(SqliteDataReader reader, Dictionary<string, Type> converted, Dictionary<string, string> written)
         {
             var table = new DataTable();
             int count = reader.FieldCount;
@@ -205,6 +239,9 @@ namespace SqlServer
                 string name = reader.GetName(i);
                 if (string.IsNullOrEmpty(name))
                     name = "Column1";
+                string spelled;
+                if (written.TryGetValue(name, out spelled))
+                    name = spelled;
                 string unique = name;
                 for (int n = 1; table.Columns.Contains(unique); n++)
                     unique = name + n;
