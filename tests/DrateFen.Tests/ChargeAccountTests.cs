@@ -13,7 +13,7 @@ namespace DrateFen.Tests
     public class ChargeAccountTests
     {
         // Answers the popups the group payment screen opens: the payment popup gets Save clicked
-        // (after an optional change of its amount), every message is kept and closed.
+        // (and is closed when it refuses), every message is kept and closed.
         private sealed class PopupAnswerer : IDisposable
         {
             public readonly List<string> Messages = new List<string>();
