@@ -136,7 +136,7 @@ namespace SqlServer
                         command.Parameters.Add(new SqliteParameter(v.Key, v.Value));
                 using (var reader = command.ExecuteReader())
                 {
-                    var table = Read(reader, ConvertedColumns(sql), WrittenColumns(sql));
+                    var table = Read(reader, ConvertedColumns(sql), SpelledColumns(sql));
                     reader.Close();
                     if (table.Columns.Count == 0 && reader.RecordsAffected >= 0)
                         RecordsAffected = Math.Max(RecordsAffected, 0) + reader.RecordsAffected;
@@ -175,42 +175,37 @@ namespace SqlServer
             return columns;
         }
 
-        // Bare columns of the outer select list as the statement spells them: SQL Server names such a result
-        // column as written, SQLite as the table declares it.
-        static Dictionary<string, string> WrittenColumns(string sql)
+        // The rows of a result, each column typed as SQL Server would type it as far as the statement and values tell.
+        // The columns the select list names without an alias, spelled as the statement spells them: SQL Server
+        // names such a result column so, SQLite as the table declares it.
+        static List<string> SpelledColumns(string sql)
         {
-            var names = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            var names = new List<string>();
             var t = TSql.Tokenize(sql);
+            int select = TSql.Next(t, -1);
+            if (select < 0 || !t[select].Is("select"))
+                return names;
             int depth = 0;
-            bool inList = false;
-            for (int i = 0; i < t.Count; i++)
+            for (int k = select + 1; k <= t.Count; k++)
             {
-                if (t[i].Is("(")) { depth++; continue; }
-                if (t[i].Is(")")) { depth--; continue; }
-                if (depth != 0)
-                    continue;
-                if (!inList)
+                bool end = k == t.Count || (depth == 0 && t[k].Is("from"));
+                if (k < t.Count && t[k].Is("(")) depth++;
+                else if (k < t.Count && t[k].Is(")")) depth--;
+                else if (end || (depth == 0 && t[k].Is(",")))
                 {
-                    inList = t[i].Is("select");
-                    continue;
+                    int last = TSql.Prev(t, k);
+                    int before = last > 0 ? TSql.Prev(t, last) : -1;
+                    if (last > select && t[last].Kind == TokenKind.Word && before >= 0
+                        && (t[before].Is(".") || t[before].Is(",") || t[before].Is("select") || t[before].Is("distinct")))
+                        names.Add(t[last].Text.Substring(t[last].Text.LastIndexOf('.') + 1));
+                    if (end)
+                        break;
                 }
-                if (t[i].Is("from"))
-                    break;
-                if (t[i].Kind != TokenKind.Word && t[i].Kind != TokenKind.Quoted)
-                    continue;
-                int next = TSql.Next(t, i);
-                int prev = TSql.Prev(t, i);
-                bool ends = next < 0 || t[next].Is(",") || t[next].Is("from");
-                bool starts = prev >= 0 && (t[prev].Is(",") || t[prev].Is("select") || t[prev].Is("distinct") || t[prev].Is("."));
-                string name = TSql.Unquote(t[i].Text);
-                if (ends && starts && !names.ContainsKey(name))
-                    names[name] = name;
             }
             return names;
         }
 
-        // The rows of a result, each column typed as SQL Server would type it as far as the statement and values tell.
-        static DataTable Read(SqliteDataReader reader, Dictionary<string, Type> converted, Dictionary<string, string> written)
+        static DataTable Read(SqliteDataReader reader, Dictionary<string, Type> converted, List<string> spelled)
         {
             var table = new DataTable();
             int count = reader.FieldCount;
@@ -239,9 +234,7 @@ namespace SqlServer
                 string name = reader.GetName(i);
                 if (string.IsNullOrEmpty(name))
                     name = "Column1";
-                string spelled;
-                if (written.TryGetValue(name, out spelled))
-                    name = spelled;
+                name = spelled.FirstOrDefault(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)) ?? name;
                 string unique = name;
                 for (int n = 1; table.Columns.Contains(unique); n++)
                     unique = name + n;
@@ -266,6 +259,10 @@ namespace SqlServer
 
         static Type ColumnType(List<object> values, SqliteDataReader reader, int i)
         {
+            // An int IDENTITY key is kept as SQLite's INTEGER key (the only column declared INTEGER),
+            // which SQL Server reads as int
+            if (string.Equals(reader.GetDataTypeName(i), "INTEGER", StringComparison.OrdinalIgnoreCase))
+                return typeof(int);
             if (values.Count == 0)
             {
                 try

@@ -5,12 +5,15 @@
 //   Stand-in decline rule: an amount whose cents end in 13 (e.g. "5113" = $51.13) is declined.
 // - VOID / RETURN: names the original by OrigRefNum, or by ECRRefNum when OrigRefNum is empty,
 //   matched against the RefNum or HRef of an approved transaction. A void gives back the whole
-//   approved amount, a return the amount asked (the whole amount when none is asked). An unknown
-//   reference, or one already voided, is refused.
+//   approved amount, a return the amount asked (the whole amount when none is asked). A return
+//   that names no known sale refunds the amount asked, as a terminal's blind refund does; a void of
+//   an unknown reference, or of one already voided, is refused.
 // - A refusal answers ResultCode "000100" / ResultTxt "DECLINE" with the reason in Message; an
 //   approval answers "000000" / "OK".
-// - Manage commands: screen commands (SHOWMESSAGE, CLEARMESSAGE, SHOWTHANKYOU, REMOVECARD, RESET)
-//   just answer OK; SHOWDIALOG answers that the first button offered was pressed; DOSIGNATURE takes
+// - Manage commands: screen and device commands (INIT, SHOWMESSAGE, CLEARMESSAGE, SHOWTHANKYOU,
+//   REMOVECARD, RESET, RESETMSR, REBOOT) just answer OK; SHOWDIALOG and SHOWTEXTBOX answer that the
+//   first button offered was pressed; SETVAR keeps each named variable's value in the terminal's
+//   memory and GETVAR answers the values kept under the names asked ("" for one never set); DOSIGNATURE takes
 //   a signature and GETSIGNATURE saves it into SigSavePath and names the file. Nobody signs on the
 //   stand-in, so the signature holds no stroke (a single pen lift, "0,65535^").
 // The terminal reads no card: card type, account number, AVS and CV answers stay "".
@@ -28,6 +31,7 @@ namespace POSLink.CreditProcessor
         internal const string Declined = "000100";
 
         private static bool signatureTaken;
+        private static readonly Dictionary<string, string> variables = new Dictionary<string, string>();
 
         /// <summary>
         /// Answers a payment request. Returns null with the response filled, or the reason the
@@ -89,7 +93,11 @@ namespace POSLink.CreditProcessor
                     string named = (request.OrigRefNum ?? "").Trim() != "" ? request.OrigRefNum.Trim() : (request.ECRRefNum ?? "").Trim();
                     Record original = named == "" ? null : records.Find(r => r.Approved && r.TransType != "VOID"
                         && (transType == "VOID" || r.TransType != "RETURN") && (r.RefNum == named || r.HRef == named));
-                    if (original == null)
+                    if (original == null && transType == "RETURN" && amount > 0)
+                    {
+                        approved = amount;
+                    }
+                    else if (original == null)
                     {
                         refusal = "UNKNOWN REFERENCE " + named;
                     }
@@ -154,14 +162,45 @@ namespace POSLink.CreditProcessor
             string command = TypeNames.Name(TypeNames.ManageTypes, request.TransType);
             switch (command)
             {
+                case "INIT":
                 case "SHOWMESSAGE":
                 case "CLEARMESSAGE":
                 case "SHOWTHANKYOU":
                 case "REMOVECARD":
                 case "RESET":
+                case "RESETMSR":
+                case "REBOOT":
+                    return null;
+
+                case "SETVAR":
+                    string[,] pairs =
+                    {
+                        { request.VarName, request.VarValue }, { request.VarName1, request.VarValue1 },
+                        { request.VarName2, request.VarValue2 }, { request.VarName3, request.VarValue3 },
+                        { request.VarName4, request.VarValue4 }
+                    };
+                    lock (variables)
+                    {
+                        for (int i = 0; i < pairs.GetLength(0); i++)
+                        {
+                            if ((pairs[i, 0] ?? "").Trim() != "") variables[pairs[i, 0].Trim()] = pairs[i, 1] ?? "";
+                        }
+                    }
+                    return null;
+
+                case "GETVAR":
+                    lock (variables)
+                    {
+                        response.VarValue = Variable(request.VarName);
+                        response.VarValue1 = Variable(request.VarName1);
+                        response.VarValue2 = Variable(request.VarName2);
+                        response.VarValue3 = Variable(request.VarName3);
+                        response.VarValue4 = Variable(request.VarName4);
+                    }
                     return null;
 
                 case "SHOWDIALOG":
+                case "SHOWTEXTBOX":
                     string[] buttons = { request.Button1, request.Button2, request.Button3, request.Button4 };
                     int pressed = Array.FindIndex(buttons, b => (b ?? "").Trim() != "");
                     if (pressed == -1)
@@ -195,6 +234,12 @@ namespace POSLink.CreditProcessor
                     response = null;
                     return "Command not supported: " + (command == "" ? request.TransType.ToString() : command);
             }
+        }
+
+        private static string Variable(string name)
+        {
+            string value;
+            return variables.TryGetValue((name ?? "").Trim(), out value) ? value : "";
         }
 
         /// <summary>
