@@ -20,7 +20,7 @@ namespace DrateFen
 
             AccesCodeNew frm = new AccesCodeNew();
             ClsGeneral.MDIFormSetting(frm);
-            ClsGeneral.BackGroundBlackPopup(frm);
+            frm.ShowDialog();
             // Cancel and Exit on the sign-in form end the program; no user is set then.
             if (GlobalVariables.UserRID == "")
                 return;
