@@ -9,15 +9,28 @@ using Xunit;
 namespace DrateFen.Tests
 {
     // The start: the settings Program reads from the database, and the sign-in through the
-    // access-code form's own handler on a form that is created but not shown.
-    public class StartTests
+    // access-code form's own handler on a form that is created but not shown. The globals are put
+    // back afterwards, so other tests see them as they were.
+    public class StartTests : IDisposable
     {
+        readonly FieldInfo[] globals = typeof(GlobalVariables).GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Concat(typeof(POSGlobal).GetFields(BindingFlags.Public | BindingFlags.Static))
+            .Concat(new[] { typeof(ClsGeneral).GetField("CurrentDateTime") }).ToArray();
+        readonly object[] saved;
+
         public StartTests()
         {
+            saved = globals.Select(f => f.GetValue(null)).ToArray();
             FreshDatabase.Create();
             GlobalVariables.UserRID = "";
             GlobalVariables.UserId = "";
             GlobalVariables.Rph = "";
+        }
+
+        public void Dispose()
+        {
+            for (int i = 0; i < globals.Length; i++)
+                globals[i].SetValue(null, saved[i]);
         }
 
         // Enters the code and presses OK; returns the text of the message box it shows, if any.
