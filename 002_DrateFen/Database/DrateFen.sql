@@ -967,7 +967,7 @@ INSERT INTO dbo.RX_Miscellaneous (Apply_Verification_Queue, IsSigPadDisplay, Ena
     MaxCashAmountAllowed, EsignBeforePayment, EsignPopup, IsManagePOSInventory, SelectPatient, RxStuckWorkFlowWarning,
     PatientCounsellingWarning, Apply_ProductVerification_Queue, SkipManagerPassword, DisplayPoleType, ScanPendingRx,
     RebatesOnOTC, SMSFacility, PollMessage)
-VALUES (0, 0, 0, '0', 0, 0, '0', '0', 1, '0', '0', '0', '0', '0', '0', '14', '0', 0, '')
+VALUES (0, 0, 0, '0', 0, 0, '0', '0', 0, '0', '0', '0', '0', '0', '0', '14', '0', 0, '')
 GO
 
 INSERT INTO dbo.pos_othersetting (IsConsiderDisc, DiscountAllowed) VALUES (0, 0)

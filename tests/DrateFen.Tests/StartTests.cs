@@ -82,7 +82,7 @@ namespace DrateFen.Tests
             Program.LoadSettings();
             DB.Query("insert into RX_Printing (printingid, DefaultPrinter, POSPrinter) values (@p0, @p1, @p2)", "another-workstation", "Back Office", "Counter 2");
             DB.Query("insert into RX_Printing (printingid, DefaultPrinter, POSPrinter) values (@p0, @p1, @p2)", GlobalVariables.harddiskid, "Office", "Receipt");
-            DB.Query("update RX_Miscellaneous set PaymentGatway = @p0, ScanPendingRx = @p1", "2", "30");
+            DB.Query("update RX_Miscellaneous set PaymentGatway = @p0, ScanPendingRx = @p1, IsManagePOSInventory = 1", "2", "30");
 
             Program.LoadSettings();
 
