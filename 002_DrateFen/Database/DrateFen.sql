@@ -82,7 +82,8 @@ CREATE TABLE dbo.RX_Miscellaneous (
     ScanPendingRx varchar(10),
     RebatesOnOTC varchar(10),
     SMSFacility bit,
-    PollMessage varchar(255)
+    PollMessage varchar(255),
+    AutoLockTimeGapInSec int
 )
 GO
 
@@ -966,8 +967,8 @@ GO
 INSERT INTO dbo.RX_Miscellaneous (Apply_Verification_Queue, IsSigPadDisplay, EnableSSL, PaymentGatway, ConvenienceFee,
     MaxCashAmountAllowed, EsignBeforePayment, EsignPopup, IsManagePOSInventory, SelectPatient, RxStuckWorkFlowWarning,
     PatientCounsellingWarning, Apply_ProductVerification_Queue, SkipManagerPassword, DisplayPoleType, ScanPendingRx,
-    RebatesOnOTC, SMSFacility, PollMessage)
-VALUES (0, 0, 0, '0', 0, 0, '0', '0', 0, '0', '0', '0', '0', '0', '0', '14', '0', 0, '')
+    RebatesOnOTC, SMSFacility, PollMessage, AutoLockTimeGapInSec)
+VALUES (0, 0, 0, '0', 0, 0, '0', '0', 0, '0', '0', '0', '0', '0', '0', '14', '0', 0, '', 0)
 GO
 
 INSERT INTO dbo.pos_othersetting (IsConsiderDisc, DiscountAllowed) VALUES (0, 0)

@@ -81,6 +81,7 @@ namespace DrateFen
                 GlobalVariables.ScanPendingRx = ClsGeneral.GetDataField(dt, "ScanPendingRx");
                 GlobalVariables.RebatesOnOTC = ClsGeneral.GetDataField(dt, "RebatesOnOTC");
                 GlobalVariables.PollMessage = ClsGeneral.GetDataField(dt, "PollMessage");
+                int.TryParse(ClsGeneral.GetDataField(dt, "AutoLockTimeGapInSec"), out ClsGeneral.AutoLockTimeGapInSec);
             }
 
             dt = DB.Query("select top 1 DefaultPrinter, POSPrinter from RX_Printing where printingid = @p0", GlobalVariables.harddiskid);
