@@ -1,6 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
+using DrateFen.BLL;
+using GlobalData;
 using Xunit;
 
 namespace DrateFen.Tests
@@ -75,6 +81,130 @@ namespace DrateFen.Tests
             Assert.Contains("<grams>2.400</grams>", purchaseRequest);
             Assert.Equal("SUCCESS", Status(purchase, "purchaseResult"));
             Assert.Equal("BLOCKED", Status(inquiry, "inquiryResult"));
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        // Plays the clerk at checkout: types the buyer's licence into the Meth Check popup and
+        // transmits, pays what is due in cash on the payment screen, and closes every message,
+        // keeping what the screens said. Each popup is worked after the timer tick returns, so
+        // the popups it opens in turn are seen too.
+        private sealed class Clerk : IDisposable
+        {
+            public readonly List<string> Said = new List<string>();
+            public int PaymentScreens;
+            private readonly Timer timer = new Timer();
+            private readonly HashSet<Form> worked = new HashSet<Form>();
+
+            public Clerk(string licence)
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (Form popup in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is BackGroundPopup)).ToList())
+                    {
+                        if (popup is DrateFen.POS.MethCheckQtyChange || popup is POS_Payment)
+                        {
+                            if (worked.Add(popup))
+                            {
+                                popup.BeginInvoke((MethodInvoker)delegate { Work(popup, licence); });
+                            }
+                            continue;
+                        }
+                        BelmeRixOkPopup ok = popup as BelmeRixOkPopup;
+                        BelmeRixYesNoPopup yesNo = popup as BelmeRixYesNoPopup;
+                        Said.Add(ok != null ? ok.txt______Msg.Text : yesNo != null ? yesNo.txtMsg.Text : popup.GetType().Name);
+                        popup.Close();
+                    }
+                };
+                timer.Start();
+            }
+
+            private void Work(Form popup, string licence)
+            {
+                if (popup is POS_Payment)
+                {
+                    PaymentScreens++;
+                    POS_Payment payment = (POS_Payment)popup;
+                    payment.txtCashAmount.Text = Field<Label>(payment, "lblRemaining").Text.Replace("$", "").Trim();
+                    Field<Button>(payment, "button15").PerformClick();
+                    return;
+                }
+                Field<TextBox>(popup, "txtID").Text = licence;
+                Field<TextBox>(popup, "txtidIssuingAgency").Text = "NY";
+                Field<DateTimePicker>(popup, "dtpIdExpirationDate").Value = DateTime.Today.AddYears(3);
+                Field<TextBox>(popup, "txtlastName").Text = "DOE";
+                Field<TextBox>(popup, "txtfirstname").Text = "JANE";
+                Field<DateTimePicker>(popup, "dtpbirthDate").Value = new DateTime(1980, 1, 31);
+                Field<TextBox>(popup, "txtaddressLine1").Text = "1 MAIN ST";
+                Field<TextBox>(popup, "txtcity").Text = "ALBANY";
+                Field<ComboBox>(popup, "cmbState").SelectedValue = "NY";
+                Field<TextBox>(popup, "txtpostalcode").Text = "12207";
+                Field<Button>(popup, "btnTransmit").PerformClick();
+                Said.Add(Field<Label>(popup, "lblResult").Text);
+                Field<Button>(popup, "btnOk").PerformClick();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+
+        private static void ScanAndPay(RxPOSForm form)
+        {
+            form.txtItemSku.Text = "0050";
+            Field<Button>(form, "btn__Search").PerformClick();
+            Field<Button>(form, "btn__Payment").PerformClick();
+        }
+
+        [Fact]
+        public void CheckoutRecordsABoxWithinTheDailyLimitAndDropsTheNextThatWouldPassIt()
+        {
+            FreshDatabase.Create();
+            GlobalVariables.UserRID = "1";
+            GlobalVariables.ComputerName = "TILL1";
+            GlobalVariables.StoreID = "1001";
+            GlobalVariables.SiteID = "1";
+            // A box of 2.4 g pseudoephedrine flagged for the check.
+            DB.Query("insert into POS_OneClickItem(ItemName,BarCode,UPC,NDC,Price,Tax,Is_active,IsDispalyOnPOS,Qty_In_Hand,MethCheck,Grams,Pkg_Size,Size,DosagesType) values('NASAL DECONGESTANT','0050','30045048620','0045-0486-02',9.00,0,1,1,10,1,'2.4',1,24,'TAB')");
+            string licence = NewLicence();
+            try
+            {
+                using (Clerk clerk = new Clerk(licence))
+                using (RxPOSForm form = new RxPOSForm())
+                {
+                    form.Show();
+
+                    // 2.4 g of the 3.6 g a day: allowed, paid, and the purchase recorded on the bill.
+                    ScanAndPay(form);
+                    DataTable bill = DB.Query("select RecordID, pseTrxId, PSE_ID, PSE_Patient, PSE_Address from pos_pos");
+                    Assert.Equal(1, bill.Rows.Count);
+                    string trx = bill.Rows[0]["pseTrxId"].ToString();
+                    Assert.NotEqual("", trx);
+                    Assert.Equal(licence, bill.Rows[0]["PSE_ID"].ToString());
+                    Assert.Equal("DOE,JANE", bill.Rows[0]["PSE_Patient"].ToString());
+                    Assert.Equal("1 MAIN ST  ALBANY, NY - 12207", bill.Rows[0]["PSE_Address"].ToString());
+                    Assert.StartsWith("Inquiry ID : ", clerk.Said[0]);
+                    Assert.Contains("Purchase Request Uploaded to Meth Check Server.\r\nPurchase Transaction ID : " + trx, clerk.Said);
+
+                    // A second box would make 4.8 g today: blocked, the line dropped, nothing billed.
+                    clerk.Said.Clear();
+                    ScanAndPay(form);
+                    Assert.Equal(new[] { "Result : BLOCKED" }, clerk.Said.ToArray());
+                    Assert.Equal(0, Field<DataGridView>(form, "dgvRecords").Rows.Count);
+                    Assert.Equal(1, clerk.PaymentScreens);
+                    Assert.Equal(1, DB.Query("select RecordID from pos_pos").Rows.Count);
+                }
+            }
+            finally
+            {
+                GlobalVariables.StoreID = "";
+                GlobalVariables.SiteID = "";
+            }
         }
     }
 }

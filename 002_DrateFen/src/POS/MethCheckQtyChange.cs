@@ -10,8 +10,8 @@ namespace DrateFen.POS
     /// <summary>
     /// Purchase-limit check of the bill's pseudoephedrine lines before payment. The buyer is
     /// identified by ID scan or typed ID details, all lines go to the limit service in one
-    /// inquiry, and each line of dtProduct comes back with its Result ("success" or the service's
-    /// refusal), the boxes allowed (Qty cut down to what the gram limit leaves) and the boxes
+    /// inquiry, and each line of dtProduct comes back with its Result ("success" or "failed", which
+    /// the bill drops), the boxes allowed (Qty cut down to what the gram limit leaves) and the boxes
     /// remaining. dtPatient gets the buyer as the service knows him, InquiryNo the inquiry id.
     /// Closing without an inquiry leaves the results empty, so no line is sold.
     /// </summary>
@@ -190,7 +190,7 @@ namespace DrateFen.POS
         /// Reads the inquiry answer. On success the gram limit left for today is shared out over
         /// the lines in bill order: a line keeps as many boxes as still fit (e.g. 7.2 g left at
         /// 2.4 g a box allows 3), a line that gets none fails. Any other answer fails every line
-        /// with the service's result.
+        /// and shows the service's result.
         /// </summary>
         private void ReadInquiryResponse(string Response)
         {
@@ -239,7 +239,7 @@ namespace DrateFen.POS
             if (dtPerson.Rows.Count == 0 && cmbIDScan.SelectedIndex == 0)
             {
                 dtPerson.Rows.Add(txtID.Text.Trim(), cmbIdType.SelectedValue.ToString(), txtidIssuingAgency.Text.Trim(), dtpIdExpirationDate.Value.ToString("MM/dd/yyyy"),
-                    txtlastName.Text.Trim(), txtmiddleName.Text.Trim(), txtfirstname.Text.Trim(), dtpbirthDate.Value.ToString("MM/dd/yyyy"),
+                    txtlastName.Text.Trim(), txtmiddleName.Text.Trim(), txtfirstname.Text.Trim(), txtsuffix.Text.Trim(), dtpbirthDate.Value.ToString("MM/dd/yyyy"),
                     txtaddressLine1.Text.Trim(), txtaddressLine2.Text.Trim(), txtcity.Text.Trim(), cmbState.SelectedValue.ToString(), txtpostalcode.Text.Trim());
             }
             dtPatient = dtPerson;
@@ -247,7 +247,7 @@ namespace DrateFen.POS
             {
                 foreach (DataRow row in dtProduct.Rows)
                 {
-                    row["Result"] = result == "" ? "failed" : result;
+                    row["Result"] = "failed";
                     row["AllowedQty"] = "0";
                 }
                 lblResult.Text = "Result : " + (result == "" ? "failed" : result);
@@ -281,7 +281,7 @@ namespace DrateFen.POS
         private static DataTable NewPersonTable()
         {
             DataTable dt = new DataTable();
-            foreach (string col in new string[] { "id", "idType", "idIssuingAgency", "idExpiration", "lastName", "middleName", "firstName", "birthDate", "addressLine1", "addressLine2", "city", "state", "postalCode" })
+            foreach (string col in new string[] { "id", "idType", "idIssuingAgency", "idExpiration", "lastName", "middleName", "firstName", "suffix", "birthDate", "addressLine1", "addressLine2", "city", "state", "postalCode" })
             {
                 dt.Columns.Add(col, typeof(string));
             }
