@@ -453,7 +453,7 @@ CREATE TABLE dbo.RX_ChargeAccTransaction (
     BillingID int,
     PatientID int,
     RxID int,
-    OCTID int,
+    OCTID varchar(50),
     BillNo int,
     TransactionDate datetime,
     Perticular varchar(255),

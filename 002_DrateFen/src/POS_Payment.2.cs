@@ -657,8 +657,13 @@ namespace DrateFen
                     //Add the same billing in charge account
                     DataTable InsCharArc;
                     DataTable InsPos;
+                    // The account is debited with the amount charged to it, item by item in bill order.
+                    decimal ChargeLeft = Convert.ToDecimal(txtChargeAccAmt.Text);
                     foreach (POSChild posChild in obj_Parent.PosChilds)
                     {
+                        decimal Charged = Math.Min(posChild.TotalAmount, ChargeLeft);
+                        if (Charged <= 0) continue;
+                        ChargeLeft -= Charged;
                         if (obj_Parent.IsNumeric(posChild.RxID) == "1")
                         {
                             InsCharArc = DB.GetData("Select * from RX_ChargeAccTransaction where isnull(IsReturned,0) = 0 and isnull(transtype,0) in (1,0) and  rxid = " + posChild.RxID + "");
@@ -669,7 +674,7 @@ namespace DrateFen
                                 {
                                     DB.GetData("INSERT INTO dbo.RX_ChargeAccTransaction(isreturned,transtype,BillNo,RxID,BillingID,PatientID,Perticular,TransactionDate,AmtDebited," +
                                               "AmtCredited,Remark,[Status],CreatedDate) VALUES(0,1,'" + BillNumber + "'," + posChild.RxID + "," + txtPatient.Tag.ToString() + "," + CurrentPatientID.ToString() + ",     'New Rx# " + InsPos.Rows[0]["RxPrintID"].ToString() + "','" + Convert.ToDateTime(InsPos.Rows[0]["Fill_Date"]).ToString("MM/dd/yyyy") + "'," +
-                                              posChild.TotalAmount + ",  0,'From POS','1','" + Convert.ToDateTime(InsPos.Rows[0]["Fill_Date"]).ToString("MM/dd/yyyy") + "')");
+                                              Charged + ",  0,'From POS','1','" + Convert.ToDateTime(InsPos.Rows[0]["Fill_Date"]).ToString("MM/dd/yyyy") + "')");
                                 }
                             }
                             else if (InsCharArc.Rows.Count == 1)
@@ -685,7 +690,7 @@ namespace DrateFen
                                 DB.GetData("INSERT INTO dbo.RX_ChargeAccTransaction(isreturned,transtype,BillNo,OCTID,BillingID,PatientID,Perticular,TransactionDate,AmtDebited," +
                                                 "AmtCredited,Remark,[Status],CreatedDate) VALUES( 0,1,'" + BillNumber + "','" + posChild.RxID + "'," +
                                                 txtPatient.Tag.ToString() + "," + CurrentPatientID.ToString() + ",     '" + (posChild.Description ?? "").Replace("'", "''") + " - Bill No # " + BillNumber + "','" + ClsDate.ServerDateTime() + "'," +
-                                                posChild.TotalAmount + ",  0,'From POS','1',getdate())");
+                                                Charged + ",  0,'From POS','1',getdate())");
                             }
                             else if (InsCharArc.Rows.Count == 1)
                             {

@@ -308,5 +308,41 @@ namespace DrateFen.Tests
             Assert.Equal("0", form.BillNumber);
             Assert.Equal(0, DB.Query("select * from pos_payment").Rows.Count);
         }
+
+        [Fact]
+        public void BillSplitBetweenChargeAccountAndCashDebitsTheAccountWithItsPartOnly()
+        {
+            FreshDatabase.Create();
+            Globals();
+            string patient = DB.Query("insert into RX_Patient(PName,ChargeAccount,status) values('DOE, JANE',1,1); select scope_identity() as id").Rows[0]["id"].ToString();
+            string billing = DB.Query("insert into RX_Billing(PatientID,BillingType,Name,Status) values(@p0,'Individual','DOE, JANE',1); select scope_identity() as id", patient).Rows[0]["id"].ToString();
+            POS_Payment form = new POS_Payment();
+            form.obj_Parent = TwoItemBill(20m, 10m);
+            form.CurrentBillingID = billing;
+            using (new PopupCloser(form))
+            {
+                form.Show();
+                PickTender(form, "ChargeAccount");
+                Field<TextBox>(form, "txtChargeAccAmt").Text = "20.00";
+                Field<Button>(form, "btnchargeAccOK").PerformClick();
+                Assert.Equal(0, form.IspaymentMaid);
+                PickTender(form, "Cash");
+                Assert.Equal("10.00", form.txtCashAmount.Text);
+                Field<Button>(form, "button15").PerformClick();
+            }
+
+            Assert.Equal(1, form.IspaymentMaid);
+            DataTable pay = DB.Query("select PaymentType,Amount from pos_payment where POSID = @p0 order by RecordID", form.BillNumber);
+            Assert.Equal(2, pay.Rows.Count);
+            Assert.Equal("ChargeAcc", pay.Rows[0]["PaymentType"].ToString());
+            Assert.Equal(20m, Convert.ToDecimal(pay.Rows[0]["Amount"]));
+            Assert.Equal("CASH", pay.Rows[1]["PaymentType"].ToString());
+            Assert.Equal(10m, Convert.ToDecimal(pay.Rows[1]["Amount"]));
+            // The account owes the 20.00 charged to it, not the whole bill.
+            DataTable owed = DB.Query("select OCTID, AmtDebited from RX_ChargeAccTransaction where BillingID = @p0 and BillNo = @p1", billing, form.BillNumber);
+            Assert.Equal(1, owed.Rows.Count);
+            Assert.Equal("OTC1", owed.Rows[0]["OCTID"].ToString());
+            Assert.Equal(20m, Convert.ToDecimal(owed.Rows[0]["AmtDebited"]));
+        }
     }
 }
