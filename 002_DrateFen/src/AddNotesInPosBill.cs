@@ -77,7 +77,8 @@ namespace DrateFen {
 
 				#region "Functions Button - Shortcuts"
 
-				if (keyData.ToString().Trim() == "79" || keyData.ToString().ToLower().Trim() == "o")
+				// O closes only outside the note box, where it is typed as a letter.
+				if ((keyData.ToString().Trim() == "79" || keyData.ToString().ToLower().Trim() == "o") && !txt______Msg.Focused)
 					Close();
 				else if (keyData.ToString().Trim() == "Escape")
 					Close();

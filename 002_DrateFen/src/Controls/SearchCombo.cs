@@ -1165,18 +1165,18 @@ namespace DrateFen.Controls
                 {
                     try
                     {
-                        ClsGeneral.DgvSetting(ctrl, false, "Pack,Size,Tax,Price,QOH", "SNo,MethCheck");
+                        ClsGeneral.DgvSetting(ctrl, false, "Pack,Size,Tax,Price,QOH", "SNo,Methcheck");
                         ctrl.Columns["SNo"].HeaderText = "";
                         ctrl.Columns["SNo"].Width = 20;
-                        ctrl.Columns["RecordId"].Visible = false;
-                        ctrl.Columns["BarCode"].Visible = false;
-                        ctrl.Columns["ItemName"].Width = 200;
+                        ctrl.Columns["RecordID"].Visible = false;
+                        ctrl.Columns["Barcode"].Visible = false;
+                        ctrl.Columns["Itemname"].Width = 200;
                         ctrl.Columns["UPC"].Width = 50;
                         ctrl.Columns["Pack"].Width = 30;
                         ctrl.Columns["Size"].Width = 30;
                         ctrl.Columns["Tax"].Width = 30;
-                        ctrl.Columns["MethCheck"].Width = 30;
-                        ctrl.Columns["MethCheck"].HeaderText = "PSE";
+                        ctrl.Columns["Methcheck"].Width = 30;
+                        ctrl.Columns["Methcheck"].HeaderText = "PSE";
                         ctrl.Columns["ItemNo"].Width = 40;
                         ctrl.Columns["Price"].Width = 40;
                         ctrl.Columns["QOH"].Width = 40;

@@ -75,7 +75,11 @@ namespace GlobalData
         #endregion
 
         #region Search queries
-        public static string PatientQuery = "";
+        /// <summary>
+        /// The patient search (SearchCombo "patient"), which appends its where clause on the
+        /// alias p: serial number, the shown name, DOB and phone, and the columns it hides.
+        /// </summary>
+        public static string PatientQuery = "select Row_Number() over(order by p.PName) as 'SNo', p.RecordID, p.PName, convert(varchar(10),p.DOB,101) as 'DOB', dbo.FormatPhoneNumber(p.Phone) as 'Phone', isnull(p.ChargeAccount,0) as 'ChargeAccount', p.fname, p.lname, p.DOB as 'DOB_Hidden', p.Phone as 'phone_Hidden', p.status from RX_Patient p";
         public static string ChargeAccPatientQuery = "";
         public static string PrescriberQuery = "";
         public static string PrescriberQueryAll = "";

@@ -1,0 +1,380 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DrateFen.BLL;
+using DrateFen.BLL.POS;
+using DrateFen.Controls;
+using DrateFen.POS;
+using GlobalData;
+using Xunit;
+
+namespace DrateFen.Tests
+{
+    // The search screens and popups of the POS, each opened as its caller opens it and answered
+    // as a user would: a timer acts on the modal window once it shows.
+    public class ScreenTests
+    {
+        public ScreenTests()
+        {
+            FreshDatabase.Create();
+            GlobalVariables.ComputerName = "POS-1";
+            GlobalVariables.UserRID = "1";
+            GlobalVariables.Rph = "JS";
+            GlobalVariables.StoreID = "";
+            GlobalVariables.SiteID = "";
+            GlobalVariables.PaymentGatway = "0";
+            GlobalVariables.RegularRecPrintNo = "";
+            GlobalVariables.POSPrinter = "";
+        }
+
+        // Runs the action; each window it opens, other than the given ones, goes to answer (once),
+        // and the texts of the program's message boxes, which are closed, are returned.
+        private static List<string> Answering(Action action, Action<Form> answer, params Form[] owners)
+        {
+            List<string> messages = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (owners.Contains(f) || f is BackGroundPopup || !f.Visible || answered.Contains(f)) continue;
+                        answered.Add(f);
+                        if (f is BelmeRixOkPopup)
+                        {
+                            messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
+                            f.Close();
+                        }
+                        else
+                        {
+                            // Answered after the tick, so the timer goes on answering the
+                            // windows the answer itself opens.
+                            Form open = f;
+                            open.BeginInvoke((MethodInvoker)(() => answer(open)));
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return messages;
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        private static void Call(object target, string name, params object[] args)
+        {
+            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        // A key typed into a text box, as the keyboard raises it.
+        private static void Type(Control box, char key)
+        {
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs(key) });
+        }
+
+        private static void Item(string name, string upc, decimal price)
+        {
+            DB.Query("insert into POS_OneClickItem (ItemName, UPC, BarCode, Manufacturer, Price, Tax, Qty_In_Hand, Is_Active, MethCheck) values (@p0, @p1, @p1, @p2, @p3, 0, 10, 1, 0)", name, upc, "ACME", price);
+        }
+
+        [Fact]
+        public void OtcSearchFindsAnItemByItsUpc()
+        {
+            Item("VITAMIN C 500MG", "012345678905", 6.99m);
+            Item("ASPIRIN 81MG", "036000291452", 4.49m);
+
+            // As RxPOSForm.button1_Click opens it.
+            OTCSearch search = new OTCSearch();
+            ClsGeneral.FormSetting(search);
+            List<string> messages = Answering(() => ClsGeneral.BackGroundPopup(search), f =>
+            {
+                OTCSearch open = (OTCSearch)f;
+                Field<TextBox>(open, "txtItemSku").Text = "0360-0029-1452";
+                Field<Button>(open, "btn_______search").PerformClick();
+            });
+
+            Assert.Empty(messages);
+            Assert.Equal("2", search.DrugID);
+            Assert.False(search.IsAddNew);
+        }
+
+        // The POS's item box (RxPOSForm.txtItem), set up as RxPOSForm.Controlsetting sets it.
+        private static SearchCombo ItemBox(Form host)
+        {
+            DataGridView results = new DataGridView { Name = "DGVsearchBarcode", Visible = false };
+            SearchCombo box = new SearchCombo();
+            box.CtrlType = "barcode";
+            box.DisplayMember = "Itemname";
+            box.HidenMember = "RecordID";
+            box.Name = "txtItem";
+            box.SetCtr = results;
+            box.Tag = "";
+            box.ValueMember = "RecordID";
+            host.Controls.Add(box);
+            host.Controls.Add(results);
+            return box;
+        }
+
+        [Fact]
+        public void AnItemTypedByNameInThePosItemBoxIsFoundPickedAndListedInTheRecentSearches()
+        {
+            Item("VITAMIN C 500MG", "012345678905", 6.99m);
+            Item("VITAMIN D3 1000IU", "012345678912", 8.49m);
+            Item("ASPIRIN 81MG", "036000291452", 4.49m);
+
+            using (Form pos = new Form())
+            {
+                SearchCombo box = ItemBox(pos);
+                pos.Show();
+                // Typed a letter at a time: each change from two letters on searches again.
+                foreach (char letter in "VITAMIN D") box.TextBox1.Text += letter;
+
+                DataGridView results = box.SetCtr;
+                Assert.True(results.Visible);
+                Assert.Equal(1, results.Rows.Count);
+                Assert.Equal("VITAMIN D3 1000IU", results.Rows[0].Cells["Itemname"].Value.ToString());
+                Assert.Equal("PSE", results.Columns["Methcheck"].HeaderText);
+                Assert.False(results.Columns["Barcode"].Visible);
+
+                Type(box.TextBox1, '\r');
+                Assert.Equal("2", box.Tag.ToString());
+                Assert.Equal("VITAMIN D3 1000IU", box.TextBox1.Text);
+            }
+
+            // The recent searches, as RxPOSForm.btnPatientRecentSearch___Click lists them.
+            OTCRecentSearch recent = new OTCRecentSearch();
+            recent.DtOTC = DB.GetData(@"SELECT Row_Number() over(order by os.createddate desc) as 'SNo',otc.Recordid OTCItemID, otc.ItemName,otc.Manufacturer Mfg, otc.Price,otc.Tax,otc.BarCode,otc.UPC,otc.NDC,otc.Qty_In_Hand QOH,u1.Username SearchBy, os.CreatedDate Date FROM POS_OTCSearch os left outer join POS_OneClickItem otc on otc.RecordID = os.OTCItemID left outer join rx_user u1 on  u1.recordid = os.CreatedBy where otc.ItemName != ''");
+            recent.StartPosition = FormStartPosition.CenterScreen;
+            ClsGeneral.MDIFormSetting(recent);
+            string listed = null;
+            Answering(() => ClsGeneral.BackGroundPopup(recent), f =>
+            {
+                DataGridView grid = Field<DataGridView>(f, "dgvSearchFamMember");
+                listed = grid.Rows[0].Cells["ItemName"].Value + " by " + grid.Rows[0].Cells["SearchBy"].Value;
+                Call(f, "dgvSearchFamMember_CellDoubleClick", grid, new DataGridViewCellEventArgs(2, 0));
+            });
+
+            Assert.Equal("VITAMIN D3 1000IU by Admin", listed);
+            Assert.Equal("2", recent.OtcItemID);
+        }
+
+        [Fact]
+        public void APatientFoundByNameIsPickedForTheBill()
+        {
+            DB.Query("insert into RX_Patient (LName, FName, PName, DOB, Phone, status) values ('SMITH', 'ANNA', 'SMITH, ANNA', '1980-02-03', '5185550111', 1)");
+            DB.Query("insert into RX_Patient (LName, FName, PName, DOB, Phone, status) values ('DOE', 'JANE', 'DOE, JANE', '1975-06-07', '5185550122', 1)");
+            DB.Query("insert into RX_Patient (LName, FName, PName, DOB, Phone, status) values ('DOE', 'JOHN', 'DOE, JOHN', '1972-01-01', '5185550133', 1)");
+
+            // As RxPOSForm.CashOK opens it (LoadForm) when the setting asks for a patient.
+            SelectPatient pick = new SelectPatient();
+            ClsGeneral.FormSetting(pick);
+            string[] shown = null;
+            Answering(() => ClsGeneral.BackGroundPopup(pick), f =>
+            {
+                SearchCombo box = Field<SearchCombo>(f, "txtPatienName");
+                box.TextBox1.Text = "DOE, JA";
+                shown = box.SetCtr.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PName"].Value.ToString()).ToArray();
+                Type(box.TextBox1, '\r');
+                Field<Button>(f, "btn________Cancel").PerformClick();
+            });
+
+            Assert.Equal(new[] { "DOE, JANE" }, shown);
+            Assert.Equal("2", pick.PatientID);
+
+            POSParent bill = new POSParent { SubTotal = 4.49m, AmountToCollect = 4.49m, CreatedBy = 1, ModifiedBy = 1 };
+            bill.PosChilds = new[] { new POSChild { RxID = "OTC1", OTCRecordID = "0", Description = "ASPIRIN 81MG", Qty = 1, UnitPrice = 4.49m, TotalAmount = 4.49m, CreatedBy = 1, ModifiedBy = 1 } };
+            bill.PatientID = pick.PatientID;
+            string billNumber = "0";
+            Assert.True(bill.InsertPos(bill, ref billNumber, "CASH", 0, GlobalVariables.ComputerName, false));
+            Assert.Equal("2", DB.Query("select PatientID from POS_Pos where RecordID = @p0", billNumber).Rows[0][0].ToString());
+        }
+
+        private static POSParent Bill(decimal amount, string description)
+        {
+            POSParent parent = new POSParent { SubTotal = amount, AmountToCollect = amount, CreatedBy = 1, ModifiedBy = 1 };
+            parent.PosChilds = new[] { new POSChild { RxID = "OTC1", OTCRecordID = "0", Description = description, Qty = 1, UnitPrice = amount, TotalAmount = amount, CreatedBy = 1, ModifiedBy = 1 } };
+            return parent;
+        }
+
+        [Fact]
+        public void ANoteAddedWhenTheBillIsSavedIsPrintedOnItsReceipt()
+        {
+            POS_Payment payment = new POS_Payment();
+            payment.obj_Parent = Bill(9.75m, "HAND CREAM");
+            List<string> messages = Answering(() =>
+            {
+                payment.Show();
+                DataGridView tenders = Field<DataGridView>(payment, "dgvDisplayPrint1");
+                DataGridViewRow cheque = tenders.Rows.Cast<DataGridViewRow>().First(r => r.Cells["type"].Value.ToString() == "Cheque");
+                Call(payment, "dgvRecords_CellClick", tenders, new DataGridViewCellEventArgs(0, cheque.Index));
+                payment.txtCheckAmount.Text = "9.75";
+                payment.txtCheckNo.Text = "321";
+                Field<Button>(payment, "btnChkOK").PerformClick();
+            }, f =>
+            {
+                if (f is AddNotesInPosBill)
+                {
+                    AddNotesInPosBill notes = (AddNotesInPosBill)f;
+                    notes.txt______Msg.Text = "Deliver to the back door";
+                    notes.btnOk.PerformClick();
+                }
+                else
+                {
+                    f.Close();
+                }
+            }, payment);
+
+            Assert.Contains("Notes Added in pos bill successfully.", messages);
+            string receipt = new POS_Payment().GetBill(payment.BillNumber, "SALES", "", false);
+            Assert.Contains("DELIVER TO THE BACK DOOR", receipt);
+            Assert.True(receipt.IndexOf("DELIVER TO THE BACK DOOR") > receipt.IndexOf("HAND CREAM"));
+        }
+
+        [Fact]
+        public void AnEmptyNoteIsRefusedAndTheBillKeepsNone()
+        {
+            string billNumber = "0";
+            POSParent bill = Bill(3m, "GUM");
+            Assert.True(bill.InsertPos(bill, ref billNumber, "CASH", 0, "POS-1", false));
+
+            AddNotesInPosBill notes = new AddNotesInPosBill();
+            notes.PosBillNo = billNumber;
+            List<string> messages = Answering(() => ClsGeneral.BackGroundPopup(notes), f =>
+            {
+                AddNotesInPosBill open = (AddNotesInPosBill)f;
+                open.txt______Msg.Text = "   ";
+                Call(open, "btnOk_Click", open.btnOk, EventArgs.Empty);
+                open.Close();
+            });
+
+            Assert.Equal(new[] { "Invalid Notes." }, messages);
+            Assert.Equal("", DB.Query("select isnull(NotesInReceipt,'') from POS_Pos where RecordID = @p0", billNumber).Rows[0][0].ToString());
+        }
+
+        [Fact]
+        public void PatientRemarkShowsTheNameAndTheRemark()
+        {
+            // As RxPOSForm.ShowPatientRemark shows it (the form is internal to the program).
+            Form remark = (Form)Activator.CreateInstance(typeof(ClsGeneral).Assembly.GetType("DrateFen.PatientRemark"));
+            remark.GetType().GetField("PName").SetValue(remark, "DOE, JANE");
+            remark.GetType().GetField("PRemark").SetValue(remark, "Allergic to penicillin ");
+            ClsGeneral.MDIFormSetting(remark);
+            string name = null, text = null;
+            Answering(() => remark.ShowDialog(), f =>
+            {
+                name = Field<Label>(f, "lblName").Text;
+                text = Field<TextBox>(f, "lblRemark").Text;
+                f.Close();
+            });
+
+            Assert.Equal("DOE, JANE", name);
+            Assert.Equal("ALLERGIC TO PENICILLIN", text);
+        }
+
+        [Fact]
+        public void CounsellingAcceptedAnswersYes()
+        {
+            // As RxPOSForm.AfterPaymentSettings asks it.
+            PatientCounsellingPopup counselling = new PatientCounsellingPopup();
+            counselling.btnYes.Focus();
+            Answering(() => counselling.ShowDialog(), f => ((PatientCounsellingPopup)f).btnYes.PerformClick());
+
+            Assert.Equal("yes", counselling.result);
+        }
+
+        // A grid of the returned-bill report's columns, as the report screens hand it over.
+        private static DataGridView ReportGrid(Form host)
+        {
+            DataGridView grid = new DataGridView();
+            host.Controls.Add(grid);
+            DataTable table = new DataTable();
+            foreach (string column in new[] { "SNo", "Description", "BillNo", "BillDate", "Bill Amt", "Returned Date" }) table.Columns.Add(column);
+            table.Rows.Add("1", "LOTION", "7", "03/15/2024", "10.70", "03/16/2024");
+            grid.DataSource = table;
+            return grid;
+        }
+
+        [Fact]
+        public void PrintColumnsArePickedByTheirSerialNumbers()
+        {
+            using (Form report = new Form())
+            {
+                DataGridView grid = ReportGrid(report);
+                report.Show();
+
+                // As ReturnedRxReport.btnPrint_Click opens it.
+                PrintSelectPopup pick = new PrintSelectPopup();
+                pick.originalGRDView = grid;
+                ClsGeneral.MDIFormSetting(pick);
+                pick.maxcolallowed = 8;
+                Answering(() => ClsGeneral.BackGroundPopup(pick), f =>
+                {
+                    PrintSelectPopup open = (PrintSelectPopup)f;
+                    open.txtSNo.Text = "2,3,5";
+                    Type(open.txtSNo, '\r');
+                    Field<Button>(open, "btnOk").PerformClick();
+                }, report);
+
+                Assert.Equal("Description,BillNo,Bill Amt", pick.selectedcolumns);
+            }
+        }
+
+        [Fact]
+        public void MoreColumnsThanThePrintAllowsAreRefused()
+        {
+            using (Form report = new Form())
+            {
+                DataGridView grid = ReportGrid(report);
+                report.Show();
+
+                // As POS_BatchReport.btnPrint_Click opens it: five columns at most.
+                PrintSelectPopup pick = new PrintSelectPopup();
+                pick.originalGRDView = grid;
+                ClsGeneral.MDIFormSetting(pick);
+                pick.maxcolallowed = 5;
+                bool stayedOpen = false;
+                List<string> messages = Answering(() => ClsGeneral.BackGroundPopup(pick), f =>
+                {
+                    PrintSelectPopup open = (PrintSelectPopup)f;
+                    open.txtSNo.Text = "1,2,3,4,5,6";
+                    Type(open.txtSNo, '\r');
+                    Field<Button>(open, "btnOk").PerformClick();
+                    stayedOpen = open.Visible;
+                    Field<Button>(open, "btnCancel").PerformClick();
+                }, report);
+
+                Assert.Equal(new[] { "Only 5 Columns are allowed to print" }, messages);
+                Assert.True(stayedOpen);
+                Assert.Equal("", pick.selectedcolumns);
+            }
+        }
+
+        [Fact]
+        public void TheLetterOTypedInTheNoteLeavesThePopupOpen()
+        {
+            AddNotesInPosBill notes = new AddNotesInPosBill();
+            notes.PosBillNo = "1";
+            bool stayedOpen = false;
+            Answering(() => ClsGeneral.BackGroundPopup(notes), f =>
+            {
+                AddNotesInPosBill open = (AddNotesInPosBill)f;
+                open.txt______Msg.Focus();
+                // The key-down of O as the message loop hands it over.
+                Message key = Message.Create(open.txt______Msg.Handle, 0x100, (IntPtr)Keys.O, IntPtr.Zero);
+                open.txt______Msg.PreProcessMessage(ref key);
+                stayedOpen = open.Visible;
+                open.Close();
+            });
+
+            Assert.True(stayedOpen);
+        }
+    }
+}
