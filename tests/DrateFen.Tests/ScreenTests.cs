@@ -376,5 +376,46 @@ namespace DrateFen.Tests
 
             Assert.True(stayedOpen);
         }
+
+        [Fact]
+        public void TheNursingHomeReportSearchedForOneHomeListsItsPatientsCopays()
+        {
+            DB.Query("insert into RX_NursingHome (Nursing_HomeName, Phone, HighCopayTrackLimit) values ('GREEN ACRES', '5185550199', 50)");
+            DB.Query("insert into RX_NursingHome (Nursing_HomeName, Phone, HighCopayTrackLimit) values ('BLUE HILLS', '5185550198', 20)");
+            DB.Query("insert into RX_Patient (PName, NursingID) values ('DOE, JANE', 1)");
+            DB.Query("insert into RX_Patient (PName, NursingID) values ('ROE, RICK', 2)");
+            DB.Query("insert into RX_Drug (Drug_Name) values ('AMOXICILLIN 500MG')");
+            DB.Query("insert into RX_InsurancePlan (PlanName) values ('MEDICAID')");
+            DateTime day = new DateTime(2024, 3, 15);
+            DB.Query("insert into RX_Process (RxPrintID, PatientID, DrugID, InsurancePlanID, Fill_Date, Total, RxTotal, Copay, ApprovedByIns, RxStatus, status) values (101, 1, 1, 1, @p0, 65, 65, 60, 20, 1, 1)", day);
+            DB.Query("insert into RX_Process (RxPrintID, PatientID, DrugID, InsurancePlanID, Fill_Date, Total, RxTotal, Copay, ApprovedByIns, RxStatus, status) values (102, 2, 1, 1, @p0, 35, 35, 30, 20, 1, 1)", day);
+
+            using (DrateFen.POS.POSReports.NursingHomeReport form = new DrateFen.POS.POSReports.NursingHomeReport())
+            {
+                form.Show();
+                Field<DateTimePicker>(form, "dtpFrom").Value = day.AddDays(-1);
+                Field<DateTimePicker>(form, "dtpTo").Value = day.AddDays(1);
+                ComboBox homes = Field<ComboBox>(form, "cmbNursingList");
+                homes.Text = "GREEN ACRES";
+                Call(form, "btnSearch_Click", null, EventArgs.Empty);
+
+                DataGridView grid = Field<DataGridView>(form, "grvDrugHistry");
+                string[] rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PatientName"].Value + " " + r.Cells["PayAmt"].Value).ToArray();
+                Assert.Equal(new[] { "LTC : GREEN ACRES ", "DOE, JANE 60" }, rows);
+            }
+        }
+
+        [Fact]
+        public void AWarningIsAnsweredYesWithTheYKey()
+        {
+            DialogResult answer = DialogResult.None;
+            Answering(() => answer = Validation.v.MsgBoxWarningYesNo("Delete this payment?"), f =>
+            {
+                Message key = Message.Create(f.Handle, 0x100, (IntPtr)Keys.Y, IntPtr.Zero);
+                f.PreProcessMessage(ref key);
+            });
+
+            Assert.Equal(DialogResult.Yes, answer);
+        }
     }
 }
