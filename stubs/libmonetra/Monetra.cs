@@ -41,7 +41,7 @@ namespace libmonetra
         private class Record
         {
             public long Ttid;
-            public string User, Action, Account, Amount, Auth, Date, Status, SettleDate;
+            public string User, Action, Account, Amount, Auth, Date, Status, SettleDate, CardholderName = "";
             public int Batch;
         }
 
@@ -241,6 +241,7 @@ namespace libmonetra
                 Date = DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture),
                 Status = "open",
                 SettleDate = "",
+                CardholderName = Get(q, "cardholdername").Replace(',', ' '),
                 Batch = OpenBatch(ledger, user)
             };
             rec.Auth = (rec.Ttid * 7919 % 1000000).ToString("D6");
@@ -318,21 +319,23 @@ namespace libmonetra
             {
                 case "GUT":
                 case "GL":
-                    data.Append("ttid,batch,action,account,amount,auth,timestamp,status\n");
+                    data.Append("ttid,batch,type,account,cardholdername,amount,auth,timestamp,status\n");
                     foreach (Record x in mine.Where(x => admin == "GUT" ? x.SettleDate == "" : x.SettleDate != "" && (!ranged || inRange(x.SettleDate))))
                     {
-                        data.Append(string.Join(",", x.Ttid, x.Batch, x.Action, x.Account, x.Amount, x.Auth, x.Date, x.Status)).Append('\n');
+                        data.Append(string.Join(",", x.Ttid, x.Batch, x.Action, x.Account, x.CardholderName, x.Amount, x.Auth, x.Date, x.Status)).Append('\n');
                     }
                     break;
                 case "BT":
                 case "PBT":
-                    data.Append("batch,count,amount" + (admin == "PBT" ? ",settled" : "") + "\n");
+                    // A batch is listed by number, count and total, stamped with the time it was
+                    // opened (BT) or settled (PBT).
+                    data.Append("BatchNum,count,totaltransAmount,timestamp\n");
                     foreach (IGrouping<int, Record> g in mine.Where(x => admin == "BT" ? x.SettleDate == "" : x.SettleDate != "" && (!ranged || inRange(x.SettleDate))).GroupBy(x => x.Batch))
                     {
                         List<Record> live = g.Where(x => x.Status != "voided").ToList();
                         decimal sum = live.Sum(x => (x.Action == "return" ? -1 : 1) * decimal.Parse(x.Amount, CultureInfo.InvariantCulture));
                         data.Append(g.Key + "," + live.Count + "," + sum.ToString("0.00", CultureInfo.InvariantCulture));
-                        data.Append(admin == "PBT" ? "," + g.First().SettleDate : "").Append('\n');
+                        data.Append("," + (admin == "PBT" ? g.First().SettleDate : g.First().Date)).Append('\n');
                     }
                     break;
                 case "GETIMAGES":
@@ -388,9 +391,9 @@ namespace libmonetra
             foreach (string line in File.ReadAllLines(LedgerPath))
             {
                 string[] f = line.Split('\t');
-                if (f.Length == 10)
+                if (f.Length == 10 || f.Length == 11)
                 {
-                    list.Add(new Record { Ttid = long.Parse(f[0]), User = f[1], Action = f[2], Account = f[3], Amount = f[4], Auth = f[5], Date = f[6], Batch = int.Parse(f[7]), Status = f[8], SettleDate = f[9] });
+                    list.Add(new Record { Ttid = long.Parse(f[0]), User = f[1], Action = f[2], Account = f[3], Amount = f[4], Auth = f[5], Date = f[6], Batch = int.Parse(f[7]), Status = f[8], SettleDate = f[9], CardholderName = f.Length == 11 ? f[10] : "" });
                 }
             }
             return list;
@@ -398,7 +401,7 @@ namespace libmonetra
 
         private static void Save(List<Record> list)
         {
-            File.WriteAllLines(LedgerPath, list.Select(x => string.Join("\t", x.Ttid, x.User.Replace('\t', ' '), x.Action, x.Account.Replace('\t', ' '), x.Amount, x.Auth, x.Date, x.Batch, x.Status, x.SettleDate)));
+            File.WriteAllLines(LedgerPath, list.Select(x => string.Join("\t", x.Ttid, x.User.Replace('\t', ' '), x.Action, x.Account.Replace('\t', ' '), x.Amount, x.Auth, x.Date, x.Batch, x.Status, x.SettleDate, x.CardholderName.Replace('\t', ' '))));
         }
     }
 }
