@@ -35,7 +35,8 @@ namespace DrateFen.Tests
         private static List<string> Answering(Action action, Action<Form> answer, params Form[] owners)
         {
             List<string> messages = new List<string>();
-            HashSet<Form> answered = new HashSet<Form>();
+            // Windows already open (left by other tests too) are not the action's.
+            HashSet<Form> answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (sender, e) =>
@@ -106,34 +107,23 @@ namespace DrateFen.Tests
             Assert.False(search.IsAddNew);
         }
 
-        // The POS's item box (RxPOSForm.txtItem), set up as RxPOSForm.Controlsetting sets it.
-        private static SearchCombo ItemBox(Form host)
+        private static DataGridView Lines(RxPOSForm pos)
         {
-            DataGridView results = new DataGridView { Name = "DGVsearchBarcode", Visible = false };
-            SearchCombo box = new SearchCombo();
-            box.CtrlType = "barcode";
-            box.DisplayMember = "Itemname";
-            box.HidenMember = "RecordID";
-            box.Name = "txtItem";
-            box.SetCtr = results;
-            box.Tag = "";
-            box.ValueMember = "RecordID";
-            host.Controls.Add(box);
-            host.Controls.Add(results);
-            return box;
+            return Field<DataGridView>(pos, "dgvRecords");
         }
 
         [Fact]
-        public void AnItemTypedByNameInThePosItemBoxIsFoundPickedAndListedInTheRecentSearches()
+        public void AnItemTypedByNameInThePosItemBoxIsRungUpAndPickedAgainFromTheRecentSearches()
         {
             Item("VITAMIN C 500MG", "012345678905", 6.99m);
             Item("VITAMIN D3 1000IU", "012345678912", 8.49m);
             Item("ASPIRIN 81MG", "036000291452", 4.49m);
 
-            using (Form pos = new Form())
+            using (RxPOSForm pos = new RxPOSForm())
             {
-                SearchCombo box = ItemBox(pos);
                 pos.Show();
+                Field<CheckBox>(pos, "chkBarcode").Checked = true;
+                SearchCombo box = Field<SearchCombo>(pos, "txtItem");
                 // Typed a letter at a time: each change from two letters on searches again.
                 foreach (char letter in "VITAMIN D") box.TextBox1.Text += letter;
 
@@ -145,56 +135,64 @@ namespace DrateFen.Tests
                 Assert.False(results.Columns["Barcode"].Visible);
 
                 Type(box.TextBox1, '\r');
-                Assert.Equal("2", box.Tag.ToString());
-                Assert.Equal("VITAMIN D3 1000IU", box.TextBox1.Text);
+                Field<Button>(pos, "btn__Search").PerformClick();
+                Assert.Equal("VITAMIN D3 1000IU", Lines(pos).Rows[0].Cells["Description"].Value.ToString());
+
+                string listed = null;
+                Answering(() => Field<Button>(pos, "btnPatientRecentSearch__________________").PerformClick(), f =>
+                {
+                    DataGridView grid = Field<DataGridView>(f, "dgvSearchFamMember");
+                    listed = grid.Rows[0].Cells["ItemName"].Value + " by " + grid.Rows[0].Cells["SearchBy"].Value;
+                    Call(f, "dgvSearchFamMember_CellDoubleClick", grid, new DataGridViewCellEventArgs(2, 0));
+                }, pos);
+
+                Assert.Equal("VITAMIN D3 1000IU by Admin", listed);
+                Assert.Equal(2, Lines(pos).Rows.Count);
+                Assert.Equal("VITAMIN D3 1000IU", Lines(pos).Rows[1].Cells["Description"].Value.ToString());
             }
-
-            // The recent searches, as RxPOSForm.btnPatientRecentSearch___Click lists them.
-            OTCRecentSearch recent = new OTCRecentSearch();
-            recent.DtOTC = DB.GetData(@"SELECT Row_Number() over(order by os.createddate desc) as 'SNo',otc.Recordid OTCItemID, otc.ItemName,otc.Manufacturer Mfg, otc.Price,otc.Tax,otc.BarCode,otc.UPC,otc.NDC,otc.Qty_In_Hand QOH,u1.Username SearchBy, os.CreatedDate Date FROM POS_OTCSearch os left outer join POS_OneClickItem otc on otc.RecordID = os.OTCItemID left outer join rx_user u1 on  u1.recordid = os.CreatedBy where otc.ItemName != ''");
-            recent.StartPosition = FormStartPosition.CenterScreen;
-            ClsGeneral.MDIFormSetting(recent);
-            string listed = null;
-            Answering(() => ClsGeneral.BackGroundPopup(recent), f =>
-            {
-                DataGridView grid = Field<DataGridView>(f, "dgvSearchFamMember");
-                listed = grid.Rows[0].Cells["ItemName"].Value + " by " + grid.Rows[0].Cells["SearchBy"].Value;
-                Call(f, "dgvSearchFamMember_CellDoubleClick", grid, new DataGridViewCellEventArgs(2, 0));
-            });
-
-            Assert.Equal("VITAMIN D3 1000IU by Admin", listed);
-            Assert.Equal("2", recent.OtcItemID);
         }
 
         [Fact]
-        public void APatientFoundByNameIsPickedForTheBill()
+        public void APatientFoundByNameIsPickedForACashSale()
         {
+            Item("ASPIRIN 81MG", "036000291452", 4.49m);
             DB.Query("insert into RX_Patient (LName, FName, PName, DOB, Phone, status) values ('SMITH', 'ANNA', 'SMITH, ANNA', '1980-02-03', '5185550111', 1)");
             DB.Query("insert into RX_Patient (LName, FName, PName, DOB, Phone, status) values ('DOE', 'JANE', 'DOE, JANE', '1975-06-07', '5185550122', 1)");
             DB.Query("insert into RX_Patient (LName, FName, PName, DOB, Phone, status) values ('DOE', 'JOHN', 'DOE, JOHN', '1972-01-01', '5185550133', 1)");
-
-            // As RxPOSForm.CashOK opens it (LoadForm) when the setting asks for a patient.
-            SelectPatient pick = new SelectPatient();
-            ClsGeneral.FormSetting(pick);
+            GlobalVariables.SelectPatient = "1";
             string[] shown = null;
-            Answering(() => ClsGeneral.BackGroundPopup(pick), f =>
+            try
             {
-                SearchCombo box = Field<SearchCombo>(f, "txtPatienName");
-                box.TextBox1.Text = "DOE, JA";
-                shown = box.SetCtr.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PName"].Value.ToString()).ToArray();
-                Type(box.TextBox1, '\r');
-                Field<Button>(f, "btn________Cancel").PerformClick();
-            });
+                using (RxPOSForm pos = new RxPOSForm())
+                {
+                    pos.Show();
+                    pos.txtItemSku.Text = "036000291452";
+                    Field<Button>(pos, "btn__Search").PerformClick();
+                    // Exact cash: the sale asks for the patient before the bill is saved.
+                    Answering(() => Field<Button>(pos, "button2").PerformClick(), f =>
+                    {
+                        if (!(f is SelectPatient))
+                        {
+                            f.Close();
+                            return;
+                        }
+                        SearchCombo box = Field<SearchCombo>(f, "txtPatienName");
+                        box.TextBox1.Text = "DOE, JA";
+                        shown = box.SetCtr.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PName"].Value.ToString()).ToArray();
+                        Type(box.TextBox1, '\r');
+                        Field<Button>(f, "btn________Cancel").PerformClick();
+                    }, pos);
+                }
+            }
+            finally
+            {
+                GlobalVariables.SelectPatient = "";
+            }
 
             Assert.Equal(new[] { "DOE, JANE" }, shown);
-            Assert.Equal("2", pick.PatientID);
-
-            POSParent bill = new POSParent { SubTotal = 4.49m, AmountToCollect = 4.49m, CreatedBy = 1, ModifiedBy = 1 };
-            bill.PosChilds = new[] { new POSChild { RxID = "OTC1", OTCRecordID = "0", Description = "ASPIRIN 81MG", Qty = 1, UnitPrice = 4.49m, TotalAmount = 4.49m, CreatedBy = 1, ModifiedBy = 1 } };
-            bill.PatientID = pick.PatientID;
-            string billNumber = "0";
-            Assert.True(bill.InsertPos(bill, ref billNumber, "CASH", 0, GlobalVariables.ComputerName, false));
-            Assert.Equal("2", DB.Query("select PatientID from POS_Pos where RecordID = @p0", billNumber).Rows[0][0].ToString());
+            DataTable bill = DB.Query("select PatientID, AmountToCollect from POS_Pos");
+            Assert.Equal("2", bill.Rows[0]["PatientID"].ToString());
+            Assert.Equal(4.49m, Convert.ToDecimal(bill.Rows[0]["AmountToCollect"]));
         }
 
         private static POSParent Bill(decimal amount, string description)
@@ -259,35 +257,61 @@ namespace DrateFen.Tests
             Assert.Equal("", DB.Query("select isnull(NotesInReceipt,'') from POS_Pos where RecordID = @p0", billNumber).Rows[0][0].ToString());
         }
 
-        [Fact]
-        public void PatientRemarkShowsTheNameAndTheRemark()
+        // Rx# 1007 of DOE, JANE, filled and waiting for pickup, cash price 12.50.
+        private static void Rx(string remark)
         {
-            // As RxPOSForm.ShowPatientRemark shows it (the form is internal to the program).
-            Form remark = (Form)Activator.CreateInstance(typeof(ClsGeneral).Assembly.GetType("DrateFen.PatientRemark"));
-            remark.GetType().GetField("PName").SetValue(remark, "DOE, JANE");
-            remark.GetType().GetField("PRemark").SetValue(remark, "Allergic to penicillin ");
-            ClsGeneral.MDIFormSetting(remark);
+            DB.Query("insert into RX_Patient (LName, FName, PName, Remark, status) values ('DOE', 'JANE', 'DOE, JANE', @p0, 1)", remark);
+            DB.Query("insert into RX_Drug (Drug_Name, Tax) values ('AMOXICILLIN 500MG', 0)");
+            DB.Query("insert into RX_Process (RxPrintID, rxSearchid, PatientID, DrugID, InsurancePlanID, Qty, Total, Copay, RxStatus, Dispense_Status) values (1007, '100700', 1, 1, 0, 30, 12.50, 0, 3, 2)");
+        }
+
+        [Fact]
+        public void ThePatientsRemarkIsShownWhenTheirRxIsRungUp()
+        {
+            Rx("Allergic to penicillin ");
             string name = null, text = null;
-            Answering(() => remark.ShowDialog(), f =>
+            using (RxPOSForm pos = new RxPOSForm())
             {
-                name = Field<Label>(f, "lblName").Text;
-                text = Field<TextBox>(f, "lblRemark").Text;
-                f.Close();
-            });
+                pos.Show();
+                pos.txtItemSku.Text = "1007-00";
+                Answering(() => Field<Button>(pos, "btn__Search").PerformClick(), f =>
+                {
+                    name = Field<Label>(f, "lblName").Text;
+                    text = Field<TextBox>(f, "lblRemark").Text;
+                    f.Close();
+                }, pos);
+                Assert.Equal(1, Lines(pos).Rows.Count);
+            }
 
             Assert.Equal("DOE, JANE", name);
             Assert.Equal("ALLERGIC TO PENICILLIN", text);
         }
 
         [Fact]
-        public void CounsellingAcceptedAnswersYes()
+        public void CounsellingAcceptedAtAnRxSaleIsRecordedOnTheRx()
         {
-            // As RxPOSForm.AfterPaymentSettings asks it.
-            PatientCounsellingPopup counselling = new PatientCounsellingPopup();
-            counselling.btnYes.Focus();
-            Answering(() => counselling.ShowDialog(), f => ((PatientCounsellingPopup)f).btnYes.PerformClick());
+            Rx("");
+            GlobalVariables.PatientCounsellingWarning = "1";
+            try
+            {
+                using (RxPOSForm pos = new RxPOSForm())
+                {
+                    pos.Show();
+                    pos.txtItemSku.Text = "1007-00";
+                    Field<Button>(pos, "btn__Search").PerformClick();
+                    Answering(() => Field<Button>(pos, "button2").PerformClick(), f =>
+                    {
+                        if (f is PatientCounsellingPopup) ((PatientCounsellingPopup)f).btnYes.PerformClick();
+                        else f.Close();
+                    }, pos);
+                }
+            }
+            finally
+            {
+                GlobalVariables.PatientCounsellingWarning = "";
+            }
 
-            Assert.Equal("yes", counselling.result);
+            Assert.True(Convert.ToBoolean(DB.Query("select PatientCounseling from RX_Process").Rows[0][0]));
         }
 
         // A grid of the returned-bill report's columns, as the report screens hand it over.
@@ -321,7 +345,7 @@ namespace DrateFen.Tests
                     open.txtSNo.Text = "2,3,5";
                     Type(open.txtSNo, '\r');
                     Field<Button>(open, "btnOk").PerformClick();
-                }, report);
+                });
 
                 Assert.Equal("Description,BillNo,Bill Amt", pick.selectedcolumns);
             }
@@ -349,7 +373,7 @@ namespace DrateFen.Tests
                     Field<Button>(open, "btnOk").PerformClick();
                     stayedOpen = open.Visible;
                     Field<Button>(open, "btnCancel").PerformClick();
-                }, report);
+                });
 
                 Assert.Equal(new[] { "Only 5 Columns are allowed to print" }, messages);
                 Assert.True(stayedOpen);
