@@ -38,7 +38,8 @@ namespace DrateFen
         {
             if (txtQty.textBox1.Text.Trim() == "") txtQty.textBox1.Text = "1";
             cmbDisType.SelectedIndex = DiscountType == "%" ? 1 : 0;
-            if (CategoryID != "" && cmbCategory.DataSource != null) cmbCategory.SelectedValue = CategoryID;
+            // The id comes as text from the grid; the list holds it in its own column type.
+            if (CategoryID != "" && cmbCategory.DataSource != null) cmbCategory.SelectedValue = Convert.ChangeType(CategoryID, ((System.Data.DataTable)cmbCategory.DataSource).Columns[cmbCategory.ValueMember].DataType);
             // In edit mode the line keeps its category.
             cmbCategory.Enabled = lockselectedindex != 1;
             lblCurrentAmount.Text = FormMode == "Edit" ? "Current Amount : $ " + string.Format("{0:0.00}", CurrentAmount) : "";

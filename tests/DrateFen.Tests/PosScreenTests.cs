@@ -19,13 +19,15 @@ namespace DrateFen.Tests
             public readonly List<string> Messages = new List<string>();
             private readonly Timer timer = new Timer();
 
-            public Popups()
+            // answer, when given, sees each popup first and tells whether it dealt with it.
+            public Popups(Func<Form, bool> answer = null)
             {
                 timer.Interval = 50;
                 timer.Tick += delegate
                 {
                     foreach (Form popup in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
+                        if (answer != null && answer(popup)) continue;
                         BelmeRixOkPopup ok = popup as BelmeRixOkPopup;
                         BelmeRixYesNoPopup yesNo = popup as BelmeRixYesNoPopup;
                         Messages.Add(ok != null ? ok.txt______Msg.Text : yesNo != null ? yesNo.txtMsg.Text : popup.GetType().Name);
@@ -54,6 +56,9 @@ namespace DrateFen.Tests
             GlobalVariables.ComputerName = "TILL1";
             DB.Query("insert into POS_OneClickItem(ItemName,BarCode,UPC,Price,Tax,Is_active,IsDispalyOnPOS,Qty_In_Hand) values('ASPIRIN 100','0001','',2.50,8,1,1,10)");
             DB.Query("insert into POS_OneClickItem(ItemName,BarCode,UPC,Price,Tax,Is_active,IsDispalyOnPOS,Qty_In_Hand) values('BANDAGE','','0002',4.00,0,1,1,10)");
+            // A department key taxed 5 %, and a category its lines can take.
+            DB.Query("insert into POS_Department(Dept_Name,Tax,Active) values('GROCERY',5,1)");
+            DB.Query("insert into POS_OneClickCategoryMaster(CategoryName,Active) values('SNACKS',1)");
             // Rx# 1007, filled and waiting for pickup (status 3), cash price 12.50, drug taxed 0 %.
             DB.Query("insert into RX_Patient(LName,FName,PName,status) values('DOE','JANE','DOE, JANE',1)");
             DB.Query("insert into RX_Drug(Drug_Name,Tax) values('AMOXICILLIN 500MG',0)");
@@ -61,6 +66,33 @@ namespace DrateFen.Tests
             RxPOSForm form = new RxPOSForm();
             form.Show();
             return form;
+        }
+
+        // Answers a line popup as the user does: types into its boxes, then presses its OK. The
+        // backdrop behind it closes by itself once the popup does.
+        private static Func<Form, bool> Answer<T>(Action<T> type) where T : Form
+        {
+            return popup =>
+            {
+                if (popup is BackGroundPopup) return true;
+                T answered = popup as T;
+                if (answered == null || !answered.Visible) return false;
+                type(answered);
+                ((Button)answered.AcceptButton).PerformClick();
+                return true;
+            };
+        }
+
+        private static void ClickCell(RxPOSForm form, int row, string column)
+        {
+            DataGridView grid = Field<DataGridView>(form, "dgvRecords");
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
+        private static string Cell(RxPOSForm form, int row, string column)
+        {
+            return Field<DataGridView>(form, "dgvRecords").Rows[row].Cells[column].Value.ToString();
         }
 
         private static void Scan(RxPOSForm form, string code)
@@ -135,6 +167,118 @@ namespace DrateFen.Tests
 
                 Assert.Equal(0, DB.Query("select RecordID from POS_Pos").Rows.Count);
                 Assert.Equal(new[] { "Discount not allowed more than $ 1" }, popups.Messages.ToArray());
+            }
+        }
+    
+        [Fact]
+        public void ADepartmentKeyAddsALineTaxedAtTheDepartmentsRate()
+        {
+            using (Popups popups = new Popups(Answer<POS_Category>(popup =>
+            {
+                popup.txtAmount.textBox1.Text = "4.00";
+                popup.txtQty.textBox1.Text = "2";
+            })))
+            using (RxPOSForm form = OpenPos())
+            {
+                Button key = Field<Panel>(form, "__panel3").Controls.Cast<Button>().Single();
+                Assert.Equal("GROCERY", key.Text);
+
+                key.PerformClick();
+
+                Assert.Empty(popups.Messages);
+                Assert.Equal(1, Field<DataGridView>(form, "dgvRecords").Rows.Count);
+                Assert.Equal("GROCERY - SNACKS", Cell(form, 0, "Description"));
+                Assert.Equal("$ 8.00", Cell(form, 0, "Amount"));
+                Assert.Equal("$ 0.40", Cell(form, 0, "Tax"));
+                Assert.Equal("$ 8.40", Field<Label>(form, "lblPayAmount").Text);
+            }
+        }
+
+        [Fact]
+        public void QuantityDiscountAndTaxEditedOnLinesChangeTheTotals()
+        {
+            Func<Form, bool> line = Answer<POS_Category>(popup =>
+            {
+                if (popup.FormMode != "Edit")
+                {
+                    popup.txtAmount.textBox1.Text = "4.00";
+                    return;
+                }
+                popup.txtQty.textBox1.Text = "3";
+                popup.txtDiscount.textBox1.Text = "10";
+                ((ComboBox)popup.Controls["cmbDisType"]).SelectedItem = "%";
+            });
+            Func<Form, bool> tax = Answer<POSTax>(popup => ((HLSCustomControl.NumCtrl)popup.Controls["txtTax"]).textBox1.Text = "4");
+            using (Popups popups = new Popups(popup => line(popup) || tax(popup)))
+            using (RxPOSForm form = OpenPos())
+            {
+                Scan(form, "0001");
+                Field<Panel>(form, "__panel3").Controls.Cast<Button>().Single().PerformClick();
+
+                // The department line: three at 4.00 is 12.00, less 10 % is 10.80, and the
+                // department's 5 % adds 0.54. It keeps its category.
+                ClickCell(form, 1, "Qty");
+                Assert.Equal("GROCERY - SNACKS", Cell(form, 1, "Description"));
+                Assert.Equal("$ 1.20", Cell(form, 1, "Discount"));
+                Assert.Equal("$ 0.54", Cell(form, 1, "Tax"));
+                Assert.Equal("$ 11.34", Cell(form, 1, "Total"));
+
+                // The item at 2.50 taxed 4 % instead of 8 %; the item keeps the new rate.
+                ClickCell(form, 0, "Tax");
+                Assert.Equal("$ 0.10", Cell(form, 0, "Tax"));
+                Assert.Equal(4m, Convert.ToDecimal(DB.Query("select Tax from POS_OneClickItem where BarCode='0001'").Rows[0][0]));
+                Assert.Equal("$ 13.94", Field<Label>(form, "lblPayAmount").Text);
+                Assert.Empty(popups.Messages);
+            }
+        }
+
+        [Fact]
+        public void ASelectedLineIsDeleted()
+        {
+            using (Popups popups = new Popups())
+            using (RxPOSForm form = OpenPos())
+            {
+                Scan(form, "0001");
+                Scan(form, "0002");
+
+                ClickCell(form, 0, "Select");
+                Field<Button>(form, "btn__Delete").PerformClick();
+
+                Assert.Equal(1, Field<DataGridView>(form, "dgvRecords").Rows.Count);
+                Assert.Equal("BANDAGE", Cell(form, 0, "Description"));
+                Assert.Equal("$ 4.00", Field<Label>(form, "lblPayAmount").Text);
+                Assert.Empty(popups.Messages);
+            }
+        }
+
+        [Fact]
+        public void AHeldBillIsRecalledWithItsLines()
+        {
+            Func<Form, bool> pick = popup =>
+            {
+                DrateFen.POS.POSReports.OnHoldBill list = popup as DrateFen.POS.POSReports.OnHoldBill;
+                if (list == null || !list.Visible) return popup is BackGroundPopup;
+                DataGridView held = (DataGridView)list.Controls.Find("dgvSearch", true).Single();
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(held, new object[] { new DataGridViewCellEventArgs(held.Columns["HoldBillNo"].Index, 0) });
+                return true;
+            };
+            using (Popups popups = new Popups(pick))
+            using (RxPOSForm form = OpenPos())
+            {
+                Scan(form, "0001");
+                Scan(form, "0002");
+
+                Field<Button>(form, "button1").PerformClick();
+                Assert.Equal(0, Field<DataGridView>(form, "dgvRecords").Rows.Count);
+                Assert.Equal(2, DB.Query("select RecordID from POS_PosOnHoldDetail").Rows.Count);
+
+                Field<Button>(form, "button5").PerformClick();
+
+                Assert.Equal(new[] { "This Bill is on hold." }, popups.Messages.ToArray());
+                Assert.Equal(2, Field<DataGridView>(form, "dgvRecords").Rows.Count);
+                Assert.Equal("$ 6.70", Field<Label>(form, "lblPayAmount").Text);
+                Assert.Equal(0, DB.Query("select RecordID from POS_PosOnHoldDetail").Rows.Count);
             }
         }
     }
