@@ -80,7 +80,11 @@ namespace GlobalData
         /// alias p: serial number, the shown name, DOB and phone, and the columns it hides.
         /// </summary>
         public static string PatientQuery = "select Row_Number() over(order by p.PName) as 'SNo', p.RecordID, p.PName, convert(varchar(10),p.DOB,101) as 'DOB', dbo.FormatPhoneNumber(p.Phone) as 'Phone', isnull(p.ChargeAccount,0) as 'ChargeAccount', p.fname, p.lname, p.DOB as 'DOB_Hidden', p.Phone as 'phone_Hidden', p.status from RX_Patient p";
-        public static string ChargeAccPatientQuery = "";
+        /// <summary>
+        /// The charge-account search (SearchCombo "ChargeAccount" on the payment screen), on the
+        /// aliases p and b: the value is the account's RX_Billing RecordID, as GetBillInfo reads it.
+        /// </summary>
+        public static string ChargeAccPatientQuery = "select Row_Number() over(order by p.PName) as 'SNo', b.RecordID, p.PName, convert(varchar(10),p.DOB,101) as 'DOB', dbo.FormatPhoneNumber(p.Phone) as 'Phone', isnull(p.ChargeAccount,0) as 'ChargeAccount', b.patientid as 'Account', p.fname, p.lname from RX_Billing b inner join RX_Patient p on p.RecordID = b.patientid where p.status = 1 and b.Status = 1";
         public static string PrescriberQuery = "";
         public static string PrescriberQueryAll = "";
         public static string DrugQuery = "";
