@@ -2,13 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using DrateFen.CardProcess;
 using DrateFen.PCCharge;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -61,11 +61,6 @@ namespace DrateFen.Tests
                 timer.Stop();
                 timer.Dispose();
             }
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
         [Fact]

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -34,7 +34,7 @@ namespace DrateFen.Tests
                         {
                             Verifications++;
                             verify.txtPassword.Text = "1234";
-                            ((Button)typeof(DrateFen.POS.VerifyCredential).GetField("btnLogin", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(verify)).PerformClick();
+                            Field<Button>(verify, "btnLogin").PerformClick();
                             continue;
                         }
                         if (f is BelmeRixOkPopup) Messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
@@ -48,11 +48,6 @@ namespace DrateFen.Tests
             {
                 timer.Dispose();
             }
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         private static Popups Save(CashPickUp form, string amount, bool removed)

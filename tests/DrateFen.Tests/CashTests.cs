@@ -2,12 +2,12 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using DrateFen.BLL.POS;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -52,16 +52,6 @@ namespace DrateFen.Tests
         {
             Button b = Field<Button>(form, button);
             form.BeginInvoke((Action)(() => b.PerformClick()));
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Call(object form, string name, params object[] args)
-        {
-            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
         }
 
         private static void Globals()

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using DrateFen.POS.POSReports;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -87,11 +87,6 @@ namespace DrateFen.Tests
             DB.Query("insert into RX_ChargeAccTransaction(isreturned,transtype,BillingID,PatientID,Perticular,TransactionDate,AmtDebited,AmtCredited,Remark,Status,CreatedDate) values(0,1,@p0,@p1,'New Rx# 100',@p2,@p3,0,'From POS',1,getdate())",
                 billing, patient, DateTime.Today.AddDays(-3), charged);
             return billing;
-        }
-
-        private static T Field<T>(ChargeAccGroupPayment form, string name)
-        {
-            return (T)typeof(ChargeAccGroupPayment).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
         private static ChargeAccGroupPayment OpenStatement()
@@ -237,11 +232,11 @@ namespace DrateFen.Tests
 
                 reprint = new ChargeAccReceiptReprint();
                 reprint.Show();
-                typeof(ChargeAccReceiptReprint).GetMethod("getdata", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(reprint, null);
+                Call(reprint, "getdata");
                 Assert.Equal(new string[] { "Payment Saved Successfully..!!" }, answers.Messages.ToArray());
             }
             string ledger = DB.Query("select RecordID from POS_CashLedger where [Description] = 5").Rows[0]["RecordID"].ToString();
-            DataGridView grid = (DataGridView)typeof(ChargeAccReceiptReprint).GetField("dgvSearch", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(reprint);
+            DataGridView grid = Field<DataGridView>(reprint, "dgvSearch");
             Assert.Equal(1, grid.Rows.Count);
             Assert.Equal(ledger, grid.Rows[0].Cells["BillNo"].Value.ToString());
             Assert.Equal(20.50m, Convert.ToDecimal(grid.Rows[0].Cells["Amount"].Value));

@@ -10,6 +10,7 @@ using DrateFen.BLL;
 using Esign;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -46,16 +47,6 @@ namespace DrateFen.Tests
             {
                 timer.Dispose();
             }
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Invoke(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
         private static void WaitFor(Func<bool> condition)
@@ -170,7 +161,7 @@ namespace DrateFen.Tests
                 Field<ComboBox>(form, "cmbRxType").SelectedIndex = 5;
                 Field<Button>(form, "btnGetList").PerformClick();
                 popups.Messages.Clear();
-                Invoke(form, "btnPrint_Click", form, EventArgs.Empty);
+                Call(form, "btnPrint_Click", form, EventArgs.Empty);
                 string report = popups.Messages.Single(m => m.Contains("Rxv_Esign"));
                 Assert.Contains("Table Rxv_Esign (1 rows)", report);
                 Assert.Contains("1007", report);

@@ -6,6 +6,7 @@ using DrateFen.Inventory;
 using DrateFen.POS;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 using static DrateFen.Tests.InventoryTests;
 
 namespace DrateFen.Tests

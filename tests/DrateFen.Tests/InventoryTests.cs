@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using DrateFen.Inventory;
 using DrateFen.POS;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -40,16 +40,6 @@ namespace DrateFen.Tests
             {
                 timer.Dispose();
             }
-        }
-
-        internal static object Call(Form form, string method, params object[] args)
-        {
-            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
-        }
-
-        internal static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         internal static void SignIn()

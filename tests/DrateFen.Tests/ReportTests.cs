@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using DrateFen.POS.POSReports;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -82,7 +82,7 @@ namespace DrateFen.Tests
                 Call(form, "getdata", false);
                 ClosingDialogs(() => Call(form, "PrintEODReport"));
 
-                Reportview view = (Reportview)Field(form, "objReportview");
+                Reportview view = Field<Reportview>(form, "objReportview");
                 string report = view.Rpt.Text;
 
                 Assert.Equal("SAMPLE PHARMACY -  PH : (518) 555-0100", Parameters(report)["PhName"]);
@@ -109,7 +109,7 @@ namespace DrateFen.Tests
                 Call(form, "NursingHomeReport_Load", null, EventArgs.Empty);
                 ClosingDialogs(() => Call(form, "btnPrint_Click", null, EventArgs.Empty));
 
-                Reportview view = (Reportview)Field(form, "objReportview");
+                Reportview view = Field<Reportview>(form, "objReportview");
                 string[] rows = view.Rpt.Text.Replace("\r\n", "\n").Split('\n');
 
                 Assert.Equal("Table PatientCopay (2 rows)", rows.First(r => r.StartsWith("Table")));
@@ -133,18 +133,8 @@ namespace DrateFen.Tests
 
         private static void SetRange(Form form, DateTime from, DateTime to)
         {
-            ((DateTimePicker)Field(form, "dtpFrom")).Value = from;
-            ((DateTimePicker)Field(form, "dtpTo")).Value = to;
-        }
-
-        private static object Field(object target, string name)
-        {
-            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-        }
-
-        private static void Call(object target, string name, params object[] args)
-        {
-            target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+            Field<DateTimePicker>(form, "dtpFrom").Value = from;
+            Field<DateTimePicker>(form, "dtpTo").Value = to;
         }
 
         // The "Name: value" lines of the report text.
