@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using GlobalData;
@@ -13,46 +11,21 @@ namespace DrateFen.Tests
     // CashPickUp holds a RxPOSForm, so these wait in the test project until RxPOSForm builds.
     public class CashPickUpTests
     {
-        // Answers the manager check with the seeded admin's access code, closes every other
-        // popup and keeps the messages shown.
-        private sealed class Popups : IDisposable
+        // Saves the amount, answering the manager check with the seeded admin's access code
+        // (verifications counts how often it was asked), closing every other popup and keeping
+        // the messages shown.
+        private static ClosingPopups Save(CashPickUp form, string amount, bool removed, out int verifications)
         {
-            public readonly List<string> Messages = new List<string>();
-            public int Verifications;
-            private readonly Timer timer = new Timer();
-
-            public Popups(Form owner)
+            int asked = 0;
+            ClosingPopups popups = new ClosingPopups(form, f =>
             {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f == owner || f is BackGroundPopup || !f.Visible) continue;
-                        DrateFen.POS.VerifyCredential verify = f as DrateFen.POS.VerifyCredential;
-                        if (verify != null)
-                        {
-                            Verifications++;
-                            verify.txtPassword.Text = "1234";
-                            Field<Button>(verify, "btnLogin").PerformClick();
-                            continue;
-                        }
-                        if (f is BelmeRixOkPopup) Messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
-                        f.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
-        }
-
-        private static Popups Save(CashPickUp form, string amount, bool removed)
-        {
-            Popups popups = new Popups(form);
+                DrateFen.POS.VerifyCredential verify = f as DrateFen.POS.VerifyCredential;
+                if (verify == null) return false;
+                asked++;
+                verify.txtPassword.Text = "1234";
+                Field<Button>(verify, "btnLogin").PerformClick();
+                return true;
+            });
             using (popups)
             {
                 form.Show();
@@ -62,6 +35,7 @@ namespace DrateFen.Tests
                 Field<Button>(form, "btnSave").PerformClick();
                 form.Hide();
             }
+            verifications = asked;
             return popups;
         }
 
@@ -80,9 +54,9 @@ namespace DrateFen.Tests
         public void ACashPickUpConfirmedByTheManagerIsTakenFromTheDrawer()
         {
             CashPickUp form = Open();
-            Popups popups = Save(form, "40.00", true);
+            ClosingPopups popups = Save(form, "40.00", true, out int verifications);
 
-            Assert.Equal(1, popups.Verifications);
+            Assert.Equal(1, verifications);
             Assert.Contains("Transaction Saved Successfully", popups.Messages);
             DataTable row = DB.Query("select Debit, Credit, PaymentModeDesc, Remark, CreatedBy from POS_CashLedger");
             Assert.Equal(40m, Convert.ToDecimal(row.Rows[0]["Debit"]));
@@ -97,10 +71,10 @@ namespace DrateFen.Tests
         public void AnEmptyOrNonNumericAmountIsRefusedBeforeTheManagerIsAsked(string amount)
         {
             CashPickUp form = Open();
-            Popups popups = Save(form, amount, true);
+            ClosingPopups popups = Save(form, amount, true, out int verifications);
 
             Assert.Equal(new[] { "Invalid Amount..!!" }, popups.Messages);
-            Assert.Equal(0, popups.Verifications);
+            Assert.Equal(0, verifications);
             Assert.Equal(0, DB.Query("select RecordID from POS_CashLedger").Rows.Count);
         }
 
@@ -108,8 +82,8 @@ namespace DrateFen.Tests
         public void CashAddedWithNoOpenBatchOpensTheDaysBatch()
         {
             CashPickUp form = Open();
-            Save(form, "100.00", false);
-            Save(form, "20.00", false);
+            Save(form, "100.00", false, out _);
+            Save(form, "20.00", false, out _);
 
             DataTable rows = DB.Query("select [Description], Credit, IsDailyBatchClosed, DailyBatchOpenDate from POS_CashLedger order by RecordID");
             Assert.Equal(3, Convert.ToInt32(rows.Rows[0]["Description"]));
@@ -125,10 +99,10 @@ namespace DrateFen.Tests
         {
             CashPickUp form = Open();
             DB.Query("insert into POS_CashLedger([Description], Credit, IsDailyBatchClosed) values(3, 100, 1)");
-            Popups popups = Save(form, "40.00", true);
+            ClosingPopups popups = Save(form, "40.00", true, out int verifications);
 
             Assert.Contains(popups.Messages, m => m.StartsWith("Current Batch has been closed"));
-            Assert.Equal(0, popups.Verifications);
+            Assert.Equal(0, verifications);
             Assert.Equal(1, DB.Query("select RecordID from POS_CashLedger").Rows.Count);
         }
     }

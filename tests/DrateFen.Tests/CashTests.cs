@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DrateFen.BLL;
@@ -13,40 +12,6 @@ namespace DrateFen.Tests
 {
     public class CashTests
     {
-        // Closes every popup a screen opens and keeps the messages shown. An answer may act on a
-        // popup instead (it returns true for the popups it takes); each popup is answered once.
-        private sealed class Popups : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            private readonly HashSet<Form> answered = new HashSet<Form>();
-            private readonly Timer timer = new Timer();
-
-            public Popups(Form owner, Func<Form, bool> answer = null)
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f == owner || f is BackGroundPopup || !f.Visible || answered.Contains(f)) continue;
-                        if (answer != null && answer(f))
-                        {
-                            answered.Add(f);
-                            continue;
-                        }
-                        if (f is BelmeRixOkPopup) Messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
-                        f.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
-        }
-
         // Clicks a popup's button once the timer tick is over, so the popup it opens gets ticks too.
         private static void Click(Form form, string button)
         {
@@ -124,7 +89,7 @@ namespace DrateFen.Tests
 
             // The daily batch screen as the menu opens it: today, every user, every PC.
             POS_BatchReport form = new POS_BatchReport();
-            using (new Popups(form))
+            using (new ClosingPopups(form))
             {
                 form.Show();
                 DataGridView grid = Field<DataGridView>(form, "dgvBatchCash");
@@ -152,7 +117,7 @@ namespace DrateFen.Tests
             Ledger(second, "L1", "ASPIRIN 100", "9.00", "CASH");
 
             DrateFen.POS.POSReports.ReprintReceipt form = new DrateFen.POS.POSReports.ReprintReceipt();
-            using (new Popups(form))
+            using (new ClosingPopups(form))
             {
                 form.Show();
                 TextBox billNo = Field<TextBox>(form, "txtBillNo");
@@ -177,7 +142,7 @@ namespace DrateFen.Tests
         {
             Globals();
             DrateFen.POS.POS_Lotto form = new DrateFen.POS.POS_Lotto();
-            using (Popups popups = new Popups(form))
+            using (ClosingPopups popups = new ClosingPopups(form))
             {
                 form.Show();
                 Field<TextBox>(form, "txtAmount").Text = "12.50";
@@ -203,7 +168,7 @@ namespace DrateFen.Tests
             DB.GetData("insert into POS_PosOnHoldDetail(RxRecordID,Department,Category,Description,Qty,UnitPrice,Amount,Discount, Tax,Total,DisType,DisAmount,RxStatus,OTCRecordID,FSAType,FoodStamp,Coupons,DiscountableItem,DiscountEligibleAmt, CreatedDate,CreatedBy,HoldBillNo,ComputerName)" +
                 " values('L1','OTC','','ASPIRIN 100','1','2.50','2.50','0','0','2.50','$','0','0','1','0','0','0','1','0','" + ClsDate.ServerDateTime() + "','1','4417305','TILL1')");
             DrateFen.POS.POSReports.OnHoldBill form = new DrateFen.POS.POSReports.OnHoldBill();
-            using (new Popups(form))
+            using (new ClosingPopups(form))
             {
                 form.Show();
                 DataGridView grid = Field<DataGridView>(form, "dgvSearch");
@@ -222,7 +187,7 @@ namespace DrateFen.Tests
 
             DrateFen.POS.POSReports.ChargeAccReceiptReprint form = new DrateFen.POS.POSReports.ChargeAccReceiptReprint();
             string receipt;
-            using (new Popups(form))
+            using (new ClosingPopups(form))
             {
                 form.Show();
                 Field<Button>(form, "btnGenerate").PerformClick();
@@ -246,7 +211,7 @@ namespace DrateFen.Tests
             // The cashier counts the opening float, which the reconciliation does not expect, so
             // a manager confirms and gives the reason.
             DrateFen.POS.EODClosed eod = new DrateFen.POS.EODClosed();
-            using (new Popups(eod, f =>
+            using (new ClosingPopups(eod, f =>
             {
                 DrateFen.POS.UserReconcileEOD reconcile = f as DrateFen.POS.UserReconcileEOD;
                 DrateFen.POS.VerifyCredential verify = f as DrateFen.POS.VerifyCredential;
@@ -284,7 +249,7 @@ namespace DrateFen.Tests
             bill.PosChilds = new[] { new POSChild { RxID = "L1", OTCRecordID = "1", Description = "BANDAGES", Qty = 1, UnitPrice = 12m, TotalAmount = 12m } };
             POS_Payment payment = new POS_Payment();
             payment.obj_Parent = bill;
-            using (Popups popups = new Popups(payment))
+            using (ClosingPopups popups = new ClosingPopups(payment))
             {
                 payment.Show();
                 DataGridView tenders = Field<DataGridView>(payment, "dgvDisplayPrint1");
