@@ -8,7 +8,6 @@ using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
-    // CashPickUp holds a RxPOSForm, so these wait in the test project until RxPOSForm builds.
     public class CashPickUpTests
     {
         // Saves the amount, answering the manager check with the seeded admin's access code
