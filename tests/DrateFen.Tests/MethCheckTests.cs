@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using DrateFen.BLL;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -83,56 +83,32 @@ namespace DrateFen.Tests
             Assert.Equal("BLOCKED", Status(inquiry, "inquiryResult"));
         }
 
-        private static T Field<T>(object form, string name)
+        // The clerk at checkout: types the buyer's licence into the Meth Check popup and transmits
+        // (keeping what the popup says), and pays what is due in cash on the payment screen. Each
+        // is worked after the timer tick, so the popups it opens in turn are answered too.
+        private static bool Clerk(Form popup, string licence, List<string> said)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        // Plays the clerk at checkout: types the buyer's licence into the Meth Check popup and
-        // transmits, pays what is due in cash on the payment screen, and closes every message,
-        // keeping what the screens said. Each popup is worked after the timer tick returns, so
-        // the popups it opens in turn are seen too.
-        private sealed class Clerk : IDisposable
-        {
-            public readonly List<string> Said = new List<string>();
-            public int PaymentScreens;
-            private readonly Timer timer = new Timer();
-            private readonly HashSet<Form> worked = new HashSet<Form>();
-
-            public Clerk(string licence)
+            if (!popup.Modal)
             {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form popup in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is BackGroundPopup)).ToList())
-                    {
-                        if (popup is DrateFen.POS.MethCheckQtyChange || popup is POS_Payment)
-                        {
-                            if (worked.Add(popup))
-                            {
-                                popup.BeginInvoke((MethodInvoker)delegate { Work(popup, licence); });
-                            }
-                            continue;
-                        }
-                        BelmeRixOkPopup ok = popup as BelmeRixOkPopup;
-                        BelmeRixYesNoPopup yesNo = popup as BelmeRixYesNoPopup;
-                        Said.Add(ok != null ? ok.txt______Msg.Text : yesNo != null ? yesNo.txtMsg.Text : popup.GetType().Name);
-                        popup.Close();
-                    }
-                };
-                timer.Start();
+                return false;
             }
-
-            private void Work(Form popup, string licence)
+            if (popup is POS_Payment)
             {
-                if (popup is POS_Payment)
+                POS_Payment payment = (POS_Payment)popup;
+                popup.BeginInvoke((MethodInvoker)delegate
                 {
-                    PaymentScreens++;
-                    POS_Payment payment = (POS_Payment)popup;
+                    said.Add("Payment");
                     payment.txtCashAmount.Text = Field<Label>(payment, "lblRemaining").Text.Replace("$", "").Trim();
                     Field<Button>(payment, "button15").PerformClick();
-                    return;
-                }
+                });
+                return true;
+            }
+            if (!(popup is DrateFen.POS.MethCheckQtyChange))
+            {
+                return false;
+            }
+            popup.BeginInvoke((MethodInvoker)delegate
+            {
                 Field<TextBox>(popup, "txtID").Text = licence;
                 Field<TextBox>(popup, "txtidIssuingAgency").Text = "NY";
                 Field<DateTimePicker>(popup, "dtpIdExpirationDate").Value = DateTime.Today.AddYears(3);
@@ -144,14 +120,10 @@ namespace DrateFen.Tests
                 Field<ComboBox>(popup, "cmbState").SelectedValue = "NY";
                 Field<TextBox>(popup, "txtpostalcode").Text = "12207";
                 Field<Button>(popup, "btnTransmit").PerformClick();
-                Said.Add(Field<Label>(popup, "lblResult").Text);
+                said.Add(Field<Label>(popup, "lblResult").Text);
                 Field<Button>(popup, "btnOk").PerformClick();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
+            });
+            return true;
         }
 
         private static void ScanAndPay(RxPOSForm form)
@@ -167,6 +139,8 @@ namespace DrateFen.Tests
             FreshDatabase.Create();
             GlobalVariables.UserRID = "1";
             GlobalVariables.ComputerName = "TILL1";
+            GlobalVariables.PaymentGatway = "0";
+            GlobalVariables.RegularRecPrintNo = "";
             GlobalVariables.StoreID = "1001";
             GlobalVariables.SiteID = "1";
             // A box of 2.4 g pseudoephedrine flagged for the check.
@@ -174,8 +148,9 @@ namespace DrateFen.Tests
             string licence = NewLicence();
             try
             {
-                using (Clerk clerk = new Clerk(licence))
+                List<string> said = new List<string>();
                 using (RxPOSForm form = new RxPOSForm())
+                using (ClosingPopups popups = new ClosingPopups(form, f => Clerk(f, licence, said)))
                 {
                     form.Show();
 
@@ -188,15 +163,15 @@ namespace DrateFen.Tests
                     Assert.Equal(licence, bill.Rows[0]["PSE_ID"].ToString());
                     Assert.Equal("DOE,JANE", bill.Rows[0]["PSE_Patient"].ToString());
                     Assert.Equal("1 MAIN ST  ALBANY, NY - 12207", bill.Rows[0]["PSE_Address"].ToString());
-                    Assert.StartsWith("Inquiry ID : ", clerk.Said[0]);
-                    Assert.Contains("Purchase Request Uploaded to Meth Check Server.\r\nPurchase Transaction ID : " + trx, clerk.Said);
+                    Assert.StartsWith("Inquiry ID : ", said[0]);
+                    Assert.Equal("Payment", said[1]);
+                    Assert.Contains("Purchase Request Uploaded to Meth Check Server.\r\nPurchase Transaction ID : " + trx, popups.Messages);
 
                     // A second box would make 4.8 g today: blocked, the line dropped, nothing billed.
-                    clerk.Said.Clear();
+                    said.Clear();
                     ScanAndPay(form);
-                    Assert.Equal(new[] { "Result : BLOCKED" }, clerk.Said.ToArray());
+                    Assert.Equal(new[] { "Result : BLOCKED" }, said.ToArray());
                     Assert.Equal(0, Field<DataGridView>(form, "dgvRecords").Rows.Count);
-                    Assert.Equal(1, clerk.PaymentScreens);
                     Assert.Equal(1, DB.Query("select RecordID from pos_pos").Rows.Count);
                 }
             }

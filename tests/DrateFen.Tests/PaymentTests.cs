@@ -314,7 +314,7 @@ namespace DrateFen.Tests
         {
             FreshDatabase.Create();
             Globals();
-            string patient = DB.Query("insert into RX_Patient(PName,ChargeAccount,status) values('DOE, JANE',1,1); select scope_identity() as id").Rows[0]["id"].ToString();
+            string patient = DB.Query("insert into RX_Patient(LName,FName,PName,ChargeAccount,status) values('DOE','JANE','DOE, JANE',1,1); select scope_identity() as id").Rows[0]["id"].ToString();
             string billing = DB.Query("insert into RX_Billing(PatientID,BillingType,Name,Status) values(@p0,'Individual','DOE, JANE',1); select scope_identity() as id", patient).Rows[0]["id"].ToString();
             POS_Payment form = new POS_Payment();
             form.obj_Parent = TwoItemBill(20m, 10m);
