@@ -867,6 +867,36 @@ namespace DrateFen
         }
 
         /// <summary>
+        /// Top of a bill or return receipt: header, duplicate mark on a reprint, bill number and
+        /// type, date, sales person and a rule.
+        /// </summary>
+        private string ReceiptTop(string BillNo, string BillType, DateTime When, bool IsReprint, int width)
+        {
+            string str = ReceiptHeader(width);
+            if (IsReprint) str += Center("*** DUPLICATE RECEIPT ***", width) + "\r\n";
+            str += Columns("Bill No : " + BillNo.Trim(), BillType.ToUpper().Trim(), width) + "\r\n";
+            str += "Date    : " + When.ToString("MM/dd/yyyy hh:mm tt") + "\r\n";
+            str += "Sales   : " + GlobalVariables.Rph + "\r\n";
+            str += new string('-', width) + "\r\n";
+            return str;
+        }
+
+        /// <summary>
+        /// Ends a bill or return receipt after its payment lines (a rule when there were any, the
+        /// item count, the footer), keeps it as StrPrint, prints it and returns its text.
+        /// </summary>
+        private string ReceiptBottom(string str, int PaymentCount, int ItemCount, string BillNo, string PrinterName, int width)
+        {
+            if (PaymentCount > 0) str += new string('-', width) + "\r\n";
+            str += "Total Item : " + ItemCount + "\r\n";
+            DataTable dtName = DB.GetData("select Name from RX_Pharmacy");
+            str += ReceiptFooter(BillNo.Trim(), dtName.Rows.Count > 0 ? dtName.Rows[0]["Name"].ToString().Trim() : "", width);
+            StrPrint = str;
+            Print(str, PrinterName, "Courier New", 8, "");
+            return str;
+        }
+
+        /// <summary>
         /// Builds the receipt of a saved bill from its lines and payments, prints it on the given
         /// printer and returns its text. A reprint is marked as a duplicate. "" when the bill has
         /// no lines.
@@ -880,12 +910,7 @@ namespace DrateFen
                 DataTable dtItems = DB.Query("select Description,Qty,Tax,Discount,TotalAmount,CreatedDate from pos_posdetail where posid = @p0 order by RecordID", BillNo.Trim());
                 if (dtItems.Rows.Count == 0) return "";
                 DateTime billDate = dtItems.Rows[0]["CreatedDate"] == DBNull.Value ? ClsDate.ServerDateTime() : Convert.ToDateTime(dtItems.Rows[0]["CreatedDate"]);
-                string str = ReceiptHeader(width);
-                if (IsReprint) str += Center("*** DUPLICATE RECEIPT ***", width) + "\r\n";
-                str += Columns("Bill No : " + BillNo.Trim(), BillType.ToUpper().Trim(), width) + "\r\n";
-                str += "Date    : " + billDate.ToString("MM/dd/yyyy hh:mm tt") + "\r\n";
-                str += "Sales   : " + GlobalVariables.Rph + "\r\n";
-                str += new string('-', width) + "\r\n";
+                string str = ReceiptTop(BillNo, BillType, billDate, IsReprint, width);
                 decimal total = 0, tax = 0, discount = 0;
                 str += ReceiptLines(dtItems, width, ref total, ref tax, ref discount);
                 if (discount != 0) str += Columns("Discount", string.Format("{0:0.00}", discount), width) + "\r\n";
@@ -898,13 +923,7 @@ namespace DrateFen
                     decimal amount = Convert.ToDecimal(r["Amount"] == DBNull.Value ? 0 : r["Amount"]);
                     str += Columns(PaymentName(r), string.Format("{0:0.00}", amount), width) + "\r\n";
                 }
-                if (dtPay.Rows.Count > 0) str += new string('-', width) + "\r\n";
-                str += "Total Item : " + dtItems.Rows.Count + "\r\n";
-                DataTable dtName = DB.GetData("select Name from RX_Pharmacy");
-                str += ReceiptFooter(BillNo.Trim(), dtName.Rows.Count > 0 ? dtName.Rows[0]["Name"].ToString().Trim() : "", width);
-                StrPrint = str;
-                Print(str, PrinterName, "Courier New", 8, "");
-                return str;
+                return ReceiptBottom(str, dtPay.Rows.Count, dtItems.Rows.Count, BillNo, PrinterName, width);
             }
             catch (Exception ex)
             {
@@ -934,12 +953,7 @@ namespace DrateFen
                 if (dtItems.Rows.Count == 0) return "";
                 object when = dtItems.Rows[0]["ModifiedDate"] != DBNull.Value ? dtItems.Rows[0]["ModifiedDate"] : dtItems.Rows[0]["CreatedDate"];
                 DateTime returnDate = when == DBNull.Value ? ClsDate.ServerDateTime() : Convert.ToDateTime(when);
-                string str = ReceiptHeader(width);
-                if (IsReprint) str += Center("*** DUPLICATE RECEIPT ***", width) + "\r\n";
-                str += Columns("Bill No : " + BillNo.Trim(), BillType.ToUpper().Trim(), width) + "\r\n";
-                str += "Date    : " + returnDate.ToString("MM/dd/yyyy hh:mm tt") + "\r\n";
-                str += "Sales   : " + GlobalVariables.Rph + "\r\n";
-                str += new string('-', width) + "\r\n";
+                string str = ReceiptTop(BillNo, BillType, returnDate, IsReprint, width);
                 decimal total = 0, tax = 0, discount = 0;
                 str += ReceiptLines(dtItems, width, ref total, ref tax, ref discount);
                 str += Columns("TOTAL RETURNED", "$ " + string.Format("{0:0.00}", total), width) + "\r\n";
@@ -952,13 +966,7 @@ namespace DrateFen
                     decimal amount = Convert.ToDecimal(r["Amount"] == DBNull.Value ? 0 : r["Amount"]);
                     str += Columns("Refund " + PaymentName(r), string.Format("{0:0.00}", amount), width) + "\r\n";
                 }
-                if (dtPay.Rows.Count > 0) str += new string('-', width) + "\r\n";
-                str += "Total Item : " + dtItems.Rows.Count + "\r\n";
-                DataTable dtName = DB.GetData("select Name from RX_Pharmacy");
-                str += ReceiptFooter(BillNo.Trim(), dtName.Rows.Count > 0 ? dtName.Rows[0]["Name"].ToString().Trim() : "", width);
-                StrPrint = str;
-                Print(str, PrinterName, "Courier New", 8, "");
-                return str;
+                return ReceiptBottom(str, dtPay.Rows.Count, dtItems.Rows.Count, BillNo, PrinterName, width);
             }
             catch (Exception ex)
             {

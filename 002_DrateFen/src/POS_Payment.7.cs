@@ -276,6 +276,65 @@ namespace DrateFen
         }
 
         /// <summary>
+        /// Runs a card sale the way every gateway does: nothing while another card transaction
+        /// runs or when CardSaleAllowed refuses; the sale is sent under the wait cursor and the
+        /// lock, a fault is logged under the method's name and shown, and clears the card box.
+        /// </summary>
+        private void RunCardSale(string Method, Action Send)
+        {
+            pictureBox2.Visible = false;
+            if (locktransaction) return;
+            if (!CardSaleAllowed()) return;
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                locktransaction = true;
+                Send();
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("POS_Payment", Method, ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+                txtCard.Text = "";
+                txtCard.Focus();
+                txtCard.Select();
+            }
+            finally
+            {
+                locktransaction = false;
+                this.Cursor = Cursors.Arrow;
+            }
+        }
+
+        /// <summary>
+        /// Runs a card return the way every gateway does: as RunCardSale, with CardReturnAllowed;
+        /// the card box is cleared at the end whatever the outcome.
+        /// </summary>
+        private void RunCardReturn(string Method, Action Send)
+        {
+            pictureBox2.Visible = false;
+            if (locktransaction) return;
+            if (!CardReturnAllowed()) return;
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                locktransaction = true;
+                Send();
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("POS_Payment", Method, ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+            finally
+            {
+                txtCard.Text = "";
+                locktransaction = false;
+                this.Cursor = Cursors.Arrow;
+            }
+        }
+
+        /// <summary>
         /// Prints a card slip as many times as the setting says (once when it is blank), with the
         /// signature image or a line to sign on.
         /// </summary>
@@ -292,6 +351,25 @@ namespace DrateFen
         }
 
         /// <summary>
+        /// An approved card sale or return of a charge-account payment: the transaction is kept
+        /// for the caller, its slip (under the title given) printed, and the screen closed.
+        /// </summary>
+        private void ChargeAccCardApproved(string Card, string Amount, string TroutD, string TicketNumber, string ResponseXML, string Title)
+        {
+            ChargeAccTransSuccess = true;
+            ChargeAccCCRouteID = TroutD;
+            ChargeAccPayAmount = Amount;
+            ChargeAccTransInfo = Card + "|" + TicketNumber;
+            ChargeAccCardNo = Card;
+            ChargeAccCCResponse = ResponseXML;
+            string Signature = GetCCSignature(txtCCName.Text.Replace("'", "''"), Amount, "cc", TroutD);
+            if (thermalprinter == "") thermalprinter = GlobalVariables.POSPrinter;
+            ChargeAccCCStr = GetChargeAccBillCC(txtCCName.Text, Card, ChargeAccPatName, Amount, TroutD, Title);
+            PrintCardSlip(ChargeAccCCStr, Signature, GlobalVariables.ChgAccCCRecPrintNo, "Merchant Copy");
+            Close();
+        }
+
+        /// <summary>
         /// Books an approved card sale as ProcessFSAIngenico does: a charge-account payment keeps
         /// the transaction for the caller and closes; otherwise the bill is saved if it is not yet,
         /// the payment stored, the slip printed, and the screen closed once nothing is left.
@@ -301,17 +379,7 @@ namespace DrateFen
             CardNo = Card;
             if (IsChargeAccPayment)
             {
-                ChargeAccTransSuccess = true;
-                ChargeAccCCRouteID = TroutD;
-                ChargeAccPayAmount = Amount;
-                ChargeAccTransInfo = Card + "|" + TicketNumber;
-                ChargeAccCardNo = Card;
-                ChargeAccCCResponse = ResponseXML;
-                string Signature = GetCCSignature(txtCCName.Text.Replace("'", "''"), Amount, "cc", TroutD);
-                if (thermalprinter == "") thermalprinter = GlobalVariables.POSPrinter;
-                ChargeAccCCStr = GetChargeAccBillCC(txtCCName.Text, Card, ChargeAccPatName, Amount, TroutD, "     Charge Account " + lbltype.Text.Trim() + " Payment");
-                PrintCardSlip(ChargeAccCCStr, Signature, GlobalVariables.ChgAccCCRecPrintNo, "Merchant Copy");
-                Close();
+                ChargeAccCardApproved(Card, Amount, TroutD, TicketNumber, ResponseXML, "     Charge Account " + lbltype.Text.Trim() + " Payment");
                 return;
             }
             if (BillNumber.Trim() == "0" || BillNumber.Trim() == "")
@@ -363,17 +431,7 @@ namespace DrateFen
             CardNo = Card;
             if (IsChargeAccPayment)
             {
-                ChargeAccTransSuccess = true;
-                ChargeAccCCRouteID = TroutD;
-                ChargeAccPayAmount = Amount;
-                ChargeAccTransInfo = Card + "|" + TicketNumber;
-                ChargeAccCardNo = Card;
-                ChargeAccCCResponse = ResponseXML;
-                string Signature = GetCCSignature(txtCCName.Text.Replace("'", "''"), Amount, "cc", TroutD);
-                if (thermalprinter == "") thermalprinter = GlobalVariables.POSPrinter;
-                ChargeAccCCStr = GetChargeAccBillCC(txtCCName.Text, Card, ChargeAccPatName, Amount, TroutD, "   Charge Account Payment Return");
-                PrintCardSlip(ChargeAccCCStr, Signature, GlobalVariables.ChgAccCCRecPrintNo, "Merchant Copy");
-                Close();
+                ChargeAccCardApproved(Card, Amount, TroutD, TicketNumber, ResponseXML, "   Charge Account Payment Return");
                 return;
             }
             string Signature1 = GetCCSignature(txtCCName.Text.Replace("'", "''"), Amount, "cc", TroutD);
@@ -412,13 +470,8 @@ namespace DrateFen
         /// </summary>
         public void ProcessCCPax()
         {
-            pictureBox2.Visible = false;
-            if (locktransaction) return;
-            if (!CardSaleAllowed()) return;
-            try
+            RunCardSale("ProcessCCPax", () =>
             {
-                this.Cursor = Cursors.WaitCursor;
-                locktransaction = true;
                 string response = "";
                 HeartlandPax objpax = new HeartlandPax();
                 pictureBox2.Visible = true;
@@ -444,20 +497,7 @@ namespace DrateFen
                     btnCCOk.Focus();
                     btnCCOk.Select();
                 }
-            }
-            catch (Exception ex)
-            {
-                Errorlog.WriteError("POS_Payment", "ProcessCCPax", ex.Message, ex);
-                Validation.v.MsgBox(ex.Message);
-                txtCard.Text = "";
-                txtCard.Focus();
-                txtCard.Select();
-            }
-            finally
-            {
-                locktransaction = false;
-                this.Cursor = Cursors.Arrow;
-            }
+            });
         }
 
         /// <summary>
@@ -465,13 +505,8 @@ namespace DrateFen
         /// </summary>
         public void ProcessReturnCCPax()
         {
-            pictureBox2.Visible = false;
-            if (locktransaction) return;
-            if (!CardReturnAllowed()) return;
-            try
+            RunCardReturn("ProcessReturnCCPax", () =>
             {
-                this.Cursor = Cursors.WaitCursor;
-                locktransaction = true;
                 string response = "";
                 HeartlandPax objpax = new HeartlandPax();
                 pictureBox2.Visible = true;
@@ -492,18 +527,7 @@ namespace DrateFen
                 {
                     MessageShow("Transaction Failed.\r\n" + response, "Credit Card Return", "");
                 }
-            }
-            catch (Exception ex)
-            {
-                Errorlog.WriteError("POS_Payment", "ProcessReturnCCPax", ex.Message, ex);
-                Validation.v.MsgBox(ex.Message);
-            }
-            finally
-            {
-                txtCard.Text = "";
-                locktransaction = false;
-                this.Cursor = Cursors.Arrow;
-            }
+            });
         }
 
         #endregion
@@ -516,13 +540,8 @@ namespace DrateFen
         /// </summary>
         public void ProcessCCIngenico()
         {
-            pictureBox2.Visible = false;
-            if (locktransaction) return;
-            if (!CardSaleAllowed()) return;
-            try
+            RunCardSale("ProcessCCIngenico", () =>
             {
-                this.Cursor = Cursors.WaitCursor;
-                locktransaction = true;
                 MonetraUniterm mnTest = new MonetraUniterm();
                 string RawRequest = "";
                 Hashtable htList;
@@ -565,20 +584,7 @@ namespace DrateFen
                 {
                     CardSaleApproved(CardPaymentType(), GueNumber, txtCCAmt.Text.Trim(), ICRT, Auth, Auth, "", msg);
                 }
-            }
-            catch (Exception ex)
-            {
-                Errorlog.WriteError("POS_Payment", "ProcessCCIngenico", ex.Message, ex);
-                Validation.v.MsgBox(ex.Message);
-                txtCard.Text = "";
-                txtCard.Focus();
-                txtCard.Select();
-            }
-            finally
-            {
-                locktransaction = false;
-                this.Cursor = Cursors.Arrow;
-            }
+            });
         }
 
         #endregion
@@ -610,13 +616,8 @@ namespace DrateFen
         /// </summary>
         public void ProcessCCPCCharge()
         {
-            pictureBox2.Visible = false;
-            if (locktransaction) return;
-            if (!CardSaleAllowed()) return;
-            try
+            RunCardSale("ProcessCCPCCharge", () =>
             {
-                this.Cursor = Cursors.WaitCursor;
-                locktransaction = true;
                 SetPCChargeCard();
                 pictureBox2.Visible = true;
                 ICardProcessor processor = FactoryProcessCard.getProcessor(config);
@@ -637,20 +638,7 @@ namespace DrateFen
                 }
                 CardSaleApproved(CardPaymentType(), result.AcctNum ?? "", txtCCAmt.Text.Trim(), result.TroutD ?? "", result.RefNumber ?? "", result.TicketNumber ?? "",
                     result.XMLRequest ?? "", result.XMLResponse ?? "");
-            }
-            catch (Exception ex)
-            {
-                Errorlog.WriteError("POS_Payment", "ProcessCCPCCharge", ex.Message, ex);
-                Validation.v.MsgBox(ex.Message);
-                txtCard.Text = "";
-                txtCard.Focus();
-                txtCard.Select();
-            }
-            finally
-            {
-                locktransaction = false;
-                this.Cursor = Cursors.Arrow;
-            }
+            });
         }
 
         /// <summary>
@@ -658,13 +646,8 @@ namespace DrateFen
         /// </summary>
         public void ProcessReturnCCPCCharge()
         {
-            pictureBox2.Visible = false;
-            if (locktransaction) return;
-            if (!CardReturnAllowed()) return;
-            try
+            RunCardReturn("ProcessReturnCCPCCharge", () =>
             {
-                this.Cursor = Cursors.WaitCursor;
-                locktransaction = true;
                 SetPCChargeCard();
                 pictureBox2.Visible = true;
                 ICardProcessor processor = FactoryProcessCard.getProcessor(config);
@@ -683,18 +666,7 @@ namespace DrateFen
                 }
                 CardReturnApproved(result.AcctNum ?? txtCard.Text.Trim(), txtCCAmt.Text.Trim(), result.TroutD ?? TroutID, result.RefNumber ?? "", result.TicketNumber ?? "",
                     result.XMLRequest ?? "", result.XMLResponse ?? "");
-            }
-            catch (Exception ex)
-            {
-                Errorlog.WriteError("POS_Payment", "ProcessReturnCCPCCharge", ex.Message, ex);
-                Validation.v.MsgBox(ex.Message);
-            }
-            finally
-            {
-                txtCard.Text = "";
-                locktransaction = false;
-                this.Cursor = Cursors.Arrow;
-            }
+            });
         }
 
         #endregion
