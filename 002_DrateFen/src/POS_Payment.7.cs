@@ -127,23 +127,7 @@ namespace DrateFen
                 SendPurchaseRequestToMethCheck(BillNumber.Trim(), "");
                 PaymentMaidMode = PaymentMaidMode + " " + PaymentType + ": " + amtpaid + ",";
                 SetAmount(lbltype.Text, amtpaid, "0", true);
-                if (Convert.ToDecimal(lblRemaining.Text.Replace("$", "").Trim()) <= 0)
-                {
-                    if (GlobalVariables.RegularRecPrintNo != "")
-                    {
-                        for (int i = 0; i < Convert.ToInt32(GlobalVariables.RegularRecPrintNo); i++)
-                        {
-                            GetBill(BillNumber, "SALES", thermalprinter, false);
-                        }
-                    }
-                    else
-                    {
-                        GetBill(BillNumber, "SALES", thermalprinter, false);
-                    }
-                    IspaymentMaid = 1;
-                    Close();
-                    return;
-                }
+                if (SalePaidInFull()) return;
                 txtCashAmount.Text = string.Format("{0:0.00}", Balance);
                 txtCashAmount.Focus();
                 txtCashAmount.SelectAll();
@@ -153,6 +137,32 @@ namespace DrateFen
                 Errorlog.WriteError("POS_Payment", "btnCashOK_Click", ex.Message, ex);
                 Validation.v.MsgBox(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Once nothing is left to pay, prints the sales receipt as many times as the setting
+        /// says (once when it is blank), marks the bill paid and closes the screen; true then.
+        /// </summary>
+        private bool SalePaidInFull()
+        {
+            if (Convert.ToDecimal(lblRemaining.Text.Replace("$", "").Trim()) <= 0)
+            {
+                if (GlobalVariables.RegularRecPrintNo != "")
+                {
+                    for (int i = 0; i < Convert.ToInt32(GlobalVariables.RegularRecPrintNo); i++)
+                    {
+                        GetBill(BillNumber, "SALES", thermalprinter, false);
+                    }
+                }
+                else
+                {
+                    GetBill(BillNumber, "SALES", thermalprinter, false);
+                }
+                IspaymentMaid = 1;
+                Close();
+                return true;
+            }
+            return false;
         }
 
         #endregion
@@ -402,23 +412,7 @@ namespace DrateFen
             SetAmount(lbltype.Text, Amount, "0", true);
             PrintCardSlip(GetBillCC(BillNumber, CardNo, "", Amount), Signature1, GlobalVariables.CCRecPrintNo, "Merchant Copy");
             PaymentMaidMode = PaymentMaidMode + " " + lbltype.Text.Trim() + ": " + Amount + ",";
-            if (Convert.ToDecimal(lblRemaining.Text.Replace("$", "").Trim()) <= 0)
-            {
-                if (GlobalVariables.RegularRecPrintNo != "")
-                {
-                    for (int i = 0; i < Convert.ToInt32(GlobalVariables.RegularRecPrintNo); i++)
-                    {
-                        GetBill(BillNumber, "SALES", thermalprinter, false);
-                    }
-                }
-                else
-                {
-                    GetBill(BillNumber, "SALES", thermalprinter, false);
-                }
-                IspaymentMaid = 1;
-                Close();
-                return;
-            }
+            if (SalePaidInFull()) return;
             Reset("cc");
         }
 
