@@ -26,43 +26,6 @@ namespace DrateFen.Tests
             GlobalVariables.PharmacyName = pharmacyName;
         }
 
-        // Answers the screen's question yes and closes its messages, keeping their text.
-        private sealed class PopupCloser : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            private readonly Timer timer = new Timer();
-
-            public PopupCloser()
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    List<Form> forms = new List<Form>();
-                    foreach (Form f in Application.OpenForms) forms.Add(f);
-                    foreach (Form f in forms)
-                    {
-                        if (!f.Visible) continue;
-                        if (f is BelmeRixOkPopup)
-                        {
-                            Messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
-                            f.Close();
-                        }
-                        else if (f is BelmeRixYesNoPopup)
-                        {
-                            ((BelmeRixYesNoPopup)f).btnYes.PerformClick();
-                        }
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-        }
-
         [Fact]
         public void TheBatchScreenListsTheOpenBatchOfASaleAndSettlesIt()
         {
@@ -79,8 +42,14 @@ namespace DrateFen.Tests
             Hashtable sale = new MonetraUniterm().ProcessCreditCard(false, "0", "0", true, "4111111111111111", "123", "1230", "1 Main Street", "12207", "51.50", "1001", "Sample Pharmacy", out error);
             Assert.Equal("Transaction SUCCESSFUL.", error);
 
-            using (PopupCloser closer = new PopupCloser())
             using (Batch form = new Batch())
+            // The screen's question is answered yes; its messages are closed and kept.
+            using (ClosingPopups closer = new ClosingPopups(form, f =>
+            {
+                if (!(f is BelmeRixYesNoPopup)) return false;
+                ((BelmeRixYesNoPopup)f).btnYes.PerformClick();
+                return true;
+            }))
             {
                 form.Show();
                 DataGridView grid = Field<DataGridView>(form, "dgvBatch");
