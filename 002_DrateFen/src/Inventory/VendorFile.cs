@@ -1,14 +1,17 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
+using DrateFen.BLL;
 
 namespace DrateFen.Inventory
 {
     /// <summary>
-    /// Inv Mgmt ▸ Vendor Master. Its callers need only the form: Tag = true so MDIPOS.LoadForm shows
-    /// it, and the title of its menu item.
+    /// Inv Mgmt ▸ Vendor Master: lists the vendors (RX_Vendor) and adds or renames one; a row
+    /// clicked in the grid is edited.
     /// </summary>
-    public class VendorFile : Form
+    public partial class VendorFile : Form
     {
-        private Label label1;
+        public string RecordID = "";
 
         public VendorFile()
         {
@@ -16,30 +19,81 @@ namespace DrateFen.Inventory
             InitializeComponent();
         }
 
-        private void InitializeComponent()
+        private void VendorFile_Load(object sender, EventArgs e)
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(4, 11);
-            this.label1.Name = "label1";
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Vendor Master";
-            // 
-            // VendorFile
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(968, 585);
-            this.Controls.Add(this.label1);
-            this.Name = "VendorFile";
-            this.Text = "Vendor Master";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            GetVendor();
+            txtVendorName.Focus();
+        }
+
+        private void GetVendor()
+        {
+            try
+            {
+                dgvVendor.DataSource = new Vendor().VendorList();
+                dgvVendor.Columns["RecordID"].Visible = false;
+                dgvVendor.Columns["SNo"].Width = 40;
+                dgvVendor.Columns["VendorName"].Width = 300;
+                dgvVendor.Columns["VendorName"].HeaderText = "Vendor Name";
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("VendorFile", "GetVendor", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        private void dgvVendor_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex > -1)
+            {
+                RecordID = dgvVendor.Rows[e.RowIndex].Cells["RecordID"].Value.ToString();
+                txtVendorName.Text = dgvVendor.Rows[e.RowIndex].Cells["VendorName"].Value.ToString();
+                txtVendorName.Focus();
+                txtVendorName.SelectAll();
+            }
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (txtVendorName.Text.Trim() == "")
+                {
+                    Validation.v.MsgBox("Invalid Vendor Name");
+                    txtVendorName.Focus();
+                    return;
+                }
+                string str;
+                if (ClsGeneral.IsNumeric(RecordID) && RecordID != "0")
+                {
+                    DB.Query("update RX_Vendor set VendorName=@p0 where RecordID=@p1", txtVendorName.Text.Trim().ToUpper(), RecordID);
+                    str = "Vendor Updated successfully.";
+                }
+                else
+                {
+                    DB.Query("insert into RX_Vendor(VendorName) values(@p0)", txtVendorName.Text.Trim().ToUpper());
+                    str = "Vendor Added successfully.";
+                }
+                btnClear_Click(sender, e);
+                Validation.v.MsgBox(str);
+                GetVendor();
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("VendorFile", "btnSave_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        private void btnClear_Click(object sender, EventArgs e)
+        {
+            txtVendorName.Text = "";
+            RecordID = "";
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }
