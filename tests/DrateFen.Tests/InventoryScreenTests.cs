@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using DrateFen.Inventory;
+using GlobalData;
 using Xunit;
 using static DrateFen.Tests.FormMembers;
 using static DrateFen.Tests.InventoryTests;
@@ -44,6 +45,70 @@ namespace DrateFen.Tests
                 import.Show();
                 Assert.Equal(new[] { "Select", "MCKESSON CORP" }, Vendors(Field<ComboBox>(import, "cmbVendorSearch")));
             }
+        }
+
+        private static void Item(string name, string upc, decimal qoh)
+        {
+            DB.Query("insert into POS_OneClickItem(ItemName,UPC,Price,Tax,Is_Active,Qty_In_Hand,Min_Qty_On_Hand) values(@p0,@p1,5.99,0,1,@p2,2)", name, upc, qoh);
+        }
+
+        [Fact]
+        public void UnitsReceivedInInventoryUpdateRaiseTheQuantityInHandAndShowInPurchaseHistory()
+        {
+            SignIn();
+            GlobalVariables.CurrentDate = DateTime.Today;
+            DB.Query("insert into RX_Vendor(VendorName) values('MCKESSON')");
+            Item("COLD RELIEF 24 TAB", "012345678905", 0);
+            using (Administration.InventoryUpdate form = new Administration.InventoryUpdate())
+            using (ClosingPopups popups = new ClosingPopups(form))
+            {
+                form.Show();
+                Field<TextBox>(form, "txtSearchItem").Text = "012345678905";
+                Field<Button>(form, "btnSearch").PerformClick();
+                Field<ComboBox>(form, "cmbVendor").SelectedIndex = 1;
+                Field<TextBox>(form, "txtQty").Text = "12";
+                Field<TextBox>(form, "txtCost").Text = "3.10";
+                Field<TextBox>(form, "txtInvoiceNo").Text = "INV-12";
+                Field<Button>(form, "btnSave").PerformClick();
+
+                Assert.Equal(new[] { "Inventory Updated successfully." }, popups.Messages.ToArray());
+                Assert.Equal("Qty In Hand : 12", Field<Label>(form, "lblQOH").Text);
+            }
+            Assert.Equal("12", Scalar("select convert(int,Qty_In_Hand) from POS_OneClickItem"));
+            using (PurchaseHistory form = new PurchaseHistory())
+            using (ClosingPopups popups = new ClosingPopups(form))
+            {
+                form.Show();
+                Field<Button>(form, "btnSearch").PerformClick();
+                DataGridViewRow row = Field<DataGridView>(form, "dgvBatchCash").Rows[0];
+                Assert.Equal("MCKESSON", row.Cells["VendorName"].Value.ToString());
+                Assert.Equal("INV-12", row.Cells["InvoiceNo"].Value.ToString());
+                Assert.Equal(12m, Convert.ToDecimal(row.Cells["Qty"].Value));
+            }
+        }
+
+        [Fact]
+        public void AnAdjustmentFromTheItemMasterNeedsAReasonAndTakesStockOff()
+        {
+            SignIn();
+            Item("COLD RELIEF 24 TAB", "012345678905", 10);
+            DB.Query("insert into POS_InventoryUpdate([Type],ItemID,QtyCredited,QtyDebited) values('Purchased',1,10,0)");
+            GlobalVariables.DrugRID_2 = "1";
+            using (Administration.InventoryUpdate form = new Administration.InventoryUpdate())
+            using (ClosingPopups popups = new ClosingPopups(form))
+            {
+                form.Show();
+                Field<ComboBox>(form, "cmbType").SelectedIndex = 1;
+                Field<TextBox>(form, "txtQty").Text = "-3";
+                Field<TextBox>(form, "txtCost").Text = "0";
+                Field<Button>(form, "btnSave").PerformClick();
+                Field<TextBox>(form, "txtReason").Text = "DAMAGED";
+                Field<Button>(form, "btnSave").PerformClick();
+
+                Assert.Equal(new[] { "Invalid Reason", "Inventory Updated successfully." }, popups.Messages.ToArray());
+            }
+            Assert.Equal("7", Scalar("select convert(int,Qty_In_Hand) from POS_OneClickItem"));
+            Assert.Equal("DAMAGED", Scalar("select Reason from POS_InventoryUpdate where [Type]='Audited'"));
         }
     }
 }
