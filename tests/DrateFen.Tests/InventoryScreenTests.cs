@@ -110,5 +110,34 @@ namespace DrateFen.Tests
             Assert.Equal("7", Scalar("select convert(int,Qty_In_Hand) from POS_OneClickItem"));
             Assert.Equal("DAMAGED", Scalar("select Reason from POS_InventoryUpdate where [Type]='Audited'"));
         }
+
+        [Fact]
+        public void UnitsReturnedFromAPurchaseLowerTheQuantityInHandButNoMoreThanWasBought()
+        {
+            SignIn();
+            DB.Query("insert into RX_Vendor(VendorName) values('MCKESSON')");
+            Item("COLD RELIEF 24 TAB", "012345678905", 12);
+            DB.Query("insert into POS_InventoryUpdate([Type],ItemID,VendorID,InvoiceNo,QtyCredited,QtyDebited,AcqCost) values('Purchased',1,1,'INV-12',12,0,3.10)");
+            using (GARLADOR.Inventory.ReturnInventory form = new GARLADOR.Inventory.ReturnInventory())
+            using (ClosingPopups popups = new ClosingPopups(form))
+            {
+                form.Show();
+                Field<ComboBox>(form, "cmbSearch").SelectedIndex = 1;
+                Field<TextBox>(form, "txtSearchItem").Text = "cold";
+                Field<Button>(form, "btnSearch").PerformClick();
+                Field<ComboBox>(form, "cmbVendor").SelectedIndex = 1;
+                Field<TextBox>(form, "txtQty").Text = "13";
+                Field<Button>(form, "btnReturn").PerformClick();
+                Field<TextBox>(form, "txtQty").Text = "2";
+                Field<Button>(form, "btnReturn").PerformClick();
+
+                Assert.Equal(new[] { "Return Qty can not be more than Purchased Qty..!!", "Inventory Returned successfully." }, popups.Messages.ToArray());
+                Assert.Equal("Qty In Hand : 10", Field<Label>(form, "lblQOH").Text);
+                DataGridViewRow row = Field<DataGridView>(form, "dgvPurchases").Rows[0];
+                Assert.Equal("INV-12", row.Cells["InvoiceNo"].Value.ToString());
+                Assert.Equal(2m, Convert.ToDecimal(row.Cells["Returned"].Value));
+            }
+            Assert.Equal("10", Scalar("select convert(int,Qty_In_Hand) from POS_OneClickItem"));
+        }
     }
 }

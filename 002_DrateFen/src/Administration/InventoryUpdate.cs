@@ -14,7 +14,7 @@ namespace DrateFen.Administration
     /// </summary>
     public partial class InventoryUpdate : Form
     {
-        internal const string ItemQuery = "select RecordID,ItemName,isnull(Qty_In_Hand,0) QOH from POS_OneClickItem where ";
+        private const string ItemQuery = "select RecordID,ItemName,isnull(Qty_In_Hand,0) QOH from POS_OneClickItem where ";
 
         public InventoryUpdate()
         {
@@ -31,7 +31,7 @@ namespace DrateFen.Administration
                 FillVendor(cmbVendor);
                 if (GlobalVariables.DrugRID_2 != "")
                 {
-                    FillItems(cmbItem, lblQOH, DB.Query(ItemQuery + "RecordID=@p0", GlobalVariables.DrugRID_2));
+                    FillItems(cmbItem, lblQOH, GlobalVariables.DrugRID_2);
                     GlobalVariables.DrugRID_2 = "";
                 }
             }
@@ -75,6 +75,14 @@ namespace DrateFen.Administration
             lblQOH.Text = QOH(cmbItem);
             if (dt.Rows.Count == 0)
                 Validation.v.MsgBox("No Record Found.");
+        }
+
+        /// <summary>
+        /// The item of the RecordID, with its quantity in hand as it is now.
+        /// </summary>
+        internal static void FillItems(ComboBox cmbItem, Label lblQOH, string itemID)
+        {
+            FillItems(cmbItem, lblQOH, DB.Query(ItemQuery + "RecordID=@p0", itemID));
         }
 
         internal static string QOH(ComboBox cmbItem)
@@ -156,7 +164,7 @@ namespace DrateFen.Administration
                 entry.IsDelete = "0";
                 entry.AddInventoryUpdateDetail(entry);
                 txtQty.Text = txtCost.Text = txtInvoiceNo.Text = txtReason.Text = "";
-                FillItems(cmbItem, lblQOH, DB.Query(ItemQuery + "RecordID=@p0", entry.ItemID));
+                FillItems(cmbItem, lblQOH, entry.ItemID);
                 Validation.v.MsgBox("Inventory Updated successfully.");
             }
             catch (Exception ex)
