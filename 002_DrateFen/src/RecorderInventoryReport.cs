@@ -1,45 +1,59 @@
+using System;
 using System.Windows.Forms;
+using DrateFen.BLL;
 
 namespace DrateFen
 {
     /// <summary>
-    /// Inv Mgmt ▸ Reorder Inventory Managment. Its callers need only the form: Tag = true so
-    /// MDIPOS.LoadForm shows it, and the title of its menu item.
+    /// Inv Mgmt ▸ Reorder Inventory Managment: the active one-click items whose quantity in hand
+    /// is at or below their minimum (Min_Qty_On_Hand), with their vendor, and the grid's export.
     /// </summary>
-    public class RecorderInventoryReport : Form
+    public partial class RecorderInventoryReport : Form
     {
-        private Label label1;
-
         public RecorderInventoryReport()
         {
             Tag = true;
             InitializeComponent();
         }
 
-        private void InitializeComponent()
+        private void RecorderInventoryReport_Load(object sender, EventArgs e)
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(4, 11);
-            this.label1.Name = "label1";
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Reorder Inventory Managment";
-            // 
-            // RecorderInventoryReport
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(968, 585);
-            this.Controls.Add(this.label1);
-            this.Name = "RecorderInventoryReport";
-            this.Text = "Reorder Inventory Managment";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            try
+            {
+                dgvRecords.DataSource = DB.GetData("select Row_Number() over(order by ItemName) as 'SNo',isnull(UPC,'') UPC,ItemName,isnull(ve.VendorName,'') VendorName,isnull(Qty_In_Hand,0) QOH,isnull(Min_Qty_On_Hand,0) MinQty " +
+                    "from POS_OneClickItem left outer join RX_Vendor ve on ve.RecordID=POS_OneClickItem.VendorID " +
+                    "where isnull(Is_Active,0)=1 and isnull(Qty_In_Hand,0) <= isnull(Min_Qty_On_Hand,0) order by ItemName");
+                dgvRecords.Columns["SNo"].HeaderText = "";
+                dgvRecords.Columns["SNo"].Width = 30;
+                dgvRecords.Columns["ItemName"].Width = 250;
+                dgvRecords.Columns["VendorName"].Width = 150;
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("RecorderInventoryReport", "RecorderInventoryReport_Load", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (dgvRecords.Rows.Count == 0)
+                    Validation.v.MsgBox("No Record Found..!!");
+                else if (ClsGeneral.ExportReport(dgvRecords, "Reorder_Inventory", progressBar1))
+                    Validation.v.MsgBox("Report Exported Successfully..!!");
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("RecorderInventoryReport", "btnExport_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }

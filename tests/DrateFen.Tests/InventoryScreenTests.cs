@@ -139,5 +139,27 @@ namespace DrateFen.Tests
             }
             Assert.Equal("10", Scalar("select convert(int,Qty_In_Hand) from POS_OneClickItem"));
         }
+
+        [Fact]
+        public void ReorderListsTheActiveItemsAtOrBelowTheirMinimumWithTheirVendor()
+        {
+            SignIn();
+            DB.Query("insert into RX_Vendor(VendorName) values('MCKESSON')");
+            Item("COLD RELIEF 24 TAB", "012345678905", 2);
+            Item("VITAMIN C 500MG", "030000000017", 3);
+            Item("OLD LOTION", "030000000024", 0);
+            DB.Query("update POS_OneClickItem set VendorID=1 where RecordID=1");
+            DB.Query("update POS_OneClickItem set Is_Active=0 where RecordID=3");
+            using (RecorderInventoryReport form = new RecorderInventoryReport())
+            using (ClosingPopups popups = new ClosingPopups(form))
+            {
+                form.Show();
+                DataGridView grid = Field<DataGridView>(form, "dgvRecords");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("COLD RELIEF 24 TAB", grid.Rows[0].Cells["ItemName"].Value.ToString());
+                Assert.Equal("MCKESSON", grid.Rows[0].Cells["VendorName"].Value.ToString());
+                Assert.Equal(2m, Convert.ToDecimal(grid.Rows[0].Cells["QOH"].Value));
+            }
+        }
     }
 }
