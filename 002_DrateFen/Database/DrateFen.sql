@@ -744,7 +744,7 @@ CREATE TABLE dbo.POS_Payment (
     Isvoid bit,
     ComputerName varchar(100),
     CreatedBy int,
-    CreatedDate datetime
+    CreatedDate datetime DEFAULT (getdate())
 )
 GO
 
@@ -972,4 +972,8 @@ VALUES (0, 0, 0, '0', 0, 0, '0', '0', 0, '0', '0', '0', '0', '0', '0', '14', '0'
 GO
 
 INSERT INTO dbo.pos_othersetting (IsConsiderDisc, DiscountAllowed) VALUES (0, 0)
+GO
+
+INSERT INTO dbo.RX_PhrmRxProsessing (ScanRxPath, BarCodeRxPath, DrugImagePath, EsignImagePath, DataBaseBackupPath, Status)
+VALUES ('ScanRx', 'BarCodeRx', 'DrugImage', 'Esign', 'Backup', 1)
 GO
