@@ -466,6 +466,7 @@ namespace DrateFen
                         rr.dtMethCheckPatient = dtMethCheckPatient;
                         rr.CashPaid = CashPaid;
                         rr.Balance = Balance;
+                        rr.SendPurchaseRequestToMethCheck(BillNumber, "");
 
                         DataTable dtnew;
                         for (var i = 0; i < dgvRecords.Rows.Count; i++)
@@ -545,6 +546,7 @@ namespace DrateFen
                 var PayID = "";
                 var PatientCounsellingvalue = "";
                 var RxFound = false;
+                ShowControlDrugWarning(BillNo, false);
                 if (GlobalData.GlobalVariables.PatientCounsellingWarning == "1")
                 {
                     foreach (DataGridViewRow dr in dgvRecords.Rows)
@@ -558,7 +560,6 @@ namespace DrateFen
 
                     if (RxFound)
                     {
-                        ShowControlDrugWarning(BillNo, false);
                         var pcp = new PatientCounsellingPopup();
                         pcp.btnYes.Focus();
                         pcp.btnYes.Select();

@@ -241,7 +241,7 @@ namespace DrateFen
                         return;
 
                     decimal price = default(decimal), Amount = default(decimal), Discount = default(decimal), OTCTax = default(decimal);
-                    price = Qty * UnitPrice;
+                    price = dept.ToLower().Trim() == "rx" ? Convert.ToDecimal(dgvRecords.Rows[i].Cells["Amount"].Value.ToString().Replace("$", "").Trim()) : Qty * UnitPrice;
 
                     if (dept.ToLower().Trim() != "rx")
                     {
