@@ -156,7 +156,7 @@ namespace DrateFen
         /// Books a payment of one tender: adds it to that tender's running total, shows it in the
         /// grid and recomputes what is left to collect. When the bill is saved and more was paid
         /// than due, the difference (plus any change passed in) is recorded as a CHANGE row of the
-        /// bill and shown to the cashier.
+        /// bill; RxPOSForm shows it to the cashier from Balance once the screen closes.
         /// </summary>
         private void SetAmount(string PayType, string Amount, string Change, bool IsBillSave)
         {
@@ -207,9 +207,6 @@ namespace DrateFen
             {
                 DB.Query("Insert into pos_payment (ComputerName,[POSID],[PaymentType],[Amount],CreatedBy) values(@p0,@p1,'CHANGE',@p2,@p3)",
                     GlobalVariables.ComputerName, BillNumber.Trim(), -changeDue, GlobalVariables.UserRID.ToString());
-                ChangePopUp cp = new ChangePopUp();
-                cp.label1.Text = "Change Due = " + string.Format("{0:0.00}", changeDue);
-                cp.ShowDialog();
             }
         }
 

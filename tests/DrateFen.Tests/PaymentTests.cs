@@ -226,7 +226,7 @@ namespace DrateFen.Tests
         }
 
         [Fact]
-        public void CashOverTheTotalIsKeptWithItsChangeAndTheChangeIsShown()
+        public void CashOverTheTotalIsKeptWithItsChangeForThePosScreenToShow()
         {
             FreshDatabase.Create();
             Globals();
@@ -239,9 +239,10 @@ namespace DrateFen.Tests
                 Field<Button>(form, "btn3").PerformClick();
                 Field<Button>(form, "btn0").PerformClick();
                 Field<Button>(form, "button15").PerformClick();
-                Assert.Contains("Change Due = 4.50", closer.Messages);
+                Assert.DoesNotContain("Change Due = 4.50", closer.Messages);
             }
 
+            Assert.Equal(-4.50m, form.Balance);
             Assert.Equal(1, form.IspaymentMaid);
             DataTable pay = DB.Query("select PaymentType,Amount from pos_payment where POSID = @p0 order by RecordID", form.BillNumber);
             Assert.Equal(2, pay.Rows.Count);
