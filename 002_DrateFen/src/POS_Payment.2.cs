@@ -354,6 +354,8 @@ namespace DrateFen
                                             VoidTransactionIngenico(BillNumber, row["TroutD"].ToString());
                                         else if (GlobalVariables.PaymentGatway == "2")
                                             VoidTransactionPax(BillNumber, row["TroutD"].ToString());
+                                        else
+                                            VoidTransactionPCCharge(BillNumber, row["TroutD"].ToString(), false);
                                     }
                                     else if (row["PaymentType"].ToString().ToUpper() == "FSA/HRA")
                                     {
@@ -361,6 +363,8 @@ namespace DrateFen
                                             VoidTransactionIngenico(BillNumber, row["TroutD"].ToString());
                                         else if (GlobalVariables.PaymentGatway == "2")
                                             VoidTransactionPax(BillNumber, row["TroutD"].ToString());
+                                        else
+                                            VoidTransactionPCCharge(BillNumber, row["TroutD"].ToString(), false);
                                     }
                                     else if (row["PaymentType"].ToString().ToUpper() == "DebitCard".ToUpper())
                                     {
@@ -368,6 +372,8 @@ namespace DrateFen
                                             VoidDebitCardTransactionIngenico(BillNumber, row["TroutD"].ToString());
                                         else if (GlobalVariables.PaymentGatway == "2")
                                             VoidDebitCardTransactionPax(BillNumber, row["TroutD"].ToString());
+                                        else
+                                            VoidTransactionPCCharge(BillNumber, row["TroutD"].ToString(), true);
                                     }
                                 }
                                 catch

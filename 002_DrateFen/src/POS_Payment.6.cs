@@ -613,6 +613,35 @@ namespace DrateFen
             return "Nill";
         }
 
+        /// <summary>
+        /// Voids a card payment of the bill through PCCharge (the processor FactoryProcessCard
+        /// picks, as for the sale) and marks it void. Returns "VOIDED" or "Nill".
+        /// </summary>
+        public string VoidTransactionPCCharge(string BillNum, string TroutID, bool IsDebit)
+        {
+            try
+            {
+                SetPCChargeCard();
+                ICardProcessor processor = FactoryProcessCard.getProcessor(config);
+                ProcessResult result = IsDebit ? processor.VoidDebitCardTransactions(TroutID) : processor.VoidTransactions(TroutID);
+                if (result != null && !result.Isvalidation)
+                {
+                    DB.Query("update pos_payment set Isvoid=1 where posid=@p0 and paymenttype in ('CC','FSA/HRA','DebitCard') and TroutD=@p1", BillNum, TroutID);
+                    DB.Query("Insert into pos_payment (ComputerName,[POSID],[PaymentType],[RequestXML],[ResponseXML],[TroutD],PCUser,CreatedBy) values(@p0,@p1,@p2,@p3,@p4,@p5,'',@p6)",
+                        GlobalVariables.ComputerName, BillNum, IsDebit ? "DebitCard-Void" : "CC-Void", result.XMLRequest ?? "", result.XMLResponse ?? "", TroutID, GlobalVariables.UserRID.ToString());
+                    SendVoidRequestToMethCheck(BillNum.Trim(), "");
+                    return "VOIDED";
+                }
+                MessageShow(result == null ? "No Response Generated" : result.Result, "Credit Card Void", "");
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("POS_Payment", "VoidTransactionPCCharge", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+            return "Nill";
+        }
+
         #endregion
 
         #region Bill notes, drawer and receipts
