@@ -102,9 +102,9 @@ namespace Esign
                 GlobalVariables.EsignImagePath = DB.GetDataField("SELECT EsignImagePath FROM RX_PhrmRxProsessing where [status]!=2", "EsignImagePath", 0);
             }
             sigPlusNET1.SetTabletState(0);
-            using (Bitmap bmpSign = new Bitmap(300, 95))
+            using (Bitmap bmpSign = new Bitmap(sigPlusNET1.Width, sigPlusNET1.Height))
             {
-                sigPlusNET1.DrawToBitmap(bmpSign, new Rectangle(0, 0, 300, 95));
+                sigPlusNET1.DrawToBitmap(bmpSign, new Rectangle(0, 0, bmpSign.Width, bmpSign.Height));
                 if (!Directory.Exists(GlobalVariables.EsignImagePath))
                 {
                     Directory.CreateDirectory(GlobalVariables.EsignImagePath);
