@@ -18,7 +18,7 @@ namespace DrateFen.Tests
     public class MethCheckTests
     {
         // Each test is its own purchaser: the service keeps every purchase it has seen.
-        private static string NewLicence()
+        internal static string NewLicence()
         {
             return Guid.NewGuid().ToString("N").Substring(0, 12).ToUpper();
         }
@@ -86,7 +86,7 @@ namespace DrateFen.Tests
         // The clerk at checkout: types the buyer's licence into the Meth Check popup and transmits
         // (keeping what the popup says), and pays what is due in cash on the payment screen. Each
         // is worked after the timer tick, so the popups it opens in turn are answered too.
-        private static bool Clerk(Form popup, string licence, List<string> said)
+        internal static bool Clerk(Form popup, string licence, List<string> said)
         {
             if (!popup.Modal)
             {
