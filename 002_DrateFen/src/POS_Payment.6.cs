@@ -156,7 +156,7 @@ namespace DrateFen
         /// Books a payment of one tender: adds it to that tender's running total, shows it in the
         /// grid and recomputes what is left to collect. When the bill is saved and more was paid
         /// than due, the difference (plus any change passed in) is recorded as a CHANGE row of the
-        /// bill and shown to the cashier.
+        /// bill; RxPOSForm shows it to the cashier from Balance once the screen closes.
         /// </summary>
         private void SetAmount(string PayType, string Amount, string Change, bool IsBillSave)
         {
@@ -207,9 +207,6 @@ namespace DrateFen
             {
                 DB.Query("Insert into pos_payment (ComputerName,[POSID],[PaymentType],[Amount],CreatedBy) values(@p0,@p1,'CHANGE',@p2,@p3)",
                     GlobalVariables.ComputerName, BillNumber.Trim(), -changeDue, GlobalVariables.UserRID.ToString());
-                ChangePopUp cp = new ChangePopUp();
-                cp.label1.Text = "Change Due = " + string.Format("{0:0.00}", changeDue);
-                cp.ShowDialog();
             }
         }
 
@@ -612,6 +609,35 @@ namespace DrateFen
             finally
             {
                 this.Cursor = Cursors.Arrow;
+            }
+            return "Nill";
+        }
+
+        /// <summary>
+        /// Voids a card payment of the bill through PCCharge (the processor FactoryProcessCard
+        /// picks, as for the sale) and marks it void. Returns "VOIDED" or "Nill".
+        /// </summary>
+        public string VoidTransactionPCCharge(string BillNum, string TroutID, bool IsDebit)
+        {
+            try
+            {
+                SetPCChargeCard();
+                ICardProcessor processor = FactoryProcessCard.getProcessor(config);
+                ProcessResult result = IsDebit ? processor.VoidDebitCardTransactions(TroutID) : processor.VoidTransactions(TroutID);
+                if (result != null && !result.Isvalidation)
+                {
+                    DB.Query("update pos_payment set Isvoid=1 where posid=@p0 and paymenttype in ('CC','FSA/HRA','DebitCard') and TroutD=@p1", BillNum, TroutID);
+                    DB.Query("Insert into pos_payment (ComputerName,[POSID],[PaymentType],[RequestXML],[ResponseXML],[TroutD],PCUser,CreatedBy) values(@p0,@p1,@p2,@p3,@p4,@p5,'',@p6)",
+                        GlobalVariables.ComputerName, BillNum, IsDebit ? "DebitCard-Void" : "CC-Void", result.XMLRequest ?? "", result.XMLResponse ?? "", TroutID, GlobalVariables.UserRID.ToString());
+                    SendVoidRequestToMethCheck(BillNum.Trim(), "");
+                    return "VOIDED";
+                }
+                MessageShow(result == null ? "No Response Generated" : result.Result, "Credit Card Void", "");
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("POS_Payment", "VoidTransactionPCCharge", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
             }
             return "Nill";
         }
