@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using GlobalData;
+using Xunit;
+
+namespace DrateFen.Tests
+{
+    // The Settings menu's screens, opened from the main window's menu as a user does, for the
+    // seeded admin on a fresh database.
+    public class SettingsScreenTests : IDisposable
+    {
+        readonly MDIPOS mdi;
+
+        public SettingsScreenTests()
+        {
+            FreshDatabase.Create();
+            Program.LoadSettings();
+            GlobalVariables.UserRID = "1";
+            GlobalVariables.RPH_RecordID = "1";
+            GlobalVariables.UserId = "admin";
+            mdi = new MDIPOS();
+            mdi.Show();
+        }
+
+        public void Dispose()
+        {
+            Application.RemoveMessageFilter(FormMembers.Field<UserActivityHook>(mdi, "actHook"));
+            mdi.Hide();
+            mdi.Dispose();
+        }
+
+        // Clicks the menu item and returns the screen it put in the main window.
+        T Open<T>(string menuItem) where T : Form
+        {
+            FormMembers.Field<ToolStripMenuItem>(mdi, menuItem).PerformClick();
+            return FormMembers.Field<Panel>(mdi, "panel1").Controls.OfType<T>().Single();
+        }
+
+        static void Click(Form screen, string button)
+        {
+            FormMembers.Field<Button>(screen, button).PerformClick();
+        }
+
+        [Fact]
+        public void DepartmentsSavedThereBecomeThePosScreensDepartmentKeys()
+        {
+            using (ClosingPopups popups = new ClosingPopups(mdi))
+            {
+                POSDepartment screen = Open<POSDepartment>("departmentToolStripMenuItem1");
+                Click(screen, "btnSave");
+                Assert.Equal("Invalid Department Name", popups.Messages.Last());
+                foreach (string name in new[] { "GROCERY", "SNACKS" })
+                {
+                    FormMembers.Field<TextBox>(screen, "txtDeptName").Text = name;
+                    FormMembers.Field<TextBox>(screen, "txtTax").Text = "5";
+                    Click(screen, "btnSave");
+                }
+                Assert.Equal(2, FormMembers.Field<DataGridView>(screen, "dgvDept").Rows.Count);
+
+                // The POS screen's Enter handler, as Windows runs it when the focus comes back to
+                // the screen (Mono raises no Enter for a form inside another).
+                RxPOSForm pos = FormMembers.Field<RxPOSForm>(mdi, "ObjPOSForm");
+                FormMembers.Call(pos, "RxPOSForm_Enter", pos, EventArgs.Empty);
+                Assert.Equal(new[] { "GROCERY", "SNACKS" }, FormMembers.Field<Panel>(pos, "__panel3").Controls.Cast<Control>().Select(c => c.Text));
+            }
+        }
+    }
+}
