@@ -65,5 +65,28 @@ namespace DrateFen.Tests
                 Assert.Equal(new[] { "GROCERY", "SNACKS" }, FormMembers.Field<Panel>(pos, "__panel3").Controls.Cast<Control>().Select(c => c.Text));
             }
         }
+
+        [Fact]
+        public void PrinterSettingsSavedThereAreThePosScreensPrinterAndCopies()
+        {
+            using (ClosingPopups popups = new ClosingPopups(mdi))
+            {
+                Printing screen = Open<Printing>("PrinterToolStripMenuItem1");
+                FormMembers.Field<ComboBox>(screen, "cmbPOSPrinter").Text = "POS-Receipt";
+                FormMembers.Field<TextBox>(screen, "txtRegRecPrintNo").Text = "two";
+                Click(screen, "btnSave");
+                Assert.Equal("Invalid number of copies", popups.Messages.Last());
+                FormMembers.Field<TextBox>(screen, "txtRegRecPrintNo").Text = "1";
+                Click(screen, "btnSave");
+                FormMembers.Field<TextBox>(screen, "txtRegRecPrintNo").Text = "2";
+                FormMembers.Field<TextBox>(screen, "txtCCRecPrintNo").Text = "3";
+                Click(screen, "btnSave");
+            }
+            GlobalVariables.POSPrinter = GlobalVariables.RegularRecPrintNo = GlobalVariables.CCRecPrintNo = "";
+            new RxPOSForm().Dispose();
+            Assert.Equal("POS-Receipt", GlobalVariables.POSPrinter);
+            Assert.Equal("2", GlobalVariables.RegularRecPrintNo);
+            Assert.Equal("3", GlobalVariables.CCRecPrintNo);
+        }
     }
 }
