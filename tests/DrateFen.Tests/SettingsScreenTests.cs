@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GlobalData;
 using Xunit;
@@ -7,13 +8,17 @@ using Xunit;
 namespace DrateFen.Tests
 {
     // The Settings menu's screens, opened from the main window's menu as a user does, for the
-    // seeded admin on a fresh database.
+    // seeded admin on a fresh database. The globals the screens and the sign-in set are put
+    // back afterwards.
     public class SettingsScreenTests : IDisposable
     {
         readonly MDIPOS mdi;
+        readonly FieldInfo[] globals = typeof(GlobalVariables).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => !f.IsInitOnly && !f.IsLiteral).ToArray();
+        readonly object[] saved;
 
         public SettingsScreenTests()
         {
+            saved = globals.Select(f => f.GetValue(null)).ToArray();
             FreshDatabase.Create();
             Program.LoadSettings();
             GlobalVariables.UserRID = "1";
@@ -28,6 +33,8 @@ namespace DrateFen.Tests
             Application.RemoveMessageFilter(FormMembers.Field<UserActivityHook>(mdi, "actHook"));
             mdi.Hide();
             mdi.Dispose();
+            for (int i = 0; i < globals.Length; i++)
+                globals[i].SetValue(null, saved[i]);
         }
 
         // Clicks the menu item and returns the screen it put in the main window.
@@ -87,6 +94,37 @@ namespace DrateFen.Tests
             Assert.Equal("POS-Receipt", GlobalVariables.POSPrinter);
             Assert.Equal("2", GlobalVariables.RegularRecPrintNo);
             Assert.Equal("3", GlobalVariables.CCRecPrintNo);
+        }
+
+        [Fact]
+        public void PosSettingsSavedThereAreReadAtTheNextSignInAndByTheDiscountCap()
+        {
+            using (ClosingPopups popups = new ClosingPopups(mdi))
+            {
+                Settings screen = Open<Settings>("SettingToolStripMenuItem1");
+                FormMembers.Field<TextBox>(screen, "txtMaxCashAmountAllowed").Text = "lots";
+                Click(screen, "btnSave");
+                Assert.Equal("Please enter a number.", popups.Messages.Last());
+                FormMembers.Field<TextBox>(screen, "txtMaxCashAmountAllowed").Text = "100";
+                FormMembers.Field<ComboBox>(screen, "cmbPaymentGatway").SelectedIndex = 2;
+                FormMembers.Field<CheckBox>(screen, "chkSelectPatient").Checked = true;
+                FormMembers.Field<CheckBox>(screen, "chkIsManagePOSInventory").Checked = true;
+                FormMembers.Field<CheckBox>(screen, "chkIsConsiderDisc").Checked = true;
+                FormMembers.Field<TextBox>(screen, "txtDiscountAllowed").Text = "20";
+                Click(screen, "btnSave");
+                Assert.Equal("Settings saved successfully.", popups.Messages.Last());
+
+                Program.LoadSettings();
+                Assert.Equal("100", GlobalVariables.MaxCashAmountAllowed);
+                Assert.Equal("2", GlobalVariables.PaymentGatway);
+                Assert.Equal("1", GlobalVariables.SelectPatient);
+                Assert.True(GlobalVariables.IsManagePOSInventory);
+
+                RxPOSForm pos = FormMembers.Field<RxPOSForm>(mdi, "ObjPOSForm");
+                FormMembers.Field<TextBox>(pos, "txtDiscount").Text = "25";
+                Assert.True((bool)FormMembers.Call(pos, "CheckDiscountValidAmount"));
+                Assert.Equal("Discount not allowed more than $ 20", popups.Messages.Last());
+            }
         }
     }
 }
