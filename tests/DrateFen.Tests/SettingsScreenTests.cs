@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DrateFen.BLL;
+using DrateFen.CardProcess;
 using GlobalData;
 using Xunit;
 
@@ -125,6 +127,28 @@ namespace DrateFen.Tests
                 Assert.True((bool)FormMembers.Call(pos, "CheckDiscountValidAmount"));
                 Assert.Equal("Discount not allowed more than $ 20", popups.Messages.Last());
             }
+        }
+
+        [Fact]
+        public void AMonetraCardProcessorSavedThereLetsAMonetraCardSaleRun()
+        {
+            // The Monetra UniTerm settings of Card Processor Settings; UniTerm counts as started
+            // when a process of its name runs: the test runner's own.
+            DB.Query("insert into PCChargeUser (harddiskid, ProcessorType, UnitermPath, UnitermHost, UnitermPort, UnitermUserName, UnitermPassword, UnitermProfileNo) values (@p0, 1, @p1, '127.0.0.1', 8123, @p2, 'pw', '1')",
+                GlobalVariables.harddiskid, System.Diagnostics.Process.GetCurrentProcess().ProcessName, "store" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            using (ClosingPopups popups = new ClosingPopups(mdi))
+            {
+                PCCharge.DeviceSettings screen = Open<PCCharge.DeviceSettings>("DeviceSettingToolStripMenuItem");
+                Click(screen, "btnSave");
+                Assert.Equal("Please select the device type.", popups.Messages.Last());
+                FormMembers.Field<ComboBox>(screen, "cmbType").Text = "CardProcessor";
+                FormMembers.Field<ComboBox>(screen, "cmbComPort").Text = "COM3";
+                Click(screen, "btnSave");
+                Assert.Equal("Device Settings saved successfully.", popups.Messages.Last());
+            }
+            string error;
+            new MonetraUniterm().ProcessCreditCard(false, "0", "0", true, "4111111111111111", "123", "1230", "1 Main Street", "12207", "51.50", "1001", "Sample Pharmacy", out error);
+            Assert.Equal("Transaction SUCCESSFUL.", error);
         }
     }
 }
