@@ -50,5 +50,40 @@ namespace DrateFen.Tests
                 Assert.True(slipShown);
             }
         }
+
+        // Rx 501 sold and picked up today (e-signed, $12.50 paid), Rx 502 filled and ready, Rx 503
+        // filled but waiting to be checked (RxStatus 2), which the POS would not sell.
+        private static void Prescriptions()
+        {
+            DB.Query("insert into RX_Patient (PName) values ('DOE, JANE')");
+            DB.Query("insert into RX_Drug (Drug_Name) values ('AMOXICILLIN 500MG')");
+            DB.Query("insert into RX_Process (RxPrintID, PatientID, DrugID, Fill_Date, RxStatus, Dispense_Status, IsEsigned, PickupDate) values (501, 1, 1, getdate(), 1, 1, 1, getdate())");
+            DB.Query("insert into RX_Process (RxPrintID, PatientID, DrugID, Fill_Date, RxStatus, Dispense_Status) values (502, 1, 1, getdate(), 3, 2)");
+            DB.Query("insert into RX_Process (RxPrintID, PatientID, DrugID, Fill_Date, RxStatus, Dispense_Status) values (503, 1, 1, getdate(), 2, 2)");
+            DB.Query("insert into POS_PosDetail (POSID, RxID, Description, TotalAmount, ReturnStatus) values (9, 1, 'Rx# 501', 12.5, 0)");
+        }
+
+        private static string[] Listed(PickedUpReport form)
+        {
+            form.Show();
+            DataTable listed = (DataTable)((DataGridView)form.Controls.Find("dgvRx", true)[0]).DataSource;
+            return listed.Rows.Cast<DataRow>().Select(r => string.Join("|", r["Rx#"], r["Patient"], r["Drug"], r["Pickup Date"] != "" ? "picked" : "", r["Amount Paid"], r["E-Signed"])).ToArray();
+        }
+
+        [Fact]
+        public void PickedUpReportListsThePrescriptionsPickedUp()
+        {
+            Prescriptions();
+            using (PickedUpReport form = new PickedUpReport())
+                Assert.Equal(new[] { "501|DOE, JANE|AMOXICILLIN 500MG|picked|12.5|Yes" }, Listed(form));
+        }
+
+        [Fact]
+        public void NonPickedReportListsTheReadyPrescriptionsNotPickedUp()
+        {
+            Prescriptions();
+            using (NonPickedUpReport form = new NonPickedUpReport())
+                Assert.Equal(new[] { "502|DOE, JANE|AMOXICILLIN 500MG||0|No" }, Listed(form));
+        }
     }
 }

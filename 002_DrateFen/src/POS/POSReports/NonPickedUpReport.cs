@@ -1,45 +1,24 @@
-using System.Windows.Forms;
+using System;
+using System.Data;
+using DrateFen.BLL;
 
 namespace DrateFen.POS.POSReports
 {
     /// <summary>
-    /// Reports ▸ Non-Picked Report (also shown as a dialog from the Rx Esign screen). Its callers need
-    /// only the form: Tag = true so MDIPOS.LoadForm shows it, and the title of its menu item.
+    /// Reports ▸ Non-Picked Report (also a dialog of the Rx Esign screen): the prescriptions filled
+    /// in a date range that are ready and not picked up, i.e. those the POS would still sell: a
+    /// Dispense_Status the sale turns into picked up (2, 4, 5, 9, 10) and an RxStatus it takes.
     /// </summary>
-    public class NonPickedUpReport : Form
+    public partial class NonPickedUpReport : PickedUpReport
     {
-        private Label label1;
-
         public NonPickedUpReport()
         {
-            Tag = true;
             InitializeComponent();
         }
 
-        private void InitializeComponent()
+        protected override DataTable GetRx(DateTime From, DateTime To)
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(4, 11);
-            this.label1.Name = "label1";
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Non-Picked Report";
-            // 
-            // NonPickedUpReport
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(968, 585);
-            this.Controls.Add(this.label1);
-            this.Name = "NonPickedUpReport";
-            this.Text = "Non-Picked Report";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            return DB.Query(RxColumns + "where p.Dispense_Status in (2,4,5,9,10) and isnull(p.RxStatus,0) not in (1,2,4,5,6,7,11,12) and p.Fill_Date >= @p0 and p.Fill_Date < @p1", From, To);
         }
     }
 }
