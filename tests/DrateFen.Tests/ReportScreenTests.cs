@@ -85,5 +85,26 @@ namespace DrateFen.Tests
             using (NonPickedUpReport form = new NonPickedUpReport())
                 Assert.Equal(new[] { "502|DOE, JANE|AMOXICILLIN 500MG||0|No" }, Listed(form));
         }
+
+        [Fact]
+        public void PosSalesReportTotalsTheBillsByPayModeAndTheCashExpectedInTheDrawer()
+        {
+            GlobalVariables.ComputerName = "POS-1";
+            BLL.POS.RxPOSOpeningBalence drawer = new BLL.POS.RxPOSOpeningBalence { CreatedBy = "1", OpeningBalence = "100", PickUpBalance = "30" };
+            drawer.InsertCash(drawer, "1");
+            drawer.Process1(drawer, "1");
+            drawer.PickUpBalance = "5";
+            drawer.ProcessLottoBalance(drawer, "1");
+            foreach (object[] tender in new[] { new object[] { 1, "CASH", 20m }, new object[] { 1, "CHANGE", -10m }, new object[] { 2, "CC", 51.5m } })
+                DB.Query("insert into POS_Payment (POSID, PaymentType, Amount, ComputerName, CreatedBy, CreatedDate) values (@p0, @p1, @p2, 'POS-1', 1, getdate())", tender);
+
+            using (CashReconciliationReport form = new CashReconciliationReport())
+            {
+                form.Show();
+                DataTable report = (DataTable)Field<DataGridView>(form, "dgvSales").DataSource;
+                Assert.Equal(new[] { "Cash Expected in Drawer|5|75", "Cash Removed|1|-30", "CASH|1|20", "CC|1|51.5", "Change|1|-10", "Lotto|1|-5", "Opening Bal Set|1|100", "Total Sales|2|71.5" },
+                    report.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).OrderBy(r => r, StringComparer.OrdinalIgnoreCase));
+            }
+        }
     }
 }

@@ -1,14 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
+using DrateFen.BLL;
 
 namespace DrateFen.POS.POSReports
 {
     /// <summary>
-    /// Reports ▸ POS Sales Report. Its callers need only the form: Tag = true so MDIPOS.LoadForm shows
-    /// it, and the title of its menu item.
+    /// Reports ▸ POS Sales Report: for a date range, the sales by pay mode (the tenders of the
+    /// bills, returns taken off), the cash movements of the drawer (opening balance, cash added
+    /// and removed, lotto, change, charge account payments) and the cash expected in the drawer,
+    /// from the daily batch's own rows (RxPOSOpeningBalence.GetBatchData); with a print.
     /// </summary>
-    public class CashReconciliationReport : Form
+    public partial class CashReconciliationReport : Form
     {
-        private Label label1;
+        DrateFen.BLL.POS.RxPOSOpeningBalence objBatch = new DrateFen.BLL.POS.RxPOSOpeningBalence();
 
         public CashReconciliationReport()
         {
@@ -16,30 +24,94 @@ namespace DrateFen.POS.POSReports
             InitializeComponent();
         }
 
-        private void InitializeComponent()
+        private void CashReconciliationReport_Load(object sender, EventArgs e)
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(4, 11);
-            this.label1.Name = "label1";
-            this.label1.TabIndex = 0;
-            this.label1.Text = "POS Sales Report";
-            // 
-            // CashReconciliationReport
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(968, 585);
-            this.Controls.Add(this.label1);
-            this.Name = "CashReconciliationReport";
-            this.Text = "POS Sales Report";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            this.Icon = Properties.Resources.Pos;
+            dtpFrom.Value = ClsDate.ServerDateTime();
+            dtpTo.Value = ClsDate.ServerDateTime();
+            getdata();
+        }
+
+        private void getdata()
+        {
+            try
+            {
+                DataRow[] rows = objBatch.GetBatchData(dtpFrom.Value.ToString("MM/dd/yyyy"), dtpTo.Value.ToString("MM/dd/yyyy"), "0", "0").Select();
+                // A bill's tenders carry their PaymentType; the change given back on a bill is
+                // a drawer movement, as the ledger's entries are.
+                DataRow[] tenders = rows.Where(r => r["TerminalType"].ToString() != "" && r["TerminalType"].ToString().ToUpper() != "CHANGE").ToArray();
+                DataRow[] drawer = rows.Except(tenders).ToArray();
+                DataTable dt = new DataTable();
+                dt.Columns.Add("Particular");
+                dt.Columns.Add("Count", typeof(int));
+                dt.Columns.Add("Amount", typeof(decimal));
+                dt.Rows.Add("Total Sales", tenders.Length, AddGroups(dt, tenders, r => r["TerminalType"].ToString()));
+                AddGroups(dt, drawer, r => r["TerminalType"].ToString() != "" ? "Change" : r["Description"].ToString());
+                dt.Rows.Add("Cash Expected in Drawer", rows.Count(IsCash), rows.Where(IsCash).Sum(Net));
+                dgvSales.DataSource = dt;
+                ClsGeneral.DgvSetting(dgvSales, false, "Amount,Count", "");
+            }
+            catch (Exception ex)
+            {
+                Validation.v.MsgBox(ex.Message);
+                Errorlog.WriteError("CashReconciliationReport", "getdata", ex.Message, ex);
+            }
+        }
+
+        /// <summary>
+        /// One line a group of rows (count and net amount); returns the total of the groups.
+        /// </summary>
+        private static decimal AddGroups(DataTable dt, IEnumerable<DataRow> rows, Func<DataRow, string> key)
+        {
+            foreach (IGrouping<string, DataRow> g in rows.GroupBy(key))
+                dt.Rows.Add(g.Key, g.Count(), g.Sum(Net));
+            return rows.Sum(Net);
+        }
+
+        private static decimal Net(DataRow r)
+        {
+            return Math.Round(Convert.ToDecimal(r["Credit"]) - Convert.ToDecimal(r["Debit"]), 2);
+        }
+
+        /// <summary>
+        /// Cash in or out of the drawer: a cash tender or change of a bill, or a ledger entry paid
+        /// in cash.
+        /// </summary>
+        private static bool IsCash(DataRow r)
+        {
+            string type = r["TerminalType"].ToString().ToUpper();
+            return type == "CASH" || type == "CHANGE" || (type == "" && r["Pay Mode"].ToString().ToUpper() == "CASH");
+        }
+
+        private void btnGenerate_Click(object sender, EventArgs e)
+        {
+            getdata();
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                ClsGeneral.DgvPrinting(dgvSales, printDocument1, "POS Sales Report", "Report Date : " + dtpFrom.Value.ToString("MM/dd/yyyy") + " To " + dtpTo.Value.ToString("MM/dd/yyyy"), "");
+                PrintPreviewDialog PrintPreviewDialog1 = new PrintPreviewDialog();
+                PrintPreviewDialog1.Document = printDocument1;
+                ClsGeneral.BackGroundPopup(PrintPreviewDialog1);
+            }
+            catch (Exception ex)
+            {
+                Validation.v.MsgBox(ex.Message);
+                Errorlog.WriteError("CashReconciliationReport", "btnPrint_Click", ex.Message, ex);
+            }
+        }
+
+        private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            e.HasMorePages = ClsGeneral.MyDataGridViewPrinter.DrawDataGridView(e.Graphics);
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }
