@@ -1,5 +1,5 @@
 // Stand-in for the PAX POSLink terminal SDK (a device): the PosLink object that holds one request
-// (payment, manage or report) and answers it in ProcessTrans. No terminal is reached; the request
+// (payment, manage, report or batch) and answers it in ProcessTrans. No terminal is reached; the request
 // is answered from its own fields by the stand-in terminal in CreditProcessor/Terminal.cs:
 // - a SALE or AUTH approves the amount asked (in cents) and gets a new RefNum, HRef and AuthCode;
 //   stand-in decline rule: an amount whose cents end in 13 (e.g. 5113 = $51.13) is declined
@@ -8,10 +8,11 @@
 //   against the RefNum or HRef of an approved transaction; an unknown or already voided one is
 //   refused (ResultCode "000100");
 // - every payment is appended to POSLinkTerminal.txt in the application's base directory, which the
-//   report requests read;
+//   report requests read and a batch close (BatchProcessor/Batches.cs) settles;
 // - a request the terminal cannot take (no request, unknown type, amount not in whole cents)
 //   comes back as ProcessTransResultCode.ERROR with the reason in Msg.
 // The terminal answers at once, so no request ever times out and CancelTrans finds nothing to stop.
+using POSLink.BatchProcessor;
 using POSLink.CreditProcessor;
 using POSLink.ReportProcessor;
 
@@ -36,6 +37,7 @@ namespace POSLink
         private PaymentRequest paymentRequest;
         private ManageRequest manageRequest;
         private ReportRequest reportRequest;
+        private BatchRequest batchRequest;
 
         /// <summary>
         /// Starts with the settings last saved to commsetting.ini, when there is one.
@@ -66,9 +68,16 @@ namespace POSLink
             set { reportRequest = value; request = value; }
         }
 
+        public BatchRequest BatchRequest
+        {
+            get { return batchRequest; }
+            set { batchRequest = value; request = value; }
+        }
+
         public PaymentResponse PaymentResponse { get; private set; }
         public ManageResponse ManageResponse { get; private set; }
         public ReportResponse ReportResponse { get; private set; }
+        public BatchResponse BatchResponse { get; private set; }
 
         public ProcessTransResult ProcessTrans()
         {
@@ -89,6 +98,12 @@ namespace POSLink
                 ManageResponse response;
                 error = Terminal.Manage(manageRequest, out response);
                 if (error == null) ManageResponse = response;
+            }
+            else if (request == batchRequest)
+            {
+                BatchResponse response;
+                error = Batches.Run(batchRequest, out response);
+                if (error == null) BatchResponse = response;
             }
             else
             {

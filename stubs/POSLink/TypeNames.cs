@@ -37,6 +37,11 @@ namespace POSLink
             "SAFSUMMARYREPORT"
         };
 
+        internal static readonly string[] BatchTypes =
+        {
+            "BATCHCLOSE"
+        };
+
         internal static readonly string[] CardTypes =
         {
             "VISA", "MASTERCARD", "AMEX", "DISCOVER", "DINERCLUB", "ENROUTE", "JCB", "REVOLUTIONCARD", "OTHER"

@@ -3,8 +3,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DrateFen.BLL;
+using DrateFen.POS.PCCharge;
 using DrateFen.POS.POSReports;
 using GlobalData;
+using POSLink;
 using Xunit;
 using static DrateFen.Tests.FormMembers;
 
@@ -104,6 +106,36 @@ namespace DrateFen.Tests
                 DataTable report = (DataTable)Field<DataGridView>(form, "dgvSales").DataSource;
                 Assert.Equal(new[] { "Cash Expected in Drawer|5|75", "Cash Removed|1|-30", "CASH|1|20", "CC|1|51.5", "Change|1|-10", "Lotto|1|-5", "Opening Bal Set|1|100", "Total Sales|2|71.5" },
                     report.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).OrderBy(r => r, StringComparer.OrdinalIgnoreCase));
+            }
+        }
+
+        [Fact]
+        public void PaxBatchShowsTheOpenBatchAndClosesIt()
+        {
+            // The terminal's record is shared by the tests: what earlier ones left open is settled first.
+            PosLink terminal = new PosLink();
+            terminal.BatchRequest = new BatchRequest { TransType = new BatchRequest().ParseTransType("BATCHCLOSE") };
+            terminal.ProcessTrans();
+            PaymentRequest sale = new PaymentRequest { Amount = "5150" };
+            sale.TenderType = sale.ParseTenderType("CREDIT");
+            sale.TransType = sale.ParseTransType("SALE");
+            terminal.PaymentRequest = sale;
+            terminal.ProcessTrans();
+
+            using (PaxBatch form = new PaxBatch())
+            // The screen's question is answered yes.
+            using (new ClosingPopups(form, f => { BelmeRixYesNoPopup question = f as BelmeRixYesNoPopup; question?.btnYes.PerformClick(); return question != null; }))
+            {
+                form.Show();
+                DataGridView grid = Field<DataGridView>(form, "dgvBatch");
+                Assert.Equal("CREDIT|1|5150", string.Join("|", ((DataTable)grid.DataSource).Rows[0].ItemArray));
+
+                Field<Button>(form, "btnSettle").PerformClick();
+                Assert.Equal("OK|BATCH CLOSED|1|5150", string.Join("|", new[] { "RS_TB_ResultTxt", "RS_TB_Message", "RS_TB_CreditCount", "RS_TB_CreditAmount" }.Select(n => Field<TextBox>(form, n).Text)));
+                Assert.Equal("CREDIT|0|0", string.Join("|", ((DataTable)grid.DataSource).Rows[0].ItemArray));
+
+                Field<Button>(form, "btnSettle").PerformClick();
+                Assert.Equal("BATCH EMPTY|0", Field<TextBox>(form, "RS_TB_Message").Text + "|" + Field<TextBox>(form, "RS_TB_CreditCount").Text);
             }
         }
     }

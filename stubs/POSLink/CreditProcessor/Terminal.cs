@@ -144,7 +144,7 @@ namespace POSLink.CreditProcessor
                 response.AuthCode = record.AuthCode;
                 if (refusal == null)
                 {
-                    response.ExtData = "<HRef>" + record.HRef + "</HRef><BatchNum>" + Journal.BatchNum + "</BatchNum>";
+                    response.ExtData = "<HRef>" + record.HRef + "</HRef><BatchNum>" + Journal.OpenBatch(records) + "</BatchNum>";
                 }
                 return null;
             }

@@ -5,8 +5,8 @@
 // - LOCALTOTALREPORT, HOSTREPORT, HISTORYREPORT: count and net amount (cents) per EDC type and per
 //   card type of the approved payments still standing (voided ones and the voids themselves left
 //   out, returns taken off); TotalRecord counts them and TransTotal is their net amount. The
-//   stand-in host keeps the same record as the terminal and never closes the batch, so the three
-//   agree.
+//   stand-in host keeps the same record as the terminal: the local and host totals count the open
+//   batch, the history report every batch.
 // - SAFSUMMARYREPORT: no payment is ever stored to forward, so the counts are 0.
 // - LOCALDETAILREPORT / LOCALFAILEDREPORT: the approved / refused payment at RecordNum (0 when
 //   blank) among those matching, with TotalRecord the number matching; none there is refused with
@@ -80,7 +80,7 @@ namespace POSLink.ReportProcessor
                 response.OrigPaymentType = original == null ? "" : original.TransType;
                 response.HostTraceNum = r.HRef;
                 response.HostCode = r.HRef;
-                response.BatchNum = Journal.BatchNum;
+                response.BatchNum = r.Batch != "" ? r.Batch : Journal.OpenBatch(records);
                 response.AuthCode = r.AuthCode;
                 response.Message = r.Message;
                 response.ApprovedAmount = r.ApprovedAmount;
@@ -95,7 +95,7 @@ namespace POSLink.ReportProcessor
 
             List<Record> standing = reportType == "SAFSUMMARYREPORT"
                 ? new List<Record>()
-                : matching.FindAll(r => r.Approved && r.TransType != "VOID" && !Journal.IsVoided(records, r));
+                : matching.FindAll(r => r.Approved && r.TransType != "VOID" && !Journal.IsVoided(records, r) && (reportType == "HISTORYREPORT" || r.Batch == ""));
 
             response.CreditCount = Count(standing, r => r.EDCType == "CREDIT", out string amount); response.CreditAmount = amount;
             response.DebitCount = Count(standing, r => r.EDCType == "DEBIT", out amount); response.DebitAmount = amount;
@@ -126,7 +126,7 @@ namespace POSLink.ReportProcessor
         /// The number of records that pass the test; amount gets their net amount in cents, a
         /// return counting against it.
         /// </summary>
-        private static string Count(List<Record> records, System.Predicate<Record> test, out string amount)
+        internal static string Count(List<Record> records, System.Predicate<Record> test, out string amount)
         {
             int count = 0;
             decimal total = 0;

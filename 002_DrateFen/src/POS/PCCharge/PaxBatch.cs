@@ -1,14 +1,20 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
+using DrateFen.BLL;
+using POSLink;
 
 namespace DrateFen.POS.PCCharge
 {
     /// <summary>
-    /// Reports ▸ Card Processor Batches with the PAX gateway. Its callers need only the form: Tag =
-    /// true so MDIPOS.LoadForm shows it, and the title of its menu item.
+    /// Reports ▸ Card Processor Batches with the PAX gateway: the terminal's open batch (its local
+    /// totals report) and the close of that batch (BATCHCLOSE), through POSLink with the
+    /// workstation's PAX settings; the terminal's answer to the close is shown in its own boxes.
     /// </summary>
-    public class PaxBatch : Form
+    public partial class PaxBatch : Form
     {
-        private Label label1;
+        PosLink pg = new PosLink();
+        WaitForm waitform_sample1 = new WaitForm();
 
         public PaxBatch()
         {
@@ -16,30 +22,92 @@ namespace DrateFen.POS.PCCharge
             InitializeComponent();
         }
 
-        private void InitializeComponent()
+        private void PaxBatch_Load(object sender, EventArgs e)
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(4, 11);
-            this.label1.Name = "label1";
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Card Processor Batches";
-            // 
-            // PaxBatch
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(968, 585);
-            this.Controls.Add(this.label1);
-            this.Name = "PaxBatch";
-            this.Text = "Card Processor Batches";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            new HeartlandPax().startDevice(pg);
+            ShowBatch();
+        }
+
+        /// <summary>
+        /// Sends the request set on pg; false, with the reason shown, when the terminal does not
+        /// answer it.
+        /// </summary>
+        private bool Send()
+        {
+            waitform_sample1.Show();
+            ProcessTransResult result = pg.ProcessTrans();
+            waitform_sample1.Hide();
+            if (result.Code == ProcessTransResultCode.OK)
+                return true;
+            Validation.v.MsgBox(result.Code == ProcessTransResultCode.TimeOut ? "Action Timeout." : result.Msg);
+            return false;
+        }
+
+        /// <summary>
+        /// The open batch, a line a tender with its count and amount (in cents) and the total.
+        /// </summary>
+        private void ShowBatch()
+        {
+            try
+            {
+                ReportRequest reportRequest = new ReportRequest();
+                reportRequest.TransType = reportRequest.ParseTransType("LOCALTOTALREPORT");
+                pg.ReportRequest = reportRequest;
+                if (!Send())
+                    return;
+                ReportResponse rg = pg.ReportResponse;
+                DataTable OpenBatch = new DataTable();
+                OpenBatch.Columns.Add("Type");
+                OpenBatch.Columns.Add("Count");
+                OpenBatch.Columns.Add("Amount");
+                OpenBatch.Rows.Add("CREDIT", rg.CreditCount, rg.CreditAmount);
+                OpenBatch.Rows.Add("DEBIT", rg.DebitCount, rg.DebitAmount);
+                OpenBatch.Rows.Add("TOTAL", rg.TotalRecord, rg.TransTotal);
+                dgvBatch.DataSource = OpenBatch;
+                ClsGeneral.DgvSetting(dgvBatch, false, "Count,Amount", "");
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("PaxBatch", "ShowBatch", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        private void btnSettle_Click(object sender, EventArgs e)
+        {
+            if (Validation.v.MsgBoxWarningYesNo("Do you want to close the batch..?") != DialogResult.Yes)
+                return;
+            try
+            {
+                GB_Batch_Response.Visible = false;
+                BatchRequest batchRequest = new BatchRequest();
+                batchRequest.TransType = batchRequest.ParseTransType("BATCHCLOSE");
+                pg.BatchRequest = batchRequest;
+                if (Send())
+                {
+                    BatchResponse br = pg.BatchResponse;
+                    RS_TB_ResultCode.Text = br.ResultCode;
+                    RS_TB_ResultTxt.Text = br.ResultTxt;
+                    RS_TB_BatchNum.Text = br.BatchNum;
+                    RS_TB_Message.Text = br.Message;
+                    RS_TB_CreditCount.Text = br.CreditCount;
+                    RS_TB_CreditAmount.Text = br.CreditAmount;
+                    RS_TB_DebitCount.Text = br.DebitCount;
+                    RS_TB_DebitAmount.Text = br.DebitAmount;
+                    GB_Batch_Response.Visible = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("PaxBatch", "btnSettle_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+            ShowBatch();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }
