@@ -104,7 +104,7 @@ namespace DrateFen.Tests
             {
                 form.Show();
                 DataTable report = (DataTable)Field<DataGridView>(form, "dgvSales").DataSource;
-                Assert.Equal(new[] { "Cash Expected in Drawer|5|75", "Cash Removed|1|-30", "CASH|1|20", "CC|1|51.5", "Change|1|-10", "Lotto|1|-5", "Opening Bal Set|1|100", "Total Sales|2|71.5" },
+                Assert.Equal(new[] { "Cash Expected in Drawer|75", "Cash Removed|-30", "CASH|10", "CC|51.5", "Change|-10", "Lotto|-5", "Opening Bal Set|100", "Total Sales|61.5" },
                     report.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).OrderBy(r => r, StringComparer.OrdinalIgnoreCase));
             }
         }

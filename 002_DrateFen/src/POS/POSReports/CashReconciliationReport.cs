@@ -10,7 +10,7 @@ namespace DrateFen.POS.POSReports
 {
     /// <summary>
     /// Reports ▸ POS Sales Report: for a date range, the sales by pay mode (the tenders of the
-    /// bills, returns taken off), the cash movements of the drawer (opening balance, cash added
+    /// bills, change and returns taken off), the cash movements of the drawer (opening balance, cash added
     /// and removed, lotto, change, charge account payments) and the cash expected in the drawer,
     /// from the daily batch's own rows (RxPOSOpeningBalence.GetBatchData); with a print.
     /// </summary>
@@ -38,18 +38,20 @@ namespace DrateFen.POS.POSReports
             {
                 DataRow[] rows = objBatch.GetBatchData(dtpFrom.Value.ToString("MM/dd/yyyy"), dtpTo.Value.ToString("MM/dd/yyyy"), "0", "0").Select();
                 // A bill's tenders carry their PaymentType; the change given back on a bill is
-                // a drawer movement, as the ledger's entries are.
-                DataRow[] tenders = rows.Where(r => r["TerminalType"].ToString() != "" && r["TerminalType"].ToString().ToUpper() != "CHANGE").ToArray();
-                DataRow[] drawer = rows.Except(tenders).ToArray();
+                // taken off its cash, as the Daily Batch does, and shown with the drawer's own
+                // entries.
+                DataRow[] tenders = rows.Where(r => r["TerminalType"].ToString() != "").ToArray();
+                DataRow[] drawer = rows.Where(r => r["TerminalType"].ToString() == "" || IsChange(r)).ToArray();
                 DataTable dt = new DataTable();
                 dt.Columns.Add("Particular");
-                dt.Columns.Add("Count", typeof(int));
                 dt.Columns.Add("Amount", typeof(decimal));
-                dt.Rows.Add("Total Sales", tenders.Length, AddGroups(dt, tenders, r => r["TerminalType"].ToString()));
-                AddGroups(dt, drawer, r => r["TerminalType"].ToString() != "" ? "Change" : r["Description"].ToString());
-                dt.Rows.Add("Cash Expected in Drawer", rows.Count(IsCash), rows.Where(IsCash).Sum(Net));
+                dt.Rows.Add("Total Sales", AddGroups(dt, tenders, r => IsChange(r) ? "CASH" : r["TerminalType"].ToString()));
+                AddGroups(dt, drawer, r => IsChange(r) ? "Change" : r["Description"].ToString());
+                dt.Rows.Add("Cash Expected in Drawer", rows.Where(IsCash).Sum(Net));
                 dgvSales.DataSource = dt;
-                ClsGeneral.DgvSetting(dgvSales, false, "Amount,Count", "");
+                ClsGeneral.DgvSetting(dgvSales, false, "Amount", "");
+                dgvSales.Columns["Particular"].Width = 200;
+                dgvSales.Columns["Amount"].DefaultCellStyle.Format = "0.00";
             }
             catch (Exception ex)
             {
@@ -59,13 +61,18 @@ namespace DrateFen.POS.POSReports
         }
 
         /// <summary>
-        /// One line a group of rows (count and net amount); returns the total of the groups.
+        /// One line a group of rows (its net amount); returns the total of the groups.
         /// </summary>
         private static decimal AddGroups(DataTable dt, IEnumerable<DataRow> rows, Func<DataRow, string> key)
         {
             foreach (IGrouping<string, DataRow> g in rows.GroupBy(key))
-                dt.Rows.Add(g.Key, g.Count(), g.Sum(Net));
+                dt.Rows.Add(g.Key, g.Sum(Net));
             return rows.Sum(Net);
+        }
+
+        private static bool IsChange(DataRow r)
+        {
+            return r["TerminalType"].ToString().ToUpper() == "CHANGE";
         }
 
         private static decimal Net(DataRow r)
@@ -80,7 +87,7 @@ namespace DrateFen.POS.POSReports
         private static bool IsCash(DataRow r)
         {
             string type = r["TerminalType"].ToString().ToUpper();
-            return type == "CASH" || type == "CHANGE" || (type == "" && r["Pay Mode"].ToString().ToUpper() == "CASH");
+            return type == "CASH" || IsChange(r) || (type == "" && r["Pay Mode"].ToString().ToUpper() == "CASH");
         }
 
         private void btnGenerate_Click(object sender, EventArgs e)
