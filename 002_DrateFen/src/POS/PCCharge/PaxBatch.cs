@@ -14,7 +14,6 @@ namespace DrateFen.POS.PCCharge
     public partial class PaxBatch : Form
     {
         PosLink pg = new PosLink();
-        WaitForm waitform_sample1 = new WaitForm();
 
         public PaxBatch()
         {
@@ -34,9 +33,9 @@ namespace DrateFen.POS.PCCharge
         /// </summary>
         private bool Send()
         {
-            waitform_sample1.Show();
+            Cursor = Cursors.WaitCursor;
             ProcessTransResult result = pg.ProcessTrans();
-            waitform_sample1.Hide();
+            Cursor = Cursors.Arrow;
             if (result.Code == ProcessTransResultCode.OK)
                 return true;
             Validation.v.MsgBox(result.Code == ProcessTransResultCode.TimeOut ? "Action Timeout." : result.Msg);
