@@ -472,6 +472,7 @@ namespace DrateFen
 
         private void panel1_ControlRemoved(object sender, ControlEventArgs e)
         {
+            e.Control.Hide();
             foreach (Control frm in panel1.Controls)
             {
                 try
