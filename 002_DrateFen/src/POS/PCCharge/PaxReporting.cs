@@ -14,7 +14,7 @@ namespace DrateFen.POS.PCCharge
     {
         private Control[] Allctrls;
         /// <summary>
-        /// One wait form per screen instance, hidden rather than disposed, so later clicks reuse
+        /// One wait form per screen instance; a closed dialog is not disposed, so later clicks reuse
         /// it.
         /// </summary>
         WaitForm waitform_sample1 = new WaitForm();
@@ -219,7 +219,7 @@ namespace DrateFen.POS.PCCharge
                 // Blocks the UI thread until the terminal answers or times out; the wait form
                 // keeps its own message loop on the other thread meanwhile.
                 ptr = PaxPoslink.ProcessTrans();
-                // Holds until run has set the flag, so Hide is never sent before the dialog thread
+                // Holds until run has set the flag, so Close is never sent before the dialog thread
                 // got that far.
                 while (true)
                 {
@@ -229,12 +229,13 @@ namespace DrateFen.POS.PCCharge
                     }
                 }
 
-                // A short pause so the dialog thread can reach ShowDialog before Hide is sent.
+                // A short pause so the dialog thread can reach ShowDialog before Close is sent.
                 Thread.Sleep(100);
 
-                // Hiding the form ends its ShowDialog and lets the wait thread finish. The Hide runs
-                // on the wait thread, which owns the form. Any error from Hide is ignored.
-                waitform_sample1.Invoke((MethodInvoker)(() => { try { waitform_sample1.Hide(); } catch { } }));
+                // Closing the form ends its ShowDialog, enables the windows it disabled (Mono does
+                // that on close only) and lets the wait thread finish. The Close runs on the wait
+                // thread, which owns the form. Any error from Close is ignored.
+                waitform_sample1.Invoke((MethodInvoker)(() => { try { waitform_sample1.Close(); } catch { } }));
 
                 // Fields are filled only for an OK result with a non-null ResultCode. Other
                 // outcomes show a message instead.
