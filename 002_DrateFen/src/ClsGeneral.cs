@@ -521,6 +521,15 @@ namespace DrateFen
         }
 
         /// <summary>
+        /// The folder of that name at the root of drive C:; where there are no drives (Mono on
+        /// Linux), in the user's home folder.
+        /// </summary>
+        public static string DriveCFolder(string name)
+        {
+            return Path.Combine(Environment.OSVersion.Platform == PlatformID.Win32NT ? @"c:\" : Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), name);
+        }
+
+        /// <summary>
         /// Writes the table, its column names first, to the workbook path + fileName.
         /// </summary>
         public static void ExportReportToExcel(DataTable dt, string path, string fileName, ProgressBar progressBar)

@@ -1,5 +1,8 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DrateFen.Inventory;
 using DrateFen.POS.PCCharge;
 using GlobalData;
 using Xunit;
@@ -7,7 +10,7 @@ using Xunit;
 namespace DrateFen.Tests
 {
     // What kept a job from working under Mono: a screen Home left drawn, a report that left the
-    // program disabled.
+    // program disabled, an export to a folder on drive C:.
     public class MonoFaultTests
     {
         public MonoFaultTests()
@@ -49,6 +52,21 @@ namespace DrateFen.Tests
                 Assert.Equal("000000", FormMembers.Field<TextBox>(form, "RS_TB_ResultCode").Text);
                 Assert.True(form.Enabled);
             }
+        }
+
+        [Fact]
+        public void BlankInvoiceSheetIsWrittenToTheHomeFolder()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "HLSExcel");
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            using (ManualInvoiceImport form = new ManualInvoiceImport())
+            using (ClosingPopups popups = new ClosingPopups(form))
+            {
+                form.Show();
+                FormMembers.Call(form, "label1_Click", null, EventArgs.Empty);
+                Assert.Empty(popups.Messages);
+            }
+            File.Delete(Directory.GetFiles(folder, "InvoiceImport_*.xlsx").Single(f => File.GetLastWriteTime(f) >= start));
         }
     }
 }

@@ -166,7 +166,7 @@ namespace DrateFen.Inventory
         {
             try
             {
-                string savePath = @"C:\HLSExcel";
+                string savePath = ClsGeneral.DriveCFolder("HLSExcel");
                 if (!System.IO.Directory.Exists(savePath))
                 {
                     try
@@ -195,7 +195,7 @@ namespace DrateFen.Inventory
 
                 string fileName = savePath + "\\" + filename;
                 DataTable dtRecord = DB.GetData("select '' UPC,'' ItemName,'' InvoiceNumber,'' PkgSize,'' Qty,'' AcqCost,'' SalePrice,'' Tax,'' Category");
-                ClsGeneral.ExportReportToExcel(dtRecord, ((savePath) + "\\"), filename, progressBar1);
+                ClsGeneral.ExportReportToExcel(dtRecord, savePath, filename, progressBar1);
             }
             catch (Exception ex)
             {

@@ -427,7 +427,7 @@ namespace DrateFen.POS
                     csv.Append(item);
                 }
                 fileName += csv.ToString();
-                string path = "c:\\HLSExport";
+                string path = ClsGeneral.DriveCFolder("HLSExport");
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
@@ -435,8 +435,11 @@ namespace DrateFen.POS
                 if (fileName.Trim() != "")
                 {
                     string filenm = "NB_POS_Item_" + GlobalData.GlobalVariables.CurrentDate.ToString("MMddyyyy") + "_" + GlobalData.GlobalVariables.CurrentDate.ToString("hhmm") + ".csv";
-                    System.IO.File.WriteAllText(path + "\\" + filenm, fileName);
-                    System.Diagnostics.Process.Start(path);
+                    System.IO.File.WriteAllText(Path.Combine(path, filenm), fileName);
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                        System.Diagnostics.Process.Start(path);
+                    else
+                        System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
                 }
             }
             catch (Exception ex)
