@@ -808,7 +808,15 @@ namespace DrateFen
 
         private void button11_Click(object sender, EventArgs e)
         {
-            Process.Start("calc");
+            try
+            {
+                Process.Start("calc");
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("POS Form", "button11_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
             txtItemSku.Focus();
             txtItemSku.SelectAll();
         }
