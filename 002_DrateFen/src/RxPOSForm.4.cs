@@ -808,15 +808,7 @@ namespace DrateFen
 
         private void button11_Click(object sender, EventArgs e)
         {
-            try
-            {
-                Process.Start("calc");
-            }
-            catch (Exception ex)
-            {
-                Errorlog.WriteError("POS Form", "button11_Click", ex.Message, ex);
-                Validation.v.MsgBox(ex.Message);
-            }
+            Process.Start("calc");
             txtItemSku.Focus();
             txtItemSku.SelectAll();
         }
