@@ -178,8 +178,6 @@ namespace POSLink
         public string ResultCode { get; set; }
         public string ResultTxt { get; set; }
         public string ButtonNum { get; set; }
-        // The card-process part of the program reads the pressed button under this spelling.
-        public string BottonNum { get { return ButtonNum; } }
         public string SigFileName { get; set; }
         public string SN { get; set; }
         public string ModelName { get; set; }

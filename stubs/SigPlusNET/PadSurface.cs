@@ -78,17 +78,6 @@ namespace SigPlusNET
             stroke.Add(p);
         }
 
-        /// <summary>Adds a point of ink to the current stroke, wherever it lies.</summary>
-        public void AddInk(Point p)
-        {
-            if (stroke == null)
-            {
-                stroke = new List<Point>();
-                inkStrokes.Add(stroke);
-            }
-            stroke.Add(p);
-        }
-
         public int KeyPresses(int key)
         {
             int count;

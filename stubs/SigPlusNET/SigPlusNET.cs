@@ -1,11 +1,10 @@
 // Stand-in for the Topaz signature pad SDK (a device, not rebuilt): the control itself is the pad.
 // The pen is the mouse: strokes drawn on the control while the tablet is on are kept as points on
 // the pad's surface (240 x 128, the LCD size the program addresses) and painted, so DrawToBitmap
-// gives a real image of the signature; SetSigString puts a whole signature there instead. Points
-// inside the signature window are ink; points on a hot spot are key presses that
-// KeyPadQueryHotSpot reports. The pad's own LCD screen does not exist here, so the LCD commands
-// change nothing; while the tablet is on the hot spots are outlined on the control so they can be
-// pressed.
+// gives a real image of the signature. Points inside the signature window are ink; points on a hot
+// spot are key presses that KeyPadQueryHotSpot reports. The pad's own LCD screen does not exist
+// here, so the LCD commands change nothing; while the tablet is on the hot spots are outlined on
+// the control so they can be pressed.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -50,33 +49,6 @@ namespace Topaz
         public int NumberOfTabletPoints()
         {
             return pad.InkPointCount;
-        }
-
-        /// <summary>
-        /// Puts a signature on the pad in place of its ink: "x,y" points in pad units separated by
-        /// '^', a y of 65535 lifting the pen between strokes (the point text the terminals' signature
-        /// files hold).
-        /// </summary>
-        public void SetSigString(string sigString)
-        {
-            pad.Clear();
-            foreach (string token in (sigString ?? "").Split('^'))
-            {
-                string[] xy = token.Split(',');
-                int x, y;
-                if (xy.Length != 2 || !int.TryParse(xy[0].Trim(), out x) || !int.TryParse(xy[1].Trim(), out y))
-                {
-                    continue;
-                }
-                if (y == 65535)
-                {
-                    pad.BeginStroke();
-                    continue;
-                }
-                pad.AddInk(new Point(x, y));
-            }
-            pad.BeginStroke();
-            Invalidate();
         }
 
         public void SetSigWindow(int coords, int x, int y, int width, int height)

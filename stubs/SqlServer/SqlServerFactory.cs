@@ -12,20 +12,5 @@ namespace SqlServer
         {
             return new SqlServerConnection();
         }
-
-        public override DbCommand CreateCommand()
-        {
-            return new SqlServerCommand();
-        }
-
-        public override DbParameter CreateParameter()
-        {
-            return new SqlServerParameter();
-        }
-
-        public override DbDataAdapter CreateDataAdapter()
-        {
-            return new SqlServerDataAdapter();
-        }
     }
 }

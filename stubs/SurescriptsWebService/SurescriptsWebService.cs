@@ -17,8 +17,8 @@ namespace DrateFen.SureScriptWebRef
 {
     public class SurescriptsWebService
     {
-        public const decimal GramsPerDay = 3.6m;
-        public const decimal GramsPer30Days = 9m;
+        private const decimal GramsPerDay = 3.6m;
+        private const decimal GramsPer30Days = 9m;
 
         private static readonly object FileLock = new object();
 

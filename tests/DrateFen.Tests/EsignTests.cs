@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using Esign;
@@ -16,9 +15,6 @@ namespace DrateFen.Tests
 {
     public class EsignTests
     {
-        // Two strokes on the pad, in pad units (240 x 128): a line across and a line down.
-        private const string Strokes = "40,40^80,45^120,50^160,55^200,60^0,65535^120,20^121,60^122,100^0,65535^";
-
         // Closes every popup the screen opens modally and keeps what it said (for the report
         // viewer, the report's text).
         private sealed class Popups : IDisposable
@@ -94,14 +90,21 @@ namespace DrateFen.Tests
             return form;
         }
 
-        // The pen pressed and lifted at a point of the pad (pad units).
-        private static void Tap(Topaz.SigPlusNET pad, int x, int y)
+        // The pen put down on the pad, moved through the points (pad units, x then y) and lifted.
+        private static void Pen(Topaz.SigPlusNET pad, params int[] xy)
         {
-            Point at = new Point((x * pad.ClientSize.Width + 239) / 240, (y * pad.ClientSize.Height + 127) / 128);
-            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
-            MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
-            down.Invoke(pad, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
-            up.Invoke(pad, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            for (int i = 0; i <= xy.Length; i += 2)
+            {
+                int k = Math.Min(i, xy.Length - 2);
+                Call(pad, i == 0 ? "OnMouseDown" : i == xy.Length ? "OnMouseUp" : "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 1, (xy[k] * pad.ClientSize.Width + 239) / 240, (xy[k + 1] * pad.ClientSize.Height + 127) / 128, 0));
+            }
+        }
+
+        // Two strokes: a line across and a line down.
+        private static void Sign(Topaz.SigPlusNET pad)
+        {
+            Pen(pad, 40, 40, 80, 45, 120, 50, 160, 55, 200, 60);
+            Pen(pad, 120, 20, 121, 60, 122, 100);
         }
 
         private static int DarkPixels(Bitmap image, Rectangle area)
@@ -123,10 +126,11 @@ namespace DrateFen.Tests
             {
                 Assert.Empty(popups.Messages);
                 Topaz.SigPlusNET pad = Field<Topaz.SigPlusNET>(form, "sigPlusNET1");
-                // The patient has no HIPAA record yet, so the pad offers its check box; then signs.
-                Tap(pad, 18, 67);
+                // The patient has no HIPAA record yet, so the pad offers its check box; then Next, and signs.
+                Pen(pad, 18, 67);
                 Assert.True(form.IsHippaCheck);
-                pad.SetSigString(Strokes);
+                Pen(pad, 85, 110);
+                Sign(pad);
 
                 Field<Button>(form, "btn__Save").PerformClick();
 
@@ -209,7 +213,7 @@ namespace DrateFen.Tests
                 CheckBox hipaa = Field<CheckBox>(popup, "chkHipaa");
                 seen.Add(hipaa.Visible.ToString());
                 hipaa.Checked = true;
-                Field<Topaz.SigPlusNET>(popup, "sigPlusNET1").SetSigString(Strokes);
+                Sign(Field<Topaz.SigPlusNET>(popup, "sigPlusNET1"));
                 Field<Button>(popup, "btnSave").PerformClick();
             };
             signer.Start();
