@@ -94,11 +94,7 @@ namespace DrateFen
             dt = DB.Query("select top 1 ScanRxPath, BarCodeRxPath, DrugImagePath, LineDisplayPort, DataBaseBackupPath, EsignImagePath from RX_PhrmRxProsessing where [status] != 2");
             if (dt.Rows.Count > 0)
             {
-                GlobalVariables.SaveScanRxPath = ClsGeneral.GetDataField(dt, "ScanRxPath");
-                GlobalVariables.BarcodededRxPath = ClsGeneral.GetDataField(dt, "BarCodeRxPath");
-                GlobalVariables.DrugImagePath = ClsGeneral.GetDataField(dt, "DrugImagePath");
                 GlobalVariables.LineDisplayPort = ClsGeneral.GetDataField(dt, "LineDisplayPort");
-                GlobalVariables.DataBaseBackupPath = ClsGeneral.GetDataField(dt, "DataBaseBackupPath");
                 GlobalVariables.EsignImagePath = ClsGeneral.GetDataField(dt, "EsignImagePath");
             }
         }
