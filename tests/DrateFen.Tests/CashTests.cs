@@ -77,6 +77,9 @@ namespace DrateFen.Tests
             Assert.True(cash.InsertCash(cash, "1"));
             string first = Bill(20.00m, 2.00m, "CASH", "25.00", "CHANGE", "-5.00");
             string second = Bill(30.00m, 0m, "CHEQUE", "10.00", "CC", "20.00");
+            // A returned bill is listed, and left out of the totals.
+            string third = Bill(8.00m, 0m, "CHEQUE", "8.00");
+            DB.Query("update pos_payment set isreturned=1 where POSID=@p0", third);
             cash = Cash("40.00");
             Assert.True(cash.Process1(cash, "1"));
             cash = Cash("12.50");
@@ -94,7 +97,7 @@ namespace DrateFen.Tests
                 form.Show();
                 DataGridView grid = Field<DataGridView>(form, "dgvBatchCash");
                 string[] descriptions = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Description"].Value.ToString()).OrderBy(d => d).ToArray();
-                Assert.Equal(new[] { "Cash Removed", "Lotto", "Opening Bal Set", "Sales Bill No " + first, "Sales Bill No " + first, "Sales Bill No " + second, "Sales Bill No " + second }, descriptions);
+                Assert.Equal(new[] { "Cash Removed", "Lotto", "Opening Bal Set", "Returned Bill No " + third, "Sales Bill No " + first, "Sales Bill No " + first, "Sales Bill No " + second, "Sales Bill No " + second }, descriptions);
 
                 // Cash: 25.00 paid, 100.00 opening, 40.00 picked up, 12.50 lotto, 5.00 change.
                 Assert.Equal("67.50", Field<Label>(form, "lblCash").Text);

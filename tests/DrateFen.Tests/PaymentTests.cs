@@ -187,6 +187,8 @@ namespace DrateFen.Tests
         {
             FreshDatabase.Create();
             Globals();
+            // The latest batch row decides: an earlier batch was left open, this one is closed.
+            DB.Query("insert into POS_CashLedger ([Description], IsDailyBatchClosed) values (3, 0)");
             DB.Query("insert into POS_CashLedger ([Description], IsDailyBatchClosed) values (3, 1)");
             POS_Payment form = new POS_Payment();
             form.obj_Parent = Bill(12m, "BANDAGES");

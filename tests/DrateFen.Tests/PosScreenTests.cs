@@ -138,6 +138,24 @@ namespace DrateFen.Tests
         }
 
         [Fact]
+        public void AnInsuredRxIsChargedItsCopayAndThePatientsRxStillInWorkflowAreShown()
+        {
+            using (Popups popups = new Popups())
+            using (RxPOSForm form = OpenPos())
+            {
+                GlobalVariables.RxStuckWorkFlowWarning = "1";
+                DB.Query("insert into mRxStatus(ID,Status) values(2,'Data Entry')");
+                DB.Query("insert into RX_Process(RxPrintID,rxSearchid,PatientID,DrugID,InsurancePlanID,Qty,Total,Copay,RxStatus,Dispense_Status) values(1008,'100800',1,1,3,30,40,5,3,2)");
+                DB.Query("insert into RX_Process(RxPrintID,rxSearchid,PatientID,RxStatus) values(1002,'100200',1,2)");
+                Scan(form, "1008-00");
+                GlobalVariables.RxStuckWorkFlowWarning = "";
+
+                Assert.Equal("$ 5.00", Field<Label>(form, "lblPayAmount").Text);
+                Assert.Equal(new[] { "DOE, JANE has below RXs Pending in Workflow\r\nData Entry   :   1002" }, popups.Messages.ToArray());
+            }
+        }
+
+        [Fact]
         public void AnUnknownCodeAddsNoLine()
         {
             using (Popups popups = new Popups())

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using DrateFen.BLL;
 using DrateFen.BLL.POS;
 using Xunit;
@@ -38,15 +39,9 @@ namespace DrateFen.Tests
             Assert.Equal(16.90m, Convert.ToDecimal(pos.Rows[0]["AmountToCollect"]));
             Assert.Equal("CASH", pos.Rows[0]["PaymentDesc"].ToString());
             Assert.Equal("TILL1", pos.Rows[0]["ComputerName"].ToString());
-            // The controlled-drug check reads the bill's Rx lines, the PSE check its item lines,
-            // the cash ledger matches lines by RxUniqueID: each with the screens' own SQL.
-            DataTable rxLines = DB.GetData("select Rxid from pos_posdetail where posid='" + billNumber + "' and isnull(rxid,0)!=0");
-            Assert.Equal("7", rxLines.Rows[0]["Rxid"].ToString());
-            Assert.Equal(1, rxLines.Rows.Count);
-            DataTable itemLines = DB.GetData("select pos.OTCRecordID, pos.qty from POS_PosDetail pos where pos.PosId='" + billNumber + "' and pos.otcrecordid!=0");
-            Assert.Equal("3", itemLines.Rows[0]["OTCRecordID"].ToString());
-            Assert.Equal(2m, Convert.ToDecimal(itemLines.Rows[0]["qty"]));
-            Assert.Equal(1, DB.GetData("select * from POS_PosDetail where posid = '" + billNumber + "' and RxUniqueID = 'A1B2C3'").Rows.Count);
+            // Only the Rx line keeps its Rx record ID; each line keeps its line ID and item.
+            DataTable lines = DB.Query("select Rxid, RxUniqueID, OTCRecordID from POS_PosDetail where POSID=@p0 order by RecordID", billNumber);
+            Assert.Equal("7,7,0 0,A1B2C3,3", string.Join(" ", lines.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray))));
         }
 
         [Fact]

@@ -96,6 +96,7 @@ namespace DrateFen.Tests
         public void NursingHomeReportPrintsEachHomeWithTheCopaysReachingItsLimit()
         {
             DB.Query("insert into RX_NursingHome (Nursing_HomeName, Phone, HighCopayTrackLimit) values (@p0, @p1, @p2)", "GREEN ACRES", "5185550199", 50m);
+            DB.Query("insert into RX_NursingHome (Nursing_HomeName) values (@p0)", "ELM COURT");
             DB.Query("insert into RX_Patient (PName, NursingID) values (@p0, @p1)", "DOE, JANE", 1);
             DB.Query("insert into RX_Drug (Drug_Name) values (@p0)", "AMOXICILLIN 500MG");
             DB.Query("insert into RX_InsurancePlan (PlanName) values (@p0)", "MEDICAID");
@@ -107,6 +108,8 @@ namespace DrateFen.Tests
             {
                 SetRange(form, Day.AddDays(-1), Day.AddDays(1));
                 Call(form, "NursingHomeReport_Load", null, EventArgs.Empty);
+                // Only a home with a copay limit is offered.
+                Assert.Equal(1, Field<ComboBox>(form, "cmbNursingList").Items.Count);
                 ClosingDialogs(() => Call(form, "btnPrint_Click", null, EventArgs.Empty));
 
                 Reportview view = Field<Reportview>(form, "objReportview");
