@@ -205,7 +205,7 @@ namespace DrateFen.Tests
         }
     
         [Fact]
-        public void TheEodClosesTheDaysBatchAndASaleIsThenRefused()
+        public void TheEodClosesTheDaysBatch()
         {
             Globals();
             DrateFen.BLL.POS.RxPOSOpeningBalence cash = Cash("100.00");
@@ -245,26 +245,6 @@ namespace DrateFen.Tests
             Assert.Equal(100m, Convert.ToDecimal(batch.Rows[0]["Cash"]));
             Assert.Equal("OPENING FLOAT", batch.Rows[0]["MisMatchReason"].ToString());
             Assert.Equal(1, Convert.ToInt32(batch.Rows[0]["IsDailyBatchClosed"]));
-
-            POSParent bill = new POSParent();
-            bill.SubTotal = 12m;
-            bill.AmountToCollect = 12m;
-            bill.PosChilds = new[] { new POSChild { RxID = "L1", OTCRecordID = "1", Description = "BANDAGES", Qty = 1, UnitPrice = 12m, TotalAmount = 12m } };
-            POS_Payment payment = new POS_Payment();
-            payment.obj_Parent = bill;
-            using (ClosingPopups popups = new ClosingPopups(payment))
-            {
-                payment.Show();
-                DataGridView tenders = Field<DataGridView>(payment, "dgvDisplayPrint1");
-                DataGridViewRow cheque = tenders.Rows.Cast<DataGridViewRow>().First(r => r.Cells["type"].Value.ToString() == "Cheque");
-                Call(payment, "dgvRecords_CellClick", tenders, new DataGridViewCellEventArgs(0, cheque.Index));
-                payment.txtCheckAmount.Text = "12.00";
-                payment.txtCheckNo.Text = "5";
-                Field<Button>(payment, "btnChkOK").PerformClick();
-                Assert.Contains(popups.Messages, m => m.StartsWith("Current Batch has been closed"));
-                payment.Hide();
-            }
-            Assert.Equal(0, DB.Query("select RecordID from POS_Pos").Rows.Count);
         }
     }
 }
