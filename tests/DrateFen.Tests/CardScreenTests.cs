@@ -10,6 +10,7 @@ using DrateFen.POS.PCCharge;
 using POSLink;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -21,11 +22,6 @@ namespace DrateFen.Tests
             FreshDatabase.Create();
             GlobalVariables.UserRID = "1";
             GlobalVariables.EsignImagePath = Path.Combine(Path.GetTempPath(), "DrateFen-Sig-" + Guid.NewGuid().ToString("N"));
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
         // Clicks Process; the form shows the terminal's reply before the click returns.

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -31,16 +32,6 @@ namespace DrateFen.Tests
         {
             for (int i = 0; i < globals.Length; i++)
                 globals[i].SetValue(null, saved[i]);
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Instance).GetValue(owner);
-        }
-
-        static void Call(object owner, string name)
-        {
-            owner.GetType().GetMethod(name, Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
         }
 
         // The user that signing in with the seeded code sets; the POS screen that MDIPOS makes
@@ -76,7 +67,7 @@ namespace DrateFen.Tests
                 shown++;
                 lockedWhileShown = ClsGeneral.IsLocked;
                 Field<TextBox>(lockForm, "txtAccessCode").Text = "1234";
-                Call(lockForm, "btnok_Click");
+                Call(lockForm, "btnok_Click", null, EventArgs.Empty);
             };
             MDIPOS mdi = null;
             try
@@ -90,7 +81,7 @@ namespace DrateFen.Tests
                 GlobalVariables.UserRID = "";
                 GlobalVariables.UserId = "";
                 ClsGeneral.LastActionDatetime = DateTime.Now.AddSeconds(-61);
-                Call(mdi, "timer1_Tick");
+                Call(mdi, "timer1_Tick", null, EventArgs.Empty);
                 Assert.Equal(1, shown);
                 Assert.True(lockedWhileShown);
                 Assert.False(ClsGeneral.IsLocked);
@@ -99,14 +90,14 @@ namespace DrateFen.Tests
 
                 ClsGeneral.LastActionDatetime = DateTime.Now.AddSeconds(-61);
                 mdi.setalert();
-                Call(mdi, "timer1_Tick");
+                Call(mdi, "timer1_Tick", null, EventArgs.Empty);
                 Assert.Equal(1, shown);
 
                 // A key pressed in the program reaches the hook that the window started on load.
                 ClsGeneral.LastActionDatetime = DateTime.Now.AddSeconds(-61);
                 Message key = Message.Create(mdi.Handle, 0x100, (IntPtr)(int)Keys.A, IntPtr.Zero);
                 Field<UserActivityHook>(mdi, "actHook").PreFilterMessage(ref key);
-                Call(mdi, "timer1_Tick");
+                Call(mdi, "timer1_Tick", null, EventArgs.Empty);
                 Assert.Equal(1, shown);
                 Assert.False(ClsGeneral.IsLocked);
             }
@@ -153,7 +144,7 @@ namespace DrateFen.Tests
                     if (f is POS.VerifyCredential)
                     {
                         Field<TextBox>(f, "txtPassword").Text = "1234";
-                        Call(f, "btnLogin_Click");
+                        Call(f, "btnLogin_Click", null, EventArgs.Empty);
                         continue;
                     }
                     if (f is BelmeRixOkPopup) messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);

@@ -7,6 +7,7 @@ using DrateFen.BLL;
 using DrateFen.BLL.POS;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -78,11 +79,6 @@ namespace DrateFen.Tests
             child.ModifiedBy = 1;
             parent.PosChilds = new POSChild[] { child };
             return parent;
-        }
-
-        private static T Field<T>(POS_Payment form, string name)
-        {
-            return (T)typeof(POS_Payment).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         // Picks a tender in the payment-type grid, as a click on its row does.

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DrateFen.BLL;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -41,11 +42,6 @@ namespace DrateFen.Tests
             {
                 timer.Dispose();
             }
-        }
-
-        private static T Field<T>(RxPOSForm form, string name)
-        {
-            return (T)typeof(RxPOSForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         // The POS screen as the shell opens it, for the seeded user, with two items on file.
