@@ -4,7 +4,6 @@ using System.Data;
 using DrateFen.BLL;
 using DrateFen.CardProcess;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.POS.PCCharge;
 using POSLink;

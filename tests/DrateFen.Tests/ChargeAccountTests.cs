@@ -12,53 +12,29 @@ namespace DrateFen.Tests
 {
     public class ChargeAccountTests
     {
+        // The payment popups the group payment screen opened, in order.
+        private readonly List<PatientPayment> payments = new List<PatientPayment>();
+
         // Answers the popups the group payment screen opens: the payment popup gets Save clicked
         // (and is closed when it refuses), every message is kept and closed.
-        private sealed class PopupAnswerer : IDisposable
+        private ClosingPopups Answering()
         {
-            public readonly List<string> Messages = new List<string>();
-            public readonly List<PatientPayment> Payments = new List<PatientPayment>();
-            private readonly Timer timer = new Timer();
-
-            public PopupAnswerer()
+            return new ClosingPopups(null, f =>
             {
-                timer.Interval = 50;
-                timer.Tick += delegate
+                PatientPayment pay = f as PatientPayment;
+                if (pay != null)
                 {
-                    List<Form> forms = new List<Form>();
-                    foreach (Form f in Application.OpenForms) forms.Add(f);
-                    foreach (Form f in forms)
+                    payments.Add(pay);
+                    // Clicked outside the tick, so the messages the click shows get answered by
+                    // later ticks.
+                    pay.BeginInvoke(new MethodInvoker(delegate
                     {
-                        if (!f.Visible) continue;
-                        if (f is PatientPayment)
-                        {
-                            PatientPayment pay = (PatientPayment)f;
-                            if (Payments.Contains(pay)) continue;
-                            Payments.Add(pay);
-                            // Clicked outside the tick, so the messages the click shows get
-                            // answered by later ticks.
-                            pay.BeginInvoke(new MethodInvoker(delegate
-                            {
-                                ((Button)pay.Controls["btnSave"]).PerformClick();
-                                if (!pay.IsSaved) pay.Close();
-                            }));
-                            continue;
-                        }
-                        if (f is BelmeRixOkPopup)
-                        {
-                            Messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
-                            f.Close();
-                        }
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
+                        ((Button)pay.Controls["btnSave"]).PerformClick();
+                        if (!pay.IsSaved) pay.Close();
+                    }));
+                }
+                return !(f is BelmeRixOkPopup);
+            });
         }
 
         private static void Globals()
@@ -114,7 +90,7 @@ namespace DrateFen.Tests
             Globals();
             string group = GroupWithTwoCharges();
             ChargeAccGroupPayment form;
-            using (PopupAnswerer answers = new PopupAnswerer())
+            using (ClosingPopups answers = Answering())
             {
                 form = OpenStatement();
                 Assert.Equal("Total Balance : 50.50", Field<Label>(form, "lblTotalBalance").Text);
@@ -154,7 +130,7 @@ namespace DrateFen.Tests
             FreshDatabase.Create();
             Globals();
             GroupWithTwoCharges();
-            using (PopupAnswerer answers = new PopupAnswerer())
+            using (ClosingPopups answers = Answering())
             {
                 ChargeAccGroupPayment form = OpenStatement();
                 Pay(form, "ADAMS, ANN");
@@ -164,7 +140,7 @@ namespace DrateFen.Tests
 
                 Pay(form, "ADAMS, ANN");
                 Assert.Contains("Payment amount can not be more than the balance amount $ 0.00..!!", answers.Messages);
-                Assert.False(answers.Payments[2].IsSaved);
+                Assert.False(payments[2].IsSaved);
                 form.Close();
             }
             Assert.Equal(50.50m, Convert.ToDecimal(DB.Query("select sum(AmtCredited) as paid from RX_ChargeAccGroupTransaction").Rows[0]["paid"]));
@@ -179,12 +155,12 @@ namespace DrateFen.Tests
             string group = DB.Query("insert into RX_ChargeAccountGroup(Groupname,status) values('HILLSIDE',1); select scope_identity() as id").Rows[0]["id"].ToString();
             Account(group, "CARTER, CY", 12.00m);
             Account(group, "DAVIS, DI", 0m);
-            using (PopupAnswerer answers = new PopupAnswerer())
+            using (ClosingPopups answers = Answering())
             {
                 ChargeAccGroupPayment form = OpenStatement();
                 Pay(form, "DAVIS, DI");
                 Assert.Contains("Invalid Amount..!!", answers.Messages);
-                Assert.False(answers.Payments[0].IsSaved);
+                Assert.False(payments[0].IsSaved);
                 form.Close();
             }
             Assert.Equal(0, DB.Query("select * from RX_ChargeAccGroupTransaction").Rows.Count);
@@ -197,7 +173,7 @@ namespace DrateFen.Tests
             FreshDatabase.Create();
             Globals();
             GroupWithTwoCharges();
-            using (PopupAnswerer answers = new PopupAnswerer())
+            using (ClosingPopups answers = Answering())
             {
                 ChargeAccGroupPayment form = OpenStatement();
                 Pay(form, "ADAMS, ANN", "BAKER, BOB");
@@ -224,7 +200,7 @@ namespace DrateFen.Tests
             Globals();
             GroupWithTwoCharges();
             ChargeAccReceiptReprint reprint;
-            using (PopupAnswerer answers = new PopupAnswerer())
+            using (ClosingPopups answers = Answering())
             {
                 ChargeAccGroupPayment form = OpenStatement();
                 Pay(form, "BAKER, BOB");

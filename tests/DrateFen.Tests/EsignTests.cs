@@ -15,36 +15,6 @@ namespace DrateFen.Tests
 {
     public class EsignTests
     {
-        // Closes every popup the screen opens modally and keeps what it said (for the report
-        // viewer, the report's text).
-        private sealed class Popups : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            private readonly Timer timer = new Timer();
-
-            public Popups()
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form popup in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList())
-                    {
-                        BelmeRixOkPopup ok = popup as BelmeRixOkPopup;
-                        BelmeRixYesNoPopup yesNo = popup as BelmeRixYesNoPopup;
-                        Reportview report = popup as Reportview;
-                        Messages.Add(ok != null ? ok.txt______Msg.Text : yesNo != null ? yesNo.txtMsg.Text : report != null ? report.Rpt.Text : popup.GetType().Name);
-                        popup.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
-        }
-
         private static void WaitFor(Func<bool> condition)
         {
             DateTime until = DateTime.Now.AddSeconds(10);
@@ -121,7 +91,12 @@ namespace DrateFen.Tests
         public void ASignatureOnThePadIsSavedAsAnImageRecordedForTheRxAndHipaaAndListedInTheReport()
         {
             string recordId = PharmacyWithPadAndOneRx();
-            using (Popups popups = new Popups())
+            string report = null;
+            using (ClosingPopups popups = new ClosingPopups(null, f =>
+            {
+                if (f is Reportview) report = ((Reportview)f).Rpt.Text;
+                return !f.Modal;
+            }))
             using (Rx_Esign form = SearchRx("1007-00"))
             {
                 Assert.Empty(popups.Messages);
@@ -164,9 +139,7 @@ namespace DrateFen.Tests
                 form.txtSearch2.TextBox1.Text = "1007-00";
                 Field<ComboBox>(form, "cmbRxType").SelectedIndex = 5;
                 Field<Button>(form, "btnGetList").PerformClick();
-                popups.Messages.Clear();
                 Call(form, "btnPrint_Click", form, EventArgs.Empty);
-                string report = popups.Messages.Single(m => m.Contains("Rxv_Esign"));
                 Assert.Contains("Table Rxv_Esign (1 rows)", report);
                 Assert.Contains("1007", report);
                 Assert.Contains(image, report);
@@ -178,7 +151,7 @@ namespace DrateFen.Tests
         public void SavingWithNothingSignedIsRefusedAndWritesNothing()
         {
             string recordId = PharmacyWithPadAndOneRx();
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (Rx_Esign form = SearchRx("1007-00"))
             {
                 Field<Button>(form, "btn__Save").PerformClick();

@@ -27,7 +27,7 @@ namespace DrateFen.Tests
             SignIn();
             GlobalVariables.ComputerName = "TILL1";
             DB.Query("insert into POS_OneClickCategoryMaster(CategoryName,Tax,Active) values('ALLERGY',10,1)");
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             {
                 using (POSOneClickItem form = new POSOneClickItem())
                 {
@@ -58,7 +58,7 @@ namespace DrateFen.Tests
         public void AnItemWithAnEmptyNameIsRefused()
         {
             SignIn();
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (POSOneClickItem form = new POSOneClickItem())
             {
                 form.Show();
@@ -75,7 +75,7 @@ namespace DrateFen.Tests
         {
             SignIn();
             DB.Query("insert into POS_OneClickItem(ItemName,UPC,Price,Tax,Is_Active,Qty_In_Hand) values('COLD RELIEF 24 TAB','012345678905',5.99,0,1,3)");
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             {
                 POSOneClickItem form = new POSOneClickItem();
                 form.IsFromPOS = "1";
@@ -99,7 +99,7 @@ namespace DrateFen.Tests
         {
             SignIn();
             DB.Query("insert into POS_OneClickItem(ItemName,UPC,BarCode,Price,UnitAcqCost,Pkg_Size,Tax,Is_Active,Qty_In_Hand) values('COLD RELIEF 24 TAB','012345678905','012345678905',5.99,12,6,0,1,9)");
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (StockInHandReport form = new StockInHandReport())
             {
                 form.Show();
@@ -133,7 +133,7 @@ namespace DrateFen.Tests
             purchase.PurchseDate = DateTime.Today;
             purchase.CreatedBy = "1";
             purchase.AddInventoryUpdateDetail(purchase);
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (PurchaseHistory form = new PurchaseHistory())
             {
                 form.Show();

@@ -15,33 +15,6 @@ namespace DrateFen.Tests
 {
     public class InventoryTests
     {
-        // Closes every popup a screen opens modally and keeps what it said.
-        internal sealed class Popups : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            private readonly Timer timer = new Timer();
-
-            public Popups()
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form popup in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        BelmeRixOkPopup ok = popup as BelmeRixOkPopup;
-                        Messages.Add(ok != null ? ok.txt______Msg.Text : popup.GetType().Name);
-                        popup.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
-        }
-
         internal static void SignIn()
         {
             FreshDatabase.Create();
@@ -64,7 +37,7 @@ namespace DrateFen.Tests
                 string[] f = line.Split('|');
                 DB.Query("insert into POS_InvoiceImport(UPC,ItemName,InvoiceNumber,PkgSize,Qty,AcqCost,SalePrice,Tax,Category,createdDate) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,getdate())", f[0], f[1], f[2], f[3], f[4], f[5], f[6], f[7], f[8]);
             }
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (ManualInvoiceImport form = new ManualInvoiceImport())
             {
                 form.Show();
@@ -129,13 +102,18 @@ namespace DrateFen.Tests
             SignIn();
             string file = Path.Combine(Path.GetTempPath(), "invoice-" + Guid.NewGuid().ToString("N") + ".xlsx");
             File.WriteAllText(file, "");
-            using (Popups popups = new Popups())
+            List<Form> shown = new List<Form>();
+            using (new ClosingPopups(null, f =>
+            {
+                if (f.Modal) shown.Add(f);
+                return !f.Modal;
+            }))
             using (ManualInvoiceImport form = new ManualInvoiceImport())
             {
                 form.ReadAndImportExcelData(file, Path.GetFileName(file));
 
                 // Mono has no OleDb: the read is refused with a message instead of ending the program.
-                Assert.Single(popups.Messages);
+                Assert.Single(shown);
             }
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -151,7 +129,7 @@ namespace DrateFen.Tests
             string file = Path.Combine(Path.GetTempPath(), "sigis-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllLines(file, new[] { "012345678905BANDAGE STRIPS 30CT            ", "030000000017THERMOMETER DIGITAL            " });
 
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (AddSigisOtcItem form = new AddSigisOtcItem())
             {
                 // What the Item Import button does for each .txt file of the folder it asks for.

@@ -130,32 +130,22 @@ namespace DrateFen.Tests
         public void EveryMenuItemOpensItsScreen()
         {
             SignedIn();
-            List<string> messages = new List<string>();
             List<Form> open = Application.OpenForms.Cast<Form>().ToList();
             MDIPOS mdi = null;
             // Closes the messages a screen shows on an empty database, and answers the manager
             // check before the clock log with the seeded admin's access code.
-            Timer closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) =>
+            ClosingPopups closer = new ClosingPopups(null, f =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f == mdi || open.Contains(f) || f is BackGroundPopup || !f.Visible || !f.TopLevel) continue;
-                    if (f is POS.VerifyCredential)
-                    {
-                        Field<TextBox>(f, "txtPassword").Text = "1234";
-                        Call(f, "btnLogin_Click", null, EventArgs.Empty);
-                        continue;
-                    }
-                    if (f is BelmeRixOkPopup) messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
-                    f.Close();
-                }
-            };
+                if (f == mdi || open.Contains(f) || !f.TopLevel) return true;
+                if (!(f is POS.VerifyCredential)) return false;
+                Field<TextBox>(f, "txtPassword").Text = "1234";
+                Call(f, "btnLogin_Click", null, EventArgs.Empty);
+                return true;
+            });
             List<string> opened = new List<string>();
             List<string> failed = new List<string>();
             try
             {
-                closer.Start();
                 mdi = new MDIPOS();
                 mdi.Show();
                 Panel panel = Field<Panel>(mdi, "panel1");

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
@@ -13,42 +12,6 @@ namespace DrateFen.Tests
 {
     public class PaymentTests
     {
-        // Answers every popup the payment screen opens (notes, messages, change) by closing it,
-        // and keeps the messages shown.
-        private sealed class PopupCloser : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            private readonly Timer timer = new Timer();
-            private readonly Form owner;
-
-            public PopupCloser(Form owner)
-            {
-                this.owner = owner;
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    List<Form> forms = new List<Form>();
-                    foreach (Form f in Application.OpenForms) forms.Add(f);
-                    foreach (Form f in forms)
-                    {
-                        if (f == owner || f is BackGroundPopup || !f.Visible) continue;
-                        if (f is BelmeRixOkPopup) Messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
-                        if (f is BelmeRixYesNoPopup) Messages.Add(((BelmeRixYesNoPopup)f).txtMsg.Text);
-                        if (f is ChangePopUp) Messages.Add(((ChangePopUp)f).label1.Text);
-                        if (f is IngenicoResponse) Messages.Add(((IngenicoResponse)f).print.Text);
-                        f.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-        }
-
         private static void Globals()
         {
             GlobalVariables.ComputerName = "POS-1";
@@ -104,7 +67,7 @@ namespace DrateFen.Tests
             Globals();
             POS_Payment form = new POS_Payment();
             form.obj_Parent = Bill(25.50m, "VITAMIN C 500MG");
-            using (new PopupCloser(form))
+            using (new ClosingPopups(form))
             {
                 form.Show();
                 PickTender(form, "Cheque");
@@ -141,7 +104,7 @@ namespace DrateFen.Tests
             Globals();
             POS_Payment form = new POS_Payment();
             form.obj_Parent = Bill(40m, "ASPIRIN");
-            using (new PopupCloser(form))
+            using (new ClosingPopups(form))
             {
                 form.Show();
                 PickTender(form, "Cheque");
@@ -167,7 +130,7 @@ namespace DrateFen.Tests
             form.obj_Parent = Bill(20m, "COUGH SYRUP");
             form.IsReturnedTransaction = true;
             form.ReturnedBillNumber = "1";
-            using (PopupCloser closer = new PopupCloser(form))
+            using (ClosingPopups closer = new ClosingPopups(form))
             {
                 form.Show();
                 form.txtCCAmt.Text = "15.00";
@@ -188,7 +151,7 @@ namespace DrateFen.Tests
             DB.Query("insert into POS_CashLedger ([Description], IsDailyBatchClosed) values (3, 1)");
             POS_Payment form = new POS_Payment();
             form.obj_Parent = Bill(12m, "BANDAGES");
-            using (PopupCloser closer = new PopupCloser(form))
+            using (ClosingPopups closer = new ClosingPopups(form))
             {
                 form.Show();
                 PickTender(form, "Cheque");
@@ -230,14 +193,19 @@ namespace DrateFen.Tests
             Globals();
             POS_Payment form = new POS_Payment();
             form.obj_Parent = TwoItemBill(20m, 5.50m);
-            using (PopupCloser closer = new PopupCloser(form))
+            string change = null;
+            using (new ClosingPopups(form, f =>
+            {
+                if (f is ChangePopUp) change = ((ChangePopUp)f).label1.Text;
+                return false;
+            }))
             {
                 form.Show();
                 Field<Button>(form, "btnClear").PerformClick();
                 Field<Button>(form, "btn3").PerformClick();
                 Field<Button>(form, "btn0").PerformClick();
                 Field<Button>(form, "button15").PerformClick();
-                Assert.Contains("Change Due = 4.50", closer.Messages);
+                Assert.Equal("Change Due = 4.50", change);
             }
 
             Assert.Equal(1, form.IspaymentMaid);
@@ -268,7 +236,7 @@ namespace DrateFen.Tests
             PaxGateway();
             POS_Payment form = new POS_Payment();
             form.obj_Parent = TwoItemBill(10m, 2.50m);
-            using (new PopupCloser(form))
+            using (new ClosingPopups(form))
             {
                 form.Show();
                 PickTender(form, "Credit Card");
@@ -293,12 +261,18 @@ namespace DrateFen.Tests
             PaxGateway();
             POS_Payment form = new POS_Payment();
             form.obj_Parent = TwoItemBill(10m, 2.13m);
-            using (PopupCloser closer = new PopupCloser(form))
+            string answer = null;
+            using (new ClosingPopups(form, f =>
+            {
+                if (f is IngenicoResponse) answer = ((IngenicoResponse)f).print.Text;
+                return false;
+            }))
             {
                 form.Show();
                 PickTender(form, "Credit Card");
                 Field<Button>(form, "btnCCOk").PerformClick();
-                Assert.Contains(closer.Messages, m => m.Contains("Transaction Failed.") && m.Contains("Result Txt : DECLINE"));
+                Assert.Contains("Transaction Failed.", answer);
+                Assert.Contains("Result Txt : DECLINE", answer);
                 Assert.Equal(0, form.IspaymentMaid);
                 Assert.Equal("$ 12.13", Field<Label>(form, "lblRemaining").Text);
                 form.Hide();
@@ -317,7 +291,7 @@ namespace DrateFen.Tests
             POS_Payment form = new POS_Payment();
             form.obj_Parent = TwoItemBill(20m, 10m);
             form.CurrentBillingID = billing;
-            using (new PopupCloser(form))
+            using (new ClosingPopups(form))
             {
                 form.Show();
                 PickTender(form, "ChargeAccount");

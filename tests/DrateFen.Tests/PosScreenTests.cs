@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -13,37 +12,6 @@ namespace DrateFen.Tests
 {
     public class PosScreenTests
     {
-        // Closes every popup the screen opens modally and keeps what it said, so a test sees the
-        // screen's messages instead of waiting on them.
-        private sealed class Popups : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            private readonly Timer timer = new Timer();
-
-            // answer, when given, sees each popup first and tells whether it dealt with it.
-            public Popups(Func<Form, bool> answer = null)
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form popup in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        if (answer != null && answer(popup)) continue;
-                        BelmeRixOkPopup ok = popup as BelmeRixOkPopup;
-                        BelmeRixYesNoPopup yesNo = popup as BelmeRixYesNoPopup;
-                        Messages.Add(ok != null ? ok.txt______Msg.Text : yesNo != null ? yesNo.txtMsg.Text : popup.GetType().Name);
-                        popup.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
-        }
-
         // The POS screen as the shell opens it, for the seeded user, with two items on file.
         private static RxPOSForm OpenPos()
         {
@@ -70,9 +38,8 @@ namespace DrateFen.Tests
         {
             return popup =>
             {
-                if (popup is BackGroundPopup) return true;
                 T answered = popup as T;
-                if (answered == null || !answered.Visible) return false;
+                if (answered == null) return !popup.Modal;
                 type(answered);
                 ((Button)answered.AcceptButton).PerformClick();
                 return true;
@@ -100,7 +67,7 @@ namespace DrateFen.Tests
         [Fact]
         public void AnRxAndAnItemScannedAndPaidInExactCashAreSavedAsOneBill()
         {
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (RxPOSForm form = OpenPos())
             {
                 // The Rx number as printed on the label, and the item's barcode.
@@ -136,7 +103,7 @@ namespace DrateFen.Tests
         [Fact]
         public void AnInsuredRxIsChargedItsCopayAndThePatientsRxStillInWorkflowAreShown()
         {
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (RxPOSForm form = OpenPos())
             {
                 GlobalVariables.RxStuckWorkFlowWarning = "1";
@@ -154,7 +121,7 @@ namespace DrateFen.Tests
         [Fact]
         public void AnUnknownCodeAddsNoLine()
         {
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (RxPOSForm form = OpenPos())
             {
                 Scan(form, "12345");
@@ -167,7 +134,7 @@ namespace DrateFen.Tests
         [Fact]
         public void ADiscountOverTheCapStopsTheSale()
         {
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (RxPOSForm form = OpenPos())
             {
                 DB.Query("update pos_othersetting set IsConsiderDisc=1, DiscountAllowed=1");
@@ -187,7 +154,7 @@ namespace DrateFen.Tests
         [Fact]
         public void ADepartmentKeyAddsALineTaxedAtTheDepartmentsRate()
         {
-            using (Popups popups = new Popups(Answer<POS_Category>(popup =>
+            using (ClosingPopups popups = new ClosingPopups(null, Answer<POS_Category>(popup =>
             {
                 popup.txtAmount.textBox1.Text = "4.00";
                 popup.txtQty.textBox1.Text = "2";
@@ -223,7 +190,7 @@ namespace DrateFen.Tests
                 ((ComboBox)popup.Controls["cmbDisType"]).SelectedItem = "%";
             });
             Func<Form, bool> tax = Answer<POSTax>(popup => ((HLSCustomControl.NumCtrl)popup.Controls["txtTax"]).textBox1.Text = "4");
-            using (Popups popups = new Popups(popup => line(popup) || tax(popup)))
+            using (ClosingPopups popups = new ClosingPopups(null, f => line(f) || tax(f)))
             using (RxPOSForm form = OpenPos())
             {
                 Scan(form, "0001");
@@ -249,7 +216,7 @@ namespace DrateFen.Tests
         [Fact]
         public void ASelectedLineIsDeleted()
         {
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (RxPOSForm form = OpenPos())
             {
                 Scan(form, "0001");
@@ -271,13 +238,13 @@ namespace DrateFen.Tests
             Func<Form, bool> pick = popup =>
             {
                 DrateFen.POS.POSReports.OnHoldBill list = popup as DrateFen.POS.POSReports.OnHoldBill;
-                if (list == null || !list.Visible) return popup is BackGroundPopup;
+                if (list == null) return !popup.Modal;
                 DataGridView held = (DataGridView)list.Controls.Find("dgvSearch", true).Single();
                 typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(held, new object[] { new DataGridViewCellEventArgs(held.Columns["HoldBillNo"].Index, 0) });
                 return true;
             };
-            using (Popups popups = new Popups(pick))
+            using (ClosingPopups popups = new ClosingPopups(null, pick))
             using (RxPOSForm form = OpenPos())
             {
                 Scan(form, "0001");

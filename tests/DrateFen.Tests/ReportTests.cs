@@ -159,25 +159,11 @@ namespace DrateFen.Tests
         // of the program's message boxes.
         private static List<string> ClosingDialogs(Action action)
         {
-            List<string> messages = new List<string>();
-            using (Timer timer = new Timer { Interval = 50 })
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        BelmeRixOkPopup popup = open as BelmeRixOkPopup;
-                        if (popup != null)
-                        {
-                            messages.Add(popup.txt______Msg.Text);
-                        }
-                        open.Close();
-                    }
-                };
-                timer.Start();
                 action();
+                return popups.Messages;
             }
-            return messages;
         }
     }
 }

@@ -35,35 +35,21 @@ namespace DrateFen.Tests
         // and the texts of the program's message boxes, which are closed, are returned.
         private static List<string> Answering(Action action, Action<Form> answer, params Form[] owners)
         {
-            List<string> messages = new List<string>();
             // Windows already open (left by other tests too) are not the action's.
-            HashSet<Form> answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (Timer timer = new Timer { Interval = 50 })
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            using (ClosingPopups popups = new ClosingPopups(null, f =>
             {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (owners.Contains(f) || f is BackGroundPopup || !f.Visible || answered.Contains(f)) continue;
-                        answered.Add(f);
-                        if (f is BelmeRixOkPopup)
-                        {
-                            messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
-                            f.Close();
-                        }
-                        else
-                        {
-                            // Answered after the tick, so the timer goes on answering the
-                            // windows the answer itself opens.
-                            Form open = f;
-                            open.BeginInvoke((MethodInvoker)(() => answer(open)));
-                        }
-                    }
-                };
-                timer.Start();
+                if (owners.Contains(f) || before.Contains(f)) return true;
+                if (f is BelmeRixOkPopup) return false;
+                // Answered after the tick, so the timer goes on answering the windows the answer
+                // itself opens.
+                f.BeginInvoke((MethodInvoker)(() => answer(f)));
+                return true;
+            }))
+            {
                 action();
+                return popups.Messages;
             }
-            return messages;
         }
 
         // A key typed into a text box, as the keyboard raises it.

@@ -14,48 +14,6 @@ namespace DrateFen.Tests
 {
     public class SettingsTests
     {
-        // Closes every message the screens show and keeps its text; a yes/no question is answered
-        // yes when Yes says so, otherwise no.
-        private sealed class PopupCloser : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            public Func<string, bool> Yes = m => false;
-            private readonly Timer timer = new Timer();
-
-            public PopupCloser()
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    List<Form> forms = new List<Form>();
-                    foreach (Form f in Application.OpenForms) forms.Add(f);
-                    foreach (Form f in forms)
-                    {
-                        if (!f.Visible) continue;
-                        if (f is BelmeRixOkPopup)
-                        {
-                            Messages.Add(((BelmeRixOkPopup)f).txt______Msg.Text);
-                            f.Close();
-                        }
-                        else if (f is BelmeRixYesNoPopup)
-                        {
-                            BelmeRixYesNoPopup question = (BelmeRixYesNoPopup)f;
-                            Messages.Add(question.txtMsg.Text);
-                            if (Yes(question.txtMsg.Text)) question.btnYes.PerformClick();
-                            else f.Close();
-                        }
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-        }
-
         private static void Run(Form form, string handler)
         {
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
@@ -163,7 +121,7 @@ namespace DrateFen.Tests
         private static VerifyCredential Verify(string code, int manager, string password, List<string> messages)
         {
             VerifyCredential form = new VerifyCredential();
-            using (PopupCloser closer = new PopupCloser())
+            using (ClosingPopups closer = new ClosingPopups(null))
             {
                 Run(form, "VerifyCredential_Load");
                 form.txtPassword.Text = code;
@@ -278,7 +236,7 @@ namespace DrateFen.Tests
             GlobalVariables.CurrentDate = DateTime.Now;
             int clerk = AddUser("CLERK", "6160", 0, 1, "c-pass");
             List<string> messages = new List<string>();
-            using (PopupCloser closer = new PopupCloser())
+            using (ClosingPopups closer = new ClosingPopups(null))
             {
                 foreach (string step in new[] { "in", "out" })
                 {
@@ -297,9 +255,13 @@ namespace DrateFen.Tests
             EditInOutTimings edit = new EditInOutTimings();
             edit.RecordID = log.Rows[0]["RecordID"].ToString();
             messages.Clear();
-            using (PopupCloser closer = new PopupCloser())
+            using (ClosingPopups closer = new ClosingPopups(null, f =>
             {
-                closer.Yes = m => m.Contains("update clock in timing");
+                BelmeRixYesNoPopup question = f as BelmeRixYesNoPopup;
+                if (question != null) question.btnYes.PerformClick();
+                return question != null;
+            }))
+            {
                 Run(edit, "InOutCredential_Load");
                 DateTimePicker dtpIn = (DateTimePicker)typeof(EditInOutTimings).GetField("dtpIn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(edit);
                 dtpIn.Value = new DateTime(2024, 3, 5, 8, 15, 0);
@@ -318,7 +280,7 @@ namespace DrateFen.Tests
             DailyOpeningRefrigratorTempLog log = new DailyOpeningRefrigratorTempLog();
             log.IsOpening = true;
             List<string> messages = new List<string>();
-            using (PopupCloser closer = new PopupCloser())
+            using (ClosingPopups closer = new ClosingPopups(null))
             {
                 Run(log, "RxPOSOpeningBalence_Load");
                 ((TextBox)typeof(DailyOpeningRefrigratorTempLog).GetField("txtRefrigeratorTemperature", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(log)).Text = "38";

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DrateFen.BLL;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
@@ -36,24 +37,13 @@ namespace DrateFen.Tests
         // Enters the code and presses OK; returns the text of the message box it shows, if any.
         static string SignIn(string code)
         {
-            string message = null;
-            Timer closer = new Timer { Interval = 50 };
-            closer.Tick += (s, e) =>
-            {
-                BelmeRixOkPopup popup = Application.OpenForms.OfType<BelmeRixOkPopup>().FirstOrDefault();
-                if (popup == null) return;
-                message = popup.txt______Msg.Text;
-                popup.Close();
-            };
-            closer.Start();
+            using (ClosingPopups closer = new ClosingPopups(null, f => !(f is BelmeRixOkPopup)))
             using (AccesCodeNew frm = new AccesCodeNew())
             {
-                BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-                ((TextBox)typeof(AccesCodeNew).GetField("txtAccessCode", flags).GetValue(frm)).Text = code;
-                typeof(AccesCodeNew).GetMethod("btnok_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Field<TextBox>(frm, "txtAccessCode").Text = code;
+                Call(frm, "btnok_Click", null, EventArgs.Empty);
+                return closer.Messages.FirstOrDefault();
             }
-            closer.Dispose();
-            return message;
         }
 
         [Fact]
