@@ -1,5 +1,6 @@
 // Stand-in for SQL Server: the built-in functions the program's T-SQL calls (convert/cast,
-// getdate, dateadd, charindex) and its user function dbo.FormatPhoneNumber, registered in SQLite.
+// getdate, dateadd, charindex, isnumeric) and its user function dbo.FormatPhoneNumber, registered
+// in SQLite.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -184,6 +185,16 @@ namespace SqlServer
             string within = Conversion.Text(args[1]);
             int start = args.Length > 2 ? Math.Max(0, System.Convert.ToInt32(args[2]) - 1) : 0;
             return start > within.Length ? 0L : within.IndexOf(Conversion.Text(args[0]), start, StringComparison.OrdinalIgnoreCase) + 1L;
+        }
+    }
+
+    // isnumeric: 1 when the value reads as a number, else 0 (no value: 0).
+    [SqliteFunction(Name = "isnumeric", Arguments = 1, FuncType = FunctionType.Scalar)]
+    internal sealed class IsNumericFunction : SqliteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            return !(args[0] is DBNull) && decimal.TryParse(Conversion.Text(args[0]), NumberStyles.Any, CultureInfo.InvariantCulture, out _) ? 1L : 0L;
         }
     }
 

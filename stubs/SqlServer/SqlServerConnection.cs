@@ -24,6 +24,7 @@ namespace SqlServer
             SqliteFunction.RegisterFunction(typeof(GetDateFunction));
             SqliteFunction.RegisterFunction(typeof(DateAddFunction));
             SqliteFunction.RegisterFunction(typeof(CharIndexFunction));
+            SqliteFunction.RegisterFunction(typeof(IsNumericFunction));
             SqliteFunction.RegisterFunction(typeof(FormatPhoneNumberFunction));
         }
 
