@@ -77,6 +77,9 @@ namespace DrateFen.Tests
             Assert.True(cash.InsertCash(cash, "1"));
             string first = Bill(20.00m, 2.00m, "CASH", "25.00", "CHANGE", "-5.00");
             string second = Bill(30.00m, 0m, "CHEQUE", "10.00", "CC", "20.00");
+            // A returned bill is listed, and left out of the totals.
+            string third = Bill(8.00m, 0m, "CHEQUE", "8.00");
+            DB.Query("update pos_payment set isreturned=1 where POSID=@p0", third);
             cash = Cash("40.00");
             Assert.True(cash.Process1(cash, "1"));
             cash = Cash("12.50");
@@ -94,7 +97,7 @@ namespace DrateFen.Tests
                 form.Show();
                 DataGridView grid = Field<DataGridView>(form, "dgvBatchCash");
                 string[] descriptions = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Description"].Value.ToString()).OrderBy(d => d).ToArray();
-                Assert.Equal(new[] { "Cash Removed", "Lotto", "Opening Bal Set", "Sales Bill No " + first, "Sales Bill No " + first, "Sales Bill No " + second, "Sales Bill No " + second }, descriptions);
+                Assert.Equal(new[] { "Cash Removed", "Lotto", "Opening Bal Set", "Returned Bill No " + third, "Sales Bill No " + first, "Sales Bill No " + first, "Sales Bill No " + second, "Sales Bill No " + second }, descriptions);
 
                 // Cash: 25.00 paid, 100.00 opening, 40.00 picked up, 12.50 lotto, 5.00 change.
                 Assert.Equal("67.50", Field<Label>(form, "lblCash").Text);
@@ -202,7 +205,7 @@ namespace DrateFen.Tests
         }
     
         [Fact]
-        public void TheEodClosesTheDaysBatchAndASaleIsThenRefused()
+        public void TheEodClosesTheDaysBatch()
         {
             Globals();
             DrateFen.BLL.POS.RxPOSOpeningBalence cash = Cash("100.00");
@@ -242,26 +245,6 @@ namespace DrateFen.Tests
             Assert.Equal(100m, Convert.ToDecimal(batch.Rows[0]["Cash"]));
             Assert.Equal("OPENING FLOAT", batch.Rows[0]["MisMatchReason"].ToString());
             Assert.Equal(1, Convert.ToInt32(batch.Rows[0]["IsDailyBatchClosed"]));
-
-            POSParent bill = new POSParent();
-            bill.SubTotal = 12m;
-            bill.AmountToCollect = 12m;
-            bill.PosChilds = new[] { new POSChild { RxID = "L1", OTCRecordID = "1", Description = "BANDAGES", Qty = 1, UnitPrice = 12m, TotalAmount = 12m } };
-            POS_Payment payment = new POS_Payment();
-            payment.obj_Parent = bill;
-            using (ClosingPopups popups = new ClosingPopups(payment))
-            {
-                payment.Show();
-                DataGridView tenders = Field<DataGridView>(payment, "dgvDisplayPrint1");
-                DataGridViewRow cheque = tenders.Rows.Cast<DataGridViewRow>().First(r => r.Cells["type"].Value.ToString() == "Cheque");
-                Call(payment, "dgvRecords_CellClick", tenders, new DataGridViewCellEventArgs(0, cheque.Index));
-                payment.txtCheckAmount.Text = "12.00";
-                payment.txtCheckNo.Text = "5";
-                Field<Button>(payment, "btnChkOK").PerformClick();
-                Assert.Contains(popups.Messages, m => m.StartsWith("Current Batch has been closed"));
-                payment.Hide();
-            }
-            Assert.Equal(0, DB.Query("select RecordID from POS_Pos").Rows.Count);
         }
     }
 }

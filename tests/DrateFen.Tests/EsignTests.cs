@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using Esign;
@@ -16,39 +15,6 @@ namespace DrateFen.Tests
 {
     public class EsignTests
     {
-        // Two strokes on the pad, in pad units (240 x 128): a line across and a line down.
-        private const string Strokes = "40,40^80,45^120,50^160,55^200,60^0,65535^120,20^121,60^122,100^0,65535^";
-
-        // Closes every popup the screen opens modally and keeps what it said (for the report
-        // viewer, the report's text).
-        private sealed class Popups : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            private readonly Timer timer = new Timer();
-
-            public Popups()
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form popup in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList())
-                    {
-                        BelmeRixOkPopup ok = popup as BelmeRixOkPopup;
-                        BelmeRixYesNoPopup yesNo = popup as BelmeRixYesNoPopup;
-                        Reportview report = popup as Reportview;
-                        Messages.Add(ok != null ? ok.txt______Msg.Text : yesNo != null ? yesNo.txtMsg.Text : report != null ? report.Rpt.Text : popup.GetType().Name);
-                        popup.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
-        }
-
         private static void WaitFor(Func<bool> condition)
         {
             DateTime until = DateTime.Now.AddSeconds(10);
@@ -94,14 +60,21 @@ namespace DrateFen.Tests
             return form;
         }
 
-        // The pen pressed and lifted at a point of the pad (pad units).
-        private static void Tap(Topaz.SigPlusNET pad, int x, int y)
+        // The pen put down on the pad, moved through the points (pad units, x then y) and lifted.
+        internal static void Pen(Topaz.SigPlusNET pad, params int[] xy)
         {
-            Point at = new Point((x * pad.ClientSize.Width + 239) / 240, (y * pad.ClientSize.Height + 127) / 128);
-            MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
-            MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
-            down.Invoke(pad, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
-            up.Invoke(pad, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            for (int i = 0; i <= xy.Length; i += 2)
+            {
+                int k = Math.Min(i, xy.Length - 2);
+                Call(pad, i == 0 ? "OnMouseDown" : i == xy.Length ? "OnMouseUp" : "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 1, (xy[k] * pad.ClientSize.Width + 239) / 240, (xy[k + 1] * pad.ClientSize.Height + 127) / 128, 0));
+            }
+        }
+
+        // Two strokes: a line across and a line down.
+        private static void Sign(Topaz.SigPlusNET pad)
+        {
+            Pen(pad, 40, 40, 80, 45, 120, 50, 160, 55, 200, 60);
+            Pen(pad, 120, 20, 121, 60, 122, 100);
         }
 
         private static int DarkPixels(Bitmap image, Rectangle area)
@@ -118,15 +91,21 @@ namespace DrateFen.Tests
         public void ASignatureOnThePadIsSavedAsAnImageRecordedForTheRxAndHipaaAndListedInTheReport()
         {
             string recordId = PharmacyWithPadAndOneRx();
-            using (Popups popups = new Popups())
+            string report = null;
+            using (ClosingPopups popups = new ClosingPopups(null, f =>
+            {
+                if (f is Reportview) report = ((Reportview)f).Rpt.Text;
+                return !f.Modal;
+            }))
             using (Rx_Esign form = SearchRx("1007-00"))
             {
                 Assert.Empty(popups.Messages);
                 Topaz.SigPlusNET pad = Field<Topaz.SigPlusNET>(form, "sigPlusNET1");
-                // The patient has no HIPAA record yet, so the pad offers its check box; then signs.
-                Tap(pad, 18, 67);
+                // The patient has no HIPAA record yet, so the pad offers its check box; then Next, and signs.
+                Pen(pad, 18, 67);
                 Assert.True(form.IsHippaCheck);
-                pad.SetSigString(Strokes);
+                Pen(pad, 85, 110);
+                Sign(pad);
 
                 Field<Button>(form, "btn__Save").PerformClick();
 
@@ -160,9 +139,7 @@ namespace DrateFen.Tests
                 form.txtSearch2.TextBox1.Text = "1007-00";
                 Field<ComboBox>(form, "cmbRxType").SelectedIndex = 5;
                 Field<Button>(form, "btnGetList").PerformClick();
-                popups.Messages.Clear();
                 Call(form, "btnPrint_Click", form, EventArgs.Empty);
-                string report = popups.Messages.Single(m => m.Contains("Rxv_Esign"));
                 Assert.Contains("Table Rxv_Esign (1 rows)", report);
                 Assert.Contains("1007", report);
                 Assert.Contains(image, report);
@@ -174,7 +151,7 @@ namespace DrateFen.Tests
         public void SavingWithNothingSignedIsRefusedAndWritesNothing()
         {
             string recordId = PharmacyWithPadAndOneRx();
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (Rx_Esign form = SearchRx("1007-00"))
             {
                 Field<Button>(form, "btn__Save").PerformClick();
@@ -209,7 +186,7 @@ namespace DrateFen.Tests
                 CheckBox hipaa = Field<CheckBox>(popup, "chkHipaa");
                 seen.Add(hipaa.Visible.ToString());
                 hipaa.Checked = true;
-                Field<Topaz.SigPlusNET>(popup, "sigPlusNET1").SetSigString(Strokes);
+                Sign(Field<Topaz.SigPlusNET>(popup, "sigPlusNET1"));
                 Field<Button>(popup, "btnSave").PerformClick();
             };
             signer.Start();

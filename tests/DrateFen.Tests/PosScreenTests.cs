@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -7,47 +6,12 @@ using System.Windows.Forms;
 using DrateFen.BLL;
 using GlobalData;
 using Xunit;
+using static DrateFen.Tests.FormMembers;
 
 namespace DrateFen.Tests
 {
     public class PosScreenTests
     {
-        // Closes every popup the screen opens modally and keeps what it said, so a test sees the
-        // screen's messages instead of waiting on them.
-        private sealed class Popups : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            private readonly Timer timer = new Timer();
-
-            // answer, when given, sees each popup first and tells whether it dealt with it.
-            public Popups(Func<Form, bool> answer = null)
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form popup in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        if (answer != null && answer(popup)) continue;
-                        BelmeRixOkPopup ok = popup as BelmeRixOkPopup;
-                        BelmeRixYesNoPopup yesNo = popup as BelmeRixYesNoPopup;
-                        Messages.Add(ok != null ? ok.txt______Msg.Text : yesNo != null ? yesNo.txtMsg.Text : popup.GetType().Name);
-                        popup.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
-        }
-
-        private static T Field<T>(RxPOSForm form, string name)
-        {
-            return (T)typeof(RxPOSForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
         // The POS screen as the shell opens it, for the seeded user, with two items on file.
         private static RxPOSForm OpenPos()
         {
@@ -74,9 +38,8 @@ namespace DrateFen.Tests
         {
             return popup =>
             {
-                if (popup is BackGroundPopup) return true;
                 T answered = popup as T;
-                if (answered == null || !answered.Visible) return false;
+                if (answered == null) return !popup.Modal;
                 type(answered);
                 ((Button)answered.AcceptButton).PerformClick();
                 return true;
@@ -104,7 +67,7 @@ namespace DrateFen.Tests
         [Fact]
         public void AnRxAndAnItemScannedAndPaidInExactCashAreSavedAsOneBill()
         {
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (RxPOSForm form = OpenPos())
             {
                 // The Rx number as printed on the label, and the item's barcode.
@@ -138,9 +101,27 @@ namespace DrateFen.Tests
         }
 
         [Fact]
+        public void AnInsuredRxIsChargedItsCopayAndThePatientsRxStillInWorkflowAreShown()
+        {
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
+            using (RxPOSForm form = OpenPos())
+            {
+                GlobalVariables.RxStuckWorkFlowWarning = "1";
+                DB.Query("insert into mRxStatus(ID,Status) values(2,'Data Entry')");
+                DB.Query("insert into RX_Process(RxPrintID,rxSearchid,PatientID,DrugID,InsurancePlanID,Qty,Total,Copay,RxStatus,Dispense_Status) values(1008,'100800',1,1,3,30,40,5,3,2)");
+                DB.Query("insert into RX_Process(RxPrintID,rxSearchid,PatientID,RxStatus) values(1002,'100200',1,2)");
+                Scan(form, "1008-00");
+                GlobalVariables.RxStuckWorkFlowWarning = "";
+
+                Assert.Equal("$ 5.00", Field<Label>(form, "lblPayAmount").Text);
+                Assert.Equal(new[] { "DOE, JANE has below RXs Pending in Workflow\r\nData Entry   :   1002" }, popups.Messages.ToArray());
+            }
+        }
+
+        [Fact]
         public void AnUnknownCodeAddsNoLine()
         {
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (RxPOSForm form = OpenPos())
             {
                 Scan(form, "12345");
@@ -153,7 +134,7 @@ namespace DrateFen.Tests
         [Fact]
         public void ADiscountOverTheCapStopsTheSale()
         {
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (RxPOSForm form = OpenPos())
             {
                 DB.Query("update pos_othersetting set IsConsiderDisc=1, DiscountAllowed=1");
@@ -173,7 +154,7 @@ namespace DrateFen.Tests
         [Fact]
         public void ADepartmentKeyAddsALineTaxedAtTheDepartmentsRate()
         {
-            using (Popups popups = new Popups(Answer<POS_Category>(popup =>
+            using (ClosingPopups popups = new ClosingPopups(null, Answer<POS_Category>(popup =>
             {
                 popup.txtAmount.textBox1.Text = "4.00";
                 popup.txtQty.textBox1.Text = "2";
@@ -209,7 +190,7 @@ namespace DrateFen.Tests
                 ((ComboBox)popup.Controls["cmbDisType"]).SelectedItem = "%";
             });
             Func<Form, bool> tax = Answer<POSTax>(popup => ((HLSCustomControl.NumCtrl)popup.Controls["txtTax"]).textBox1.Text = "4");
-            using (Popups popups = new Popups(popup => line(popup) || tax(popup)))
+            using (ClosingPopups popups = new ClosingPopups(null, f => line(f) || tax(f)))
             using (RxPOSForm form = OpenPos())
             {
                 Scan(form, "0001");
@@ -235,7 +216,7 @@ namespace DrateFen.Tests
         [Fact]
         public void ASelectedLineIsDeleted()
         {
-            using (Popups popups = new Popups())
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
             using (RxPOSForm form = OpenPos())
             {
                 Scan(form, "0001");
@@ -257,13 +238,13 @@ namespace DrateFen.Tests
             Func<Form, bool> pick = popup =>
             {
                 DrateFen.POS.POSReports.OnHoldBill list = popup as DrateFen.POS.POSReports.OnHoldBill;
-                if (list == null || !list.Visible) return popup is BackGroundPopup;
+                if (list == null) return !popup.Modal;
                 DataGridView held = (DataGridView)list.Controls.Find("dgvSearch", true).Single();
                 typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(held, new object[] { new DataGridViewCellEventArgs(held.Columns["HoldBillNo"].Index, 0) });
                 return true;
             };
-            using (Popups popups = new Popups(pick))
+            using (ClosingPopups popups = new ClosingPopups(null, pick))
             using (RxPOSForm form = OpenPos())
             {
                 Scan(form, "0001");

@@ -214,7 +214,7 @@ namespace DrateFen.Tests
                 if (!popup.Visible) return;
                 signer.Stop();
                 // A stroke across the right of the pad (240 x 128 pad units).
-                Field<Topaz.SigPlusNET>(popup, "sigPlusNET1").SetSigString("190,40^235,100^0,65535^");
+                EsignTests.Pen(Field<Topaz.SigPlusNET>(popup, "sigPlusNET1"), 190, 40, 235, 100);
                 Field<Button>(popup, "btnSave").PerformClick();
             };
             signer.Start();
