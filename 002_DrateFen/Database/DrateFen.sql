@@ -744,7 +744,7 @@ CREATE TABLE dbo.POS_Payment (
     Isvoid bit,
     ComputerName varchar(100),
     CreatedBy int,
-    CreatedDate datetime
+    CreatedDate datetime DEFAULT (getdate())
 )
 GO
 

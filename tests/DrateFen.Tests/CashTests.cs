@@ -208,8 +208,8 @@ namespace DrateFen.Tests
             DrateFen.BLL.POS.RxPOSOpeningBalence cash = Cash("100.00");
             Assert.True(cash.InsertCash(cash, "1"));
 
-            // The cashier counts the opening float, which the reconciliation does not expect, so
-            // a manager confirms and gives the reason.
+            // The cashier counts 90.00 of the 100.00 opening float, so a manager confirms and
+            // gives the reason.
             DrateFen.POS.EODClosed eod = new DrateFen.POS.EODClosed();
             using (new ClosingPopups(eod, f =>
             {
@@ -218,7 +218,7 @@ namespace DrateFen.Tests
                 DrateFen.POS.ManualReconcileMismatchReasonPopup reason = f as DrateFen.POS.ManualReconcileMismatchReasonPopup;
                 if (reconcile != null)
                 {
-                    reconcile.txtCash.Text = "100.00";
+                    reconcile.txtCash.Text = "90.00";
                     reconcile.txtCheque.Text = "0";
                     Click(reconcile, "btnchargeAccOK");
                 }
@@ -229,7 +229,7 @@ namespace DrateFen.Tests
                 }
                 else if (reason != null)
                 {
-                    reason.txtReason.Text = "opening float";
+                    reason.txtReason.Text = "short";
                     Click(reason, "btnLogin");
                 }
                 return reconcile != null || verify != null || reason != null;
@@ -239,8 +239,8 @@ namespace DrateFen.Tests
                 eod.Hide();
             }
             DataTable batch = DB.Query("select ManualReconcile, Cash, MisMatchReason, IsDailyBatchClosed from POS_CashLedger where [Description] = 3");
-            Assert.Equal(100m, Convert.ToDecimal(batch.Rows[0]["Cash"]));
-            Assert.Equal("OPENING FLOAT", batch.Rows[0]["MisMatchReason"].ToString());
+            Assert.Equal(90m, Convert.ToDecimal(batch.Rows[0]["Cash"]));
+            Assert.Equal("SHORT", batch.Rows[0]["MisMatchReason"].ToString());
             Assert.Equal(1, Convert.ToInt32(batch.Rows[0]["IsDailyBatchClosed"]));
 
             POSParent bill = new POSParent();

@@ -1,18 +1,19 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DrateFen.BLL;
+using GlobalData;
 
 namespace DrateFen.POS
 {
     /// <summary>
-    /// EOD menu. Its caller needs Tag = true so MDIPOS.LoadForm shows it, and the title of its menu
-    /// item; on opening it leads to the user reconciliation at EOD (UserReconcileEOD), and a saved
-    /// reconciliation closes the daily batch.
+    /// EOD menu: opens the user reconciliation (UserReconcileEOD) of the newest daily batch with
+    /// what this workstation and user took since the batch opened as the expected amounts, summed
+    /// by tender from the rows the Daily Batch screen lists; a saved reconciliation closes the batch.
     /// </summary>
-    public class EODClosed : Form
+    public partial class EODClosed : Form
     {
-        private Label label1;
-
         public EODClosed()
         {
             Tag = true;
@@ -21,39 +22,46 @@ namespace DrateFen.POS
 
         private void EODClosed_Load(object sender, EventArgs e)
         {
-            UserReconcileEOD frm = new UserReconcileEOD();
-            ClsGeneral.FormSetting(frm);
-            ClsGeneral.BackGroundPopup(frm);
-            // A saved reconciliation (UserReconcileEOD marks the newest daily batch
-            // ManualReconcile = 1) closes that batch; the tenders refuse sales from then on.
-            DB.Query("update POS_CashLedger set IsDailyBatchClosed = 1 where isnull(ManualReconcile,0) = 1 and RecordID = (select top 1 RecordID from POS_CashLedger where [Description] = 3 order by RecordID desc)");
+            try
+            {
+                UserReconcileEOD frm = new UserReconcileEOD();
+                DataTable batch = DB.GetData("select top 1 isnull(Credit,0) Credit, DailyBatchOpenDate from POS_CashLedger where [Description] = 3 order by RecordID desc");
+                string opened = ClsGeneral.GetDataField(batch, "DailyBatchOpenDate", 0);
+                if (opened != "")
+                {
+                    DateTime from = Convert.ToDateTime(opened);
+                    DataTable rows = new DrateFen.BLL.POS.RxPOSOpeningBalence().GetBatchData(from.ToString("MM/dd/yyyy"), ClsDate.ServerDateTime().ToString("MM/dd/yyyy"), GlobalVariables.UserRID, GlobalVariables.ComputerName);
+                    // A payment counts under its tender, a drawer entry under its pay mode; the
+                    // batch's own opening row is its opening balance.
+                    ILookup<string, decimal> tenders = rows.Rows.Cast<DataRow>()
+                        .Where(r => Convert.ToDateTime(r["CreatedDate"]) >= from && r["Description"].ToString() != "Opening Bal Set")
+                        .ToLookup(r => (r["TerminalType"].ToString() != "" ? r["TerminalType"] : r["Pay Mode"]).ToString().Trim().ToUpper(), r => Convert.ToDecimal(r["Total"]));
+                    frm.OpeningBalance = string.Format("{0:0.00}", Convert.ToDecimal(ClsGeneral.GetDataField(batch, "Credit", 0)));
+                    frm.Cash = Total(tenders, "CASH", "CHANGE");
+                    frm.CreditCard = Total(tenders, "CC", "CREDITCARD", "CCRETURNED");
+                    frm.DebitCard = Total(tenders, "DEBITCARD");
+                    frm.Cheque = Total(tenders, "CHEQUE");
+                    frm.FSA = Total(tenders, "FSA/HRA");
+                    frm.Terminal2 = Total(tenders, "TERMINAL2");
+                    frm.PBT = Total(tenders, "PBT");
+                    frm.EverywareVT = Total(tenders, "EVERYWAREVT");
+                }
+                ClsGeneral.FormSetting(frm);
+                ClsGeneral.BackGroundPopup(frm);
+                // A saved reconciliation (UserReconcileEOD marks the newest daily batch
+                // ManualReconcile = 1) closes that batch; the tenders refuse sales from then on.
+                DB.Query("update POS_CashLedger set IsDailyBatchClosed = 1 where isnull(ManualReconcile,0) = 1 and RecordID = (select top 1 RecordID from POS_CashLedger where [Description] = 3 order by RecordID desc)");
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("EODClosed", "EODClosed_Load", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
         }
 
-        private void InitializeComponent()
+        private static string Total(ILookup<string, decimal> tenders, params string[] types)
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(4, 11);
-            this.label1.Name = "label1";
-            this.label1.TabIndex = 0;
-            this.label1.Text = "EOD";
-            // 
-            // EODClosed
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(968, 585);
-            this.Controls.Add(this.label1);
-            this.Name = "EODClosed";
-            this.Text = "EOD";
-            this.Load += new System.EventHandler(this.EODClosed_Load);
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            return string.Format("{0:0.00}", types.Sum(t => tenders[t].Sum()));
         }
     }
 }
