@@ -24,8 +24,19 @@ namespace DrateFen
             // Cancel and Exit on the sign-in form end the program; no user is set then.
             if (GlobalVariables.UserRID == "")
                 return;
+            OpenDailyBatch();
 
             Application.Run(new MDIPOS());
+        }
+
+        /// <summary>
+        /// Once the EOD has closed the newest daily batch, the next sign-in asks for the opening
+        /// cash (RxPOSOpeningBalence), which opens the new batch.
+        /// </summary>
+        public static void OpenDailyBatch()
+        {
+            if (DB.GetDataField("select top 1 isnull(isdailybatchclosed,0) isdailybatchclosed from POS_CashLedger where [Description] = 3 order by recordid desc", "isdailybatchclosed", 0) == "1")
+                ClsGeneral.BackGroundPopup(new RxPOSOpeningBalence());
         }
 
         /// <summary>

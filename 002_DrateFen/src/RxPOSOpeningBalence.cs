@@ -4,8 +4,10 @@ using System.Windows.Forms;
 namespace DrateFen
 {
     /// <summary>
-    /// Amount popup of the POS screen. In "Rx" mode it takes the discount on a prescription line
+    /// Amount popup. In "Rx" mode (the POS screen) it takes the discount on a prescription line
     /// ($ or % of CurrentAmount); DiscountAmount and DiscountType are set when OkPressed is 1.
+    /// Otherwise it takes the opening balance: the cash counted into the drawer opens a new daily
+    /// batch (InsertCash), and OkPressed is 1 once it is open.
     /// </summary>
     public class RxPOSOpeningBalence : Form
     {
@@ -19,6 +21,7 @@ namespace DrateFen
         public HLSCustomControl.NumCtrl txtAmount;
         private ComboBox cmbDisType;
         private Label lblCurrentAmount;
+        private Label lblAmount;
 
         public RxPOSOpeningBalence()
         {
@@ -28,9 +31,19 @@ namespace DrateFen
 
         private void RxPOSOpeningBalence_Load(object sender, EventArgs e)
         {
-            if (openMode == "Rx") Text = "Rx Discount";
-            lblCurrentAmount.Text = "Amount : $ " + string.Format("{0:0.00}", CurrentAmount) + "   Unit Price : $ " + string.Format("{0:0.00}", unitPrice);
-            cmbDisType.SelectedIndex = DiscountType == "%" ? 1 : 0;
+            if (openMode == "Rx")
+            {
+                Text = "Rx Discount";
+                lblCurrentAmount.Text = "Amount : $ " + string.Format("{0:0.00}", CurrentAmount) + "   Unit Price : $ " + string.Format("{0:0.00}", unitPrice);
+                cmbDisType.SelectedIndex = DiscountType == "%" ? 1 : 0;
+            }
+            else
+            {
+                Text = "Opening Balance";
+                lblCurrentAmount.Text = "The daily batch is closed.";
+                lblAmount.Text = "Opening Cash";
+                cmbDisType.Visible = false;
+            }
             txtAmount.textBox1.Focus();
             txtAmount.textBox1.SelectAll();
         }
@@ -39,6 +52,11 @@ namespace DrateFen
         {
             decimal discount;
             if (txtAmount.textBox1.Text.Trim() == "") txtAmount.textBox1.Text = "0";
+            if (openMode != "Rx")
+            {
+                OpenBatch();
+                return;
+            }
             // A % discount runs from 0 to 100; a $ discount up to the line amount.
             decimal limit = cmbDisType.Text == "%" ? 100 : CurrentAmount;
             if (!decimal.TryParse(txtAmount.textBox1.Text.Trim(), out discount) || discount > limit)
@@ -53,6 +71,25 @@ namespace DrateFen
             Close();
         }
 
+        private void OpenBatch()
+        {
+            decimal cash;
+            if (!decimal.TryParse(txtAmount.textBox1.Text.Trim(), out cash) || cash < 0)
+            {
+                Validation.v.MsgBox("Invalid Amount..!!");
+                txtAmount.textBox1.Focus();
+                return;
+            }
+            DrateFen.BLL.POS.RxPOSOpeningBalence obj = new DrateFen.BLL.POS.RxPOSOpeningBalence();
+            obj.CreatedBy = GlobalData.GlobalVariables.UserRID;
+            obj.OpeningBalence = cash.ToString();
+            if (obj.InsertCash(obj, GlobalData.GlobalVariables.RPH_RecordID))
+            {
+                OkPressed = 1;
+                Close();
+            }
+        }
+
         private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();
@@ -63,7 +100,7 @@ namespace DrateFen
             SuspendLayout();
             PopupLayout.Setup(this, "RxPOSOpeningBalence", "Discount", 310, 140);
             lblCurrentAmount = PopupLayout.AddLabel(this, "", 12, 12, 283);
-            PopupLayout.AddLabel(this, "Discount", 12, 47, 90);
+            lblAmount = PopupLayout.AddLabel(this, "Discount", 12, 47, 90);
             txtAmount = PopupLayout.AddEntry<HLSCustomControl.NumCtrl>(this, "txtAmount", 105, 47, 120);
             cmbDisType = PopupLayout.AddEntry<ComboBox>(this, "cmbDisType", 235, 47, 60);
             cmbDisType.DropDownStyle = ComboBoxStyle.DropDownList;

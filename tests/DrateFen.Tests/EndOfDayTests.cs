@@ -92,5 +92,27 @@ namespace DrateFen.Tests
             Assert.Equal("", batch.Rows[0]["MisMatchReason"].ToString());
             Assert.Equal(1, Convert.ToInt32(batch.Rows[0]["IsDailyBatchClosed"]));
         }
+
+        [Fact]
+        public void SigningInAfterTheEodOpensTheNextBatchWithTheOpeningCashAndTheTillSellsAgain()
+        {
+            DB.Query("insert into POS_CashLedger([Description], Credit, IsDailyBatchClosed) values(3, 100, 1)");
+            using (new ClosingPopups(null, f =>
+            {
+                DrateFen.RxPOSOpeningBalence opening = f as DrateFen.RxPOSOpeningBalence;
+                if (opening == null) return false;
+                opening.txtAmount.textBox1.Text = "150.00";
+                opening.AcceptButton.PerformClick();
+                return true;
+            }))
+            {
+                Program.OpenDailyBatch();
+            }
+
+            DataTable batch = DB.Query("select Credit, IsDailyBatchClosed from POS_CashLedger where [Description] = 3 order by RecordID desc");
+            Assert.Equal(150m, Convert.ToDecimal(batch.Rows[0]["Credit"]));
+            Assert.Equal(0, Convert.ToInt32(batch.Rows[0]["IsDailyBatchClosed"]));
+            Assert.Equal(1, Sell(13.72m, true).IspaymentMaid);
+        }
     }
 }
