@@ -41,7 +41,7 @@ namespace DrateFen
             {
                 Text = "Opening Balance";
                 lblCurrentAmount.Text = "The daily batch is closed.";
-                lblAmount.Text = "Opening Cash";
+                lblAmount.Text = "Cash";
                 cmbDisType.Visible = false;
             }
             txtAmount.textBox1.Focus();

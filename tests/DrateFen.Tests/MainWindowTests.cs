@@ -169,8 +169,9 @@ namespace DrateFen.Tests
                 mdi.Show();
                 Panel panel = Field<Panel>(mdi, "panel1");
                 RxPOSForm pos = Field<RxPOSForm>(mdi, "ObjPOSForm");
+                // EOD closes with its reconciliation popup (EndOfDayTests).
                 List<ToolStripMenuItem> items = MenuItems(Field<MenuStrip>(mdi, "menuStrip1").Items)
-                    .Where(i => HasClick(i) && i.Name != "Exit" && i.Name != "QuickSupport").ToList();
+                    .Where(i => HasClick(i) && i.Name != "Exit" && i.Name != "QuickSupport" && i.Name != "EODClosed").ToList();
                 ToolStripMenuItem home = Field<ToolStripMenuItem>(mdi, "toolStripMenuItem1");
                 items.Remove(home);
                 // The card reports open the PAX screens when the PAX terminal is the gateway

@@ -11,6 +11,7 @@ namespace DrateFen.POS
     /// EOD menu: opens the user reconciliation (UserReconcileEOD) of the newest daily batch with
     /// what this workstation and user took since the batch opened as the expected amounts, summed
     /// by tender from the rows the Daily Batch screen lists; a saved reconciliation closes the batch.
+    /// The screen closes with the popup.
     /// </summary>
     public partial class EODClosed : Form
     {
@@ -51,6 +52,7 @@ namespace DrateFen.POS
                 // A saved reconciliation (UserReconcileEOD marks the newest daily batch
                 // ManualReconcile = 1) closes that batch; the tenders refuse sales from then on.
                 DB.Query("update POS_CashLedger set IsDailyBatchClosed = 1 where isnull(ManualReconcile,0) = 1 and RecordID = (select top 1 RecordID from POS_CashLedger where [Description] = 3 order by RecordID desc)");
+                Close();
             }
             catch (Exception ex)
             {
