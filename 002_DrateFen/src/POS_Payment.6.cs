@@ -1002,7 +1002,7 @@ namespace DrateFen
         /// Card slip of a charge-account payment: header, the title line given, patient, card
         /// holder, masked card, transaction id and amount.
         /// </summary>
-        private string GetChargeAccBillCC(string CardHolderName, string CardNo, string PatientName, string Amount, string RouteID, string Title)
+        public string GetChargeAccBillCC(string CardHolderName, string CardNo, string PatientName, string Amount, string RouteID, string Title)
         {
             int width = ReceiptWidth(thermalprinter);
             string str = ReceiptHeader(width);

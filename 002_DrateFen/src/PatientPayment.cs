@@ -8,8 +8,9 @@ using DrateFen.BLL;
 namespace DrateFen
 {
     /// <summary>
-    /// Takes a charge-account group payment ("groupPayment") or changes one already taken
-    /// ("groupeditPayment"): amount, pay mode and date, booked through AccReceivable.Patientpayment.
+    /// Takes a charge-account group payment ("groupPayment"), a patient's payment
+    /// ("patientPayment") or changes a group payment already taken ("groupeditPayment"): amount,
+    /// pay mode and date, booked through AccReceivable.Patientpayment.
     /// IsSaved tells the caller whether anything was saved.
     /// </summary>
     public class PatientPayment : Form
@@ -36,6 +37,11 @@ namespace DrateFen
         public string SelectedPatientForGroupPament = "";
         public string BalanceTillDate = "";
         public bool IsSaved = false;
+        /// <summary>
+        /// The card screen (POS_Payment for a charge-account payment) a patient's payment may be
+        /// taken on; with it, CREDIT CARD is offered as a pay mode.
+        /// </summary>
+        public POS_Payment CardPayment = null;
 
         private IContainer components = null;
         private Label lblHeader;
@@ -64,7 +70,9 @@ namespace DrateFen
                 lblName.Text = PName;
                 lblBalance.Text = "$ " + string.Format("{0:0.00}", ClsGeneral.IsNumeric(PBalance) ? Convert.ToDecimal(PBalance) : 0);
                 dtpPaymentDate.Value = GlobalData.GlobalVariables.CurrentDate;
+                if (CardPayment != null) cmbPaymode.Items.Add("CREDIT CARD");
                 cmbPaymode.SelectedIndex = 0;
+                if (type == "patientPayment") lblHeader.Text = "Patient Payment";
 
                 if (type == "groupeditPayment")
                 {
@@ -120,7 +128,7 @@ namespace DrateFen
                 }
                 amount = Math.Round(amount, 2);
 
-                if (type == "groupPayment")
+                if (type == "groupPayment" || type == "patientPayment")
                 {
                     decimal balance = ClsGeneral.IsNumeric(PBalance) ? Math.Round(Convert.ToDecimal(PBalance), 2) : 0;
                     if (amount > balance)
@@ -144,6 +152,19 @@ namespace DrateFen
                 objAR.CCRouteID = RouteID.Trim();
                 objAR.CreatedBy = GlobalData.GlobalVariables.UserRID;
                 objAR.RecordID = recordid.Trim();
+                if (mode == "CREDIT CARD")
+                {
+                    // The card is charged first; the payment is booked only once it is approved.
+                    CardPayment.txtCCAmt.Text = amount.ToString("0.00");
+                    ClsGeneral.BackGroundPopup(CardPayment);
+                    if (!CardPayment.ChargeAccTransSuccess)
+                    {
+                        this.Close();
+                        return;
+                    }
+                    objAR.CCRouteID = CardPayment.ChargeAccCCRouteID;
+                    objAR.CreditCardTransInfo = CardPayment.ChargeAccCCStr;
+                }
 
                 IsSaved = objAR.Patientpayment(objAR, type, GlobalData.GlobalVariables.RPH_RecordID);
                 if (IsSaved)

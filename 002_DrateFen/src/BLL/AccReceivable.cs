@@ -59,8 +59,9 @@ namespace DrateFen.BLL
 
         /// <summary>
         /// Books a payment. Type "" credits the patient's charge account (BillingID) with
-        /// AmountCredited. "groupPayment" records a payment for the group BillingID and its cash in
-        /// the ledger; "groupeditPayment" changes the amount, date and mode of the group payment
+        /// AmountCredited; "patientPayment" does so and records its cash in the ledger.
+        /// "groupPayment" records a payment for the group BillingID and its cash in the ledger;
+        /// "groupeditPayment" changes the amount, date and mode of the group payment
         /// RecordID, keeping the old row in Rx_ChargeAccPaymentHistory. Returns false when it
         /// could not be saved.
         /// </summary>
@@ -86,9 +87,11 @@ namespace DrateFen.BLL
                     return true;
                 }
 
-                DB.Query("insert into RX_ChargeAccTransaction(BillingID,PatientID,TransactionDate,Perticular,AmtDebited,AmtCredited,Remark,RoutID,Status,IsReturned,CreatedBy,CreatedDate) " +
-                    "values(@p0,@p1,@p2,@p3,0,@p4,@p5,@p6,1,0,@p7,getdate())",
+                DataTable dtCredit = DB.Query("insert into RX_ChargeAccTransaction(BillingID,PatientID,TransactionDate,Perticular,AmtDebited,AmtCredited,Remark,RoutID,Status,IsReturned,CreatedBy,CreatedDate) " +
+                    "values(@p0,@p1,@p2,@p3,0,@p4,@p5,@p6,1,0,@p7,getdate()); select scope_identity() as RecordID",
                     obj.BillingID, obj.PatientId, payDate, obj.Perticular, amount, obj.PayRemark, obj.CCRouteID, obj.CreatedBy);
+                if (Type == "patientPayment")
+                    InsertLedger(obj, amount, dtCredit.Rows[0]["RecordID"]);
                 return true;
             }
             catch (Exception ex)
@@ -96,6 +99,15 @@ namespace DrateFen.BLL
                 Errorlog.WriteError("AccReceivable", "Patientpayment", ex.Message, ex);
                 return false;
             }
+        }
+
+        // The payment's cash in the ledger (Description 5), referring to its payment row.
+        private static DataTable InsertLedger(AccReceivable obj, decimal amount, object RefID)
+        {
+            return DB.Query("insert into POS_CashLedger(ItemNo,Itemdesc,[Description],Debit,Credit,PaymentModeDesc,Remark,RefID,RoutID,ChargeAccCCStr,ComputerName,CreatedBy,CreatedDate) " +
+                "values(@p0,@p1,5,0,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,getdate()); select scope_identity() as RecordID",
+                obj.PatientId, obj.Perticular, amount, obj.Paymode, obj.PayRemark, RefID, obj.CCRouteID, obj.CreditCardTransInfo,
+                GlobalData.GlobalVariables.ComputerName, obj.CreatedBy);
         }
 
         // The group's payment row, its cash in the ledger and the log row that a later delete of
@@ -112,10 +124,7 @@ namespace DrateFen.BLL
                     obj.BillingID, obj.PatientId, payDate, obj.Perticular, amount, obj.PayRemark, obj.CreatedBy);
                 groupRecordID = Convert.ToInt64(dtGroup.Rows[0]["RecordID"]).ToString();
 
-                DataTable dtLedger = DB.Query("insert into POS_CashLedger(ItemNo,Itemdesc,[Description],Debit,Credit,PaymentModeDesc,Remark,RefID,RoutID,ChargeAccCCStr,ComputerName,CreatedBy,CreatedDate) " +
-                    "values(@p0,@p1,5,0,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,getdate()); select scope_identity() as RecordID",
-                    obj.PatientId, obj.Perticular, amount, obj.Paymode, obj.PayRemark, groupRecordID, obj.CCRouteID, obj.CreditCardTransInfo,
-                    GlobalData.GlobalVariables.ComputerName, obj.CreatedBy);
+                DataTable dtLedger = InsertLedger(obj, amount, groupRecordID);
                 ledgerRecordID = Convert.ToInt64(dtLedger.Rows[0]["RecordID"]).ToString();
 
                 DB.Query("insert into POS_tTransation(TransationId,RefID,Description,CreateDate,CreateBy,RphID) values(14,@p0,@p1,getdate(),@p2,@p3)",

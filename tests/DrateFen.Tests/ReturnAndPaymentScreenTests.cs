@@ -1,0 +1,102 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DrateFen.BLL;
+using DrateFen.Controls;
+using GlobalData;
+using Xunit;
+using static DrateFen.Tests.FormMembers;
+
+namespace DrateFen.Tests
+{
+    // The Return, Delivery Payment and Charge Acc Payment screens, opened as the menu opens them.
+    public class ReturnAndPaymentScreenTests
+    {
+        public ReturnAndPaymentScreenTests()
+        {
+            FreshDatabase.Create();
+            GlobalVariables.ComputerName = "POS-1";
+            GlobalVariables.UserRID = "1";
+            GlobalVariables.RPH_RecordID = "1";
+            GlobalVariables.Rph = "JS";
+            GlobalVariables.CurrentDate = DateTime.Today;
+            GlobalVariables.StoreID = "";
+            GlobalVariables.SiteID = "";
+            GlobalVariables.PaymentGatway = "0";
+            GlobalVariables.RegularRecPrintNo = "";
+            GlobalVariables.ChgAccPaymentRecPrintNo = "";
+            GlobalVariables.POSPrinter = "";
+        }
+
+        // A key typed into a text box, as the keyboard raises it.
+        private static void Type(Control box, char key)
+        {
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs(key) });
+        }
+
+        // ADAMS, ANN with a charge account that owes 30.25.
+        private static void ChargedPatient()
+        {
+            string patient = DB.Query("insert into RX_Patient(LName,FName,PName,ChargeAccount,status) values('ADAMS','ANN','ADAMS, ANN',1,1); select scope_identity() as id").Rows[0]["id"].ToString();
+            string billing = DB.Query("insert into RX_Billing(PatientID,BillingType,Name,Status) values(@p0,'Individual','ADAMS, ANN',1); select scope_identity() as id", patient).Rows[0]["id"].ToString();
+            DB.Query("insert into RX_ChargeAccTransaction(isreturned,transtype,BillingID,PatientID,Perticular,TransactionDate,AmtDebited,AmtCredited,Status,CreatedDate) values(0,1,@p0,@p1,'New Rx# 100',getdate(),30.25,0,1,getdate())",
+                billing, patient);
+        }
+
+        // Picks ADAMS in the charge-account screen and pays the amount in the payment popup.
+        private static ClosingPopups PayChargeAccount(ChargeAccPayment form, string amount)
+        {
+            ClosingPopups popups = new ClosingPopups(form, f =>
+            {
+                if (!(f is PatientPayment)) return false;
+                PatientPayment pay = (PatientPayment)f;
+                pay.BeginInvoke((MethodInvoker)(() =>
+                {
+                    pay.txtPaymentAmt.Text = amount;
+                    Field<Button>(pay, "btnSave").PerformClick();
+                    if (!pay.IsSaved) pay.Close();
+                }));
+                return true;
+            });
+            using (popups)
+            {
+                form.Show();
+                SearchCombo box = Field<SearchCombo>(form, "txtPatient");
+                box.TextBox1.Text = "ADAMS";
+                Type(box.TextBox1, '\r');
+                Call(form, "txtPatient_Leave", box, EventArgs.Empty);
+                Field<Button>(form, "btnPayment").PerformClick();
+            }
+            return popups;
+        }
+
+        [Fact]
+        public void AChargeAccountBalanceIsPaidInCash()
+        {
+            ChargedPatient();
+            ChargeAccPayment form = new ChargeAccPayment();
+            ClosingPopups popups = PayChargeAccount(form, "10.00");
+
+            Assert.Contains("Payment Saved Successfully..!!", popups.Messages);
+            Assert.Equal("$ 20.25", Field<Label>(form, "lblBalance").Text);
+            DataTable ledger = DB.Query("select ItemNo, Credit, PaymentModeDesc from POS_CashLedger where [Description] = 5");
+            Assert.Equal(1, ledger.Rows.Count);
+            Assert.Equal(10.00m, Convert.ToDecimal(ledger.Rows[0]["Credit"]));
+            Assert.Equal("CASH", ledger.Rows[0]["PaymentModeDesc"].ToString());
+            form.Close();
+        }
+
+        [Fact]
+        public void AChargeAccountPaymentAboveTheBalanceIsRefused()
+        {
+            ChargedPatient();
+            ChargeAccPayment form = new ChargeAccPayment();
+            ClosingPopups popups = PayChargeAccount(form, "40.00");
+
+            Assert.Contains("Payment amount can not be more than the balance amount $ 30.25..!!", popups.Messages);
+            Assert.Equal(0, DB.Query("select * from POS_CashLedger").Rows.Count);
+            form.Close();
+        }
+    }
+}
