@@ -318,7 +318,7 @@ namespace DrateFen
         {
             try
             {
-                if (IsReturnedTransaction)
+                if (IsReturnedTransaction || OnDeliveryPaid > 0)
                     return;
                 if (BillNumber != "0" && BillNumber != "")
                 {

@@ -71,6 +71,7 @@ namespace DrateFen
         private decimal CashAmount = 0;
         public decimal Balance = 0;
         public decimal CashPaid = 0;
+        // The amount of a bill sold On Delivery that is paid here: BillNumber is that bill.
         public decimal OnDeliveryPaid = 0;
         public decimal CreditCardPaid = 0;
         public decimal ChequePaid = 0;
@@ -388,7 +389,7 @@ namespace DrateFen
                 txtPatient.Leave += new EventHandler(txtPatient_Leave);
                 this.Icon = DrateFen.Properties.Resources.Pos;
                 paidcashcounter = 0;
-                BillNumber = "0";
+                if (OnDeliveryPaid == 0) BillNumber = "0";
                 IspaymentMaid = 0;
                 PaymentMaidMode = "";
                 // Config is also created lazily in txtCard_KeyPress, in case a key arrives before

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using DrateFen.Controls;
+using DrateFen.POS;
 using GlobalData;
 using Xunit;
 using static DrateFen.Tests.FormMembers;
@@ -97,6 +98,63 @@ namespace DrateFen.Tests
             Assert.Contains("Payment amount can not be more than the balance amount $ 30.25..!!", popups.Messages);
             Assert.Equal(0, DB.Query("select * from POS_CashLedger").Rows.Count);
             form.Close();
+        }
+
+        // Rx# 1007 of DOE, JANE, filled and waiting for pickup, cash price 12.50.
+        private static void RxWaiting()
+        {
+            DB.Query("insert into RX_Patient(LName,FName,PName,status) values('DOE','JANE','DOE, JANE',1)");
+            DB.Query("insert into RX_Drug(Drug_Name,Tax) values('AMOXICILLIN 500MG',0)");
+            DB.Query("insert into RX_Process(RxPrintID,rxSearchid,PatientID,DrugID,InsurancePlanID,Qty,Total,Copay,RxStatus,Dispense_Status) values(1007,'100700',1,1,0,30,12.50,0,3,2)");
+        }
+
+        // Answers the payment screen with cash for the amount given.
+        private static Func<Form, bool> PayCash(string amount)
+        {
+            return f =>
+            {
+                if (!(f is POS_Payment)) return false;
+                POS_Payment pay = (POS_Payment)f;
+                pay.BeginInvoke((MethodInvoker)(() =>
+                {
+                    pay.txtCashAmount.Text = amount;
+                    Field<Button>(pay, "button15").PerformClick();
+                }));
+                return true;
+            };
+        }
+
+        [Fact]
+        public void ABillSoldOnDeliveryIsPaidInCashAndItsRxPickedUp()
+        {
+            RxWaiting();
+            using (RxPOSForm pos = new RxPOSForm())
+            using (new ClosingPopups(pos))
+            {
+                pos.Show();
+                pos.txtItemSku.Text = "1007-00";
+                Field<Button>(pos, "btn__Search").PerformClick();
+                Field<Button>(pos, "btnOnDelivery").PerformClick();
+            }
+            Assert.Equal("3", DB.Query("select Dispense_Status from RX_Process").Rows[0][0].ToString());
+
+            OnDeliveryPayment form = new OnDeliveryPayment();
+            using (new ClosingPopups(form, PayCash("12.50")))
+            {
+                form.Show();
+                DataGridView bills = Field<DataGridView>(form, "dgvBills");
+                Assert.Equal(1, bills.Rows.Count);
+                Assert.Equal(12.50m, Convert.ToDecimal(bills.Rows[0].Cells["Amount"].Value));
+                Field<Button>(form, "btnPayment").PerformClick();
+                Assert.Equal(0, bills.Rows.Count);
+            }
+            form.Close();
+            DataTable paid = DB.Query("select POSID, PaymentType, Amount from pos_payment");
+            Assert.Equal(1, paid.Rows.Count);
+            Assert.Equal("CASH", paid.Rows[0]["PaymentType"].ToString());
+            Assert.Equal(1, DB.Query("select * from POS_Pos").Rows.Count);
+            Assert.Equal("1", DB.Query("select Dispense_Status from RX_Process").Rows[0][0].ToString());
+            Assert.Equal(1, DB.Query("select * from tTransactions where TransID = 35 and [Desc] = 'PickedUp'").Rows.Count);
         }
     }
 }

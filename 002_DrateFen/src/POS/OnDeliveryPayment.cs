@@ -1,45 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
+using DrateFen.BLL;
+using DrateFen.BLL.POS;
+using GlobalData;
 
 namespace DrateFen.POS
 {
     /// <summary>
-    /// Delivery Payment menu. Its callers need only the form: Tag = true so MDIPOS.LoadForm shows it,
-    /// and the title of its menu item.
+    /// Delivery Payment menu: the bills sold On Delivery that have no payment yet. The bill picked
+    /// is paid through POS_Payment, and its Rx lines then move from on delivery to picked up.
     /// </summary>
-    public class OnDeliveryPayment : Form
+    public partial class OnDeliveryPayment : Form
     {
-        private Label label1;
-
         public OnDeliveryPayment()
         {
             Tag = true;
             InitializeComponent();
         }
 
-        private void InitializeComponent()
+        private void OnDeliveryPayment_Load(object sender, EventArgs e)
         {
-            this.label1 = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(4, 11);
-            this.label1.Name = "label1";
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Delivery Payment";
-            // 
-            // OnDeliveryPayment
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(968, 585);
-            this.Controls.Add(this.label1);
-            this.Name = "OnDeliveryPayment";
-            this.Text = "Delivery Payment";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            try
+            {
+                this.Icon = DrateFen.Properties.Resources.Pos;
+                FillBills();
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("OnDeliveryPayment", "OnDeliveryPayment_Load", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        private void FillBills()
+        {
+            dgvBills.DataSource = DB.Query("select p.RecordID as 'Bill No', convert(varchar(10),p.CreatedDate,101) as 'Date', isnull(pt.PName,'') as 'Patient', " +
+                "p.AmountToCollect as 'Amount' from POS_Pos p left join RX_Patient pt on pt.RecordID = p.PatientID " +
+                "where p.OnDelivery = 1 and not exists (select 1 from pos_payment y where y.POSID = p.RecordID) order by p.RecordID");
+        }
+
+        private void btnPayment_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (dgvBills.CurrentRow == null)
+                {
+                    Validation.v.MsgBox("Please select a bill..!!");
+                    return;
+                }
+                string bill = dgvBills.CurrentRow.Cells["Bill No"].Value.ToString();
+                DataTable dtBill = DB.Query("select AmountToCollect, isnull(PatientID,'0') as PatientID from POS_Pos where RecordID = @p0", bill);
+                POSParent parent = new POSParent();
+                parent.AmountToCollect = Convert.ToDecimal(dtBill.Rows[0]["AmountToCollect"]);
+                parent.PatientID = dtBill.Rows[0]["PatientID"].ToString();
+                List<POSChild> lines = new List<POSChild>();
+                foreach (DataRow row in DB.Query("select isnull(RxUniqueID,'') as RxUniqueID from POS_PosDetail where POSID = @p0", bill).Rows)
+                {
+                    POSChild line = new POSChild();
+                    line.RxID = row["RxUniqueID"].ToString();
+                    lines.Add(line);
+                }
+                parent.PosChilds = lines.ToArray();
+
+                POS_Payment frmPayment = new POS_Payment();
+                frmPayment.obj_Parent = parent;
+                frmPayment.BillNumber = bill;
+                frmPayment.OnDeliveryPaid = parent.AmountToCollect;
+                frmPayment.CurrentPatientID = parent.PatientID;
+                frmPayment.thermalprinter = GlobalVariables.POSPrinter;
+                ClsGeneral.BackGroundPopup(frmPayment);
+                if (frmPayment.IspaymentMaid == 1) PickedUp(bill);
+                FillBills();
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("OnDeliveryPayment", "btnPayment_Click", ex.Message, ex);
+                Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The bill's Rx lines still on delivery are picked up now, as the sale of a bill marks
+        /// them.
+        /// </summary>
+        private void PickedUp(string BillNo)
+        {
+            foreach (DataRow row in DB.Query("select r.RecordID from POS_PosDetail d inner join RX_Process r on r.RecordID = d.RxID where d.POSID = @p0 and r.Dispense_Status = 3", BillNo).Rows)
+            {
+                DB.Query("insert into ttransactions (rphid,TransID,RefID,[Desc],CreatedDate,CreatedBy) values(@p0,35,@p1,'PickedUp',getdate(),@p2); " +
+                    "update rx_process set dispense_status = '1',PickupDate=getdate() where RecordID=@p1",
+                    GlobalVariables.RPH_RecordID, row["RecordID"], GlobalVariables.UserRID);
+            }
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
     }
 }
