@@ -156,5 +156,57 @@ namespace DrateFen.Tests
             Assert.Equal("1", DB.Query("select Dispense_Status from RX_Process").Rows[0][0].ToString());
             Assert.Equal(1, DB.Query("select * from tTransactions where TransID = 35 and [Desc] = 'PickedUp'").Rows.Count);
         }
+
+        // A cash bill of ASPIRIN 2.50 and BANDAGE 4.00 sold at the POS screen in exact cash.
+        private static void CashBillOfTwoItems()
+        {
+            DB.Query("insert into POS_OneClickItem(ItemName,BarCode,UPC,Price,Tax,Is_active,IsDispalyOnPOS,Qty_In_Hand) values('ASPIRIN 100','0001','',2.50,0,1,1,10)");
+            DB.Query("insert into POS_OneClickItem(ItemName,BarCode,UPC,Price,Tax,Is_active,IsDispalyOnPOS,Qty_In_Hand) values('BANDAGE','0002','',4.00,0,1,1,10)");
+            using (RxPOSForm pos = new RxPOSForm())
+            using (new ClosingPopups(pos))
+            {
+                pos.Show();
+                foreach (string code in new[] { "0001", "0002" })
+                {
+                    pos.txtItemSku.Text = code;
+                    Field<Button>(pos, "btn__Search").PerformClick();
+                }
+                Field<Button>(pos, "button2").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void OneLineOfACashBillIsReturnedInCashAndCannotBeReturnedTwice()
+        {
+            CashBillOfTwoItems();
+            POSEdit form = new POSEdit();
+            ClosingPopups popups = new ClosingPopups(form, PayCash("4.00"));
+            using (popups)
+            {
+                form.Show();
+                Field<TextBox>(form, "txtBillNo").Text = "1";
+                Field<Button>(form, "btnSearch").PerformClick();
+                DataGridView items = Field<DataGridView>(form, "dgvItems");
+                Assert.Equal(2, items.Rows.Count);
+                Assert.Equal(1, Field<DataGridView>(form, "dgvPayments").Rows.Count);
+                items.Rows[1].Cells["Select"].Value = true;
+                Field<Button>(form, "btnReturn").PerformClick();
+                Assert.Equal("Returned", items.Rows[1].Cells["Status"].Value.ToString());
+
+                items.Rows[1].Cells["Select"].Value = true;
+                Field<Button>(form, "btnReturn").PerformClick();
+            }
+            form.Close();
+            Assert.Contains("'BANDAGE' is already returned..!!", popups.Messages);
+            DataTable lines = DB.Query("select isnull(ReturnStatus,0) as ReturnStatus from POS_PosDetail order by RecordID");
+            Assert.Equal("0", lines.Rows[0]["ReturnStatus"].ToString());
+            Assert.Equal("1", lines.Rows[1]["ReturnStatus"].ToString());
+            DataTable refund = DB.Query("select PaymentType, Amount, BatchDesc from pos_payment where IsReturned = 1");
+            Assert.Equal(1, refund.Rows.Count);
+            Assert.Equal("CASH", refund.Rows[0]["PaymentType"].ToString());
+            Assert.Equal(4.00m, Convert.ToDecimal(refund.Rows[0]["Amount"]));
+            DataTable ledger = DB.Query("select Debit from POS_CashLedger where BatchDesc = @p0", refund.Rows[0]["BatchDesc"]);
+            Assert.Equal(4.00m, Convert.ToDecimal(ledger.Rows[0]["Debit"]));
+        }
     }
 }
