@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.BLL;
+using DrateFen.BLL.POS;
 using DrateFen.Controls;
 using DrateFen.POS;
 using GlobalData;
@@ -207,6 +209,61 @@ namespace DrateFen.Tests
             Assert.Equal(4.00m, Convert.ToDecimal(refund.Rows[0]["Amount"]));
             DataTable ledger = DB.Query("select Debit from POS_CashLedger where BatchDesc = @p0", refund.Rows[0]["BatchDesc"]);
             Assert.Equal(4.00m, Convert.ToDecimal(ledger.Rows[0]["Debit"]));
+        }
+
+        // Picks a tender of the payment screen, as a click on its row does.
+        private static void PickTender(POS_Payment pay, string type)
+        {
+            DataGridView grid = Field<DataGridView>(pay, "dgvDisplayPrint1");
+            foreach (DataGridViewRow row in grid.Rows)
+                if (row.Cells["type"].Value.ToString() == type)
+                    Call(pay, "dgvRecords_CellClick", grid, new DataGridViewCellEventArgs(0, row.Index));
+        }
+
+        // Answers the payment screen with the card at the terminal.
+        private static bool PayByCard(Form f)
+        {
+            if (!(f is POS_Payment)) return false;
+            POS_Payment pay = (POS_Payment)f;
+            pay.BeginInvoke((MethodInvoker)(() =>
+            {
+                PickTender(pay, "Credit Card");
+                Field<Button>(pay, "btnCCOk").PerformClick();
+            }));
+            return true;
+        }
+
+        [Fact]
+        public void APaxCardBillIsVoidedAtTheTerminal()
+        {
+            GlobalVariables.PaymentGatway = "2";
+            GlobalVariables.harddiskid = "HD-POS-1";
+            GlobalVariables.EsignImagePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "DrateFenEsign");
+            DB.Query("insert into PCChargeUser (harddiskid, ComputerName, ProcessorType, PaxCommType, PaxTimeOut, PaxDestIP, PaxDestPort) values (@p0, @p1, 2, 'TCP', '60000', '127.0.0.1', '10009')",
+                GlobalVariables.harddiskid, GlobalVariables.ComputerName);
+            // A bill paid by card at the terminal.
+            POSParent parent = new POSParent { AmountToCollect = 6.50m, SubTotal = 6.50m, CreatedBy = 1, ModifiedBy = 1 };
+            parent.PosChilds = new[] { new POSChild { RxID = "OTC9", OTCRecordID = "0", Description = "BANDAGE", Qty = 1, UnitPrice = 6.50m, TotalAmount = 6.50m } };
+            POS_Payment sale = new POS_Payment { obj_Parent = parent };
+            using (new ClosingPopups(null, PayByCard))
+                ClsGeneral.BackGroundPopup(sale);
+            string saleRef = DB.Query("select RefNumber from pos_payment where POSID = @p0", sale.BillNumber).Rows[0][0].ToString();
+
+            POSEdit form = new POSEdit();
+            using (new ClosingPopups(form, PayByCard))
+            {
+                form.Show();
+                Field<TextBox>(form, "txtBillNo").Text = sale.BillNumber;
+                Field<Button>(form, "btnSearch").PerformClick();
+                Field<Button>(form, "btnVoid").PerformClick();
+            }
+            form.Close();
+            string[] last = System.IO.File.ReadAllLines(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "POSLinkTerminal.txt")).Last().Split('\t');
+            Assert.Equal("VOID", last[2]);
+            Assert.Equal("000000", last[6]);
+            Assert.Equal(saleRef, last[10]);
+            Assert.Equal("1", DB.Query("select ReturnStatus from POS_PosDetail where POSID = @p0", sale.BillNumber).Rows[0][0].ToString());
+            Assert.Equal(1, DB.Query("select * from pos_payment where POSID = @p0 and PaymentType = 'CCReturned'", sale.BillNumber).Rows.Count);
         }
     }
 }
