@@ -479,6 +479,10 @@ namespace DrateFen
                 {
                     if (frm.GetType().ToString().ToLower().Trim() == "DrateFen.RxPOSForm".ToLower().Trim())
                     {
+                        // Mono raises no Enter for a form (its Form.FireEnter does nothing), so the
+                        // POS screen's Enter handler runs here as the focus comes back to it.
+                        if (Type.GetType("Mono.Runtime") != null)
+                            ((RxPOSForm)frm).RxPOSForm_Enter(frm, EventArgs.Empty);
                         ((RxPOSForm)frm).txtItemSku.Focus();
                         ((RxPOSForm)frm).txtItemSku.Select();
                         break;

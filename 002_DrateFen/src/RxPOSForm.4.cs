@@ -785,7 +785,7 @@ namespace DrateFen
             }
         }
 
-        private void RxPOSForm_Enter(object sender, EventArgs e)
+        internal void RxPOSForm_Enter(object sender, EventArgs e)
         {
             MemoryManagement.FlushMemory();
             if (GlobalData.GlobalVariables.Isdeptadded)

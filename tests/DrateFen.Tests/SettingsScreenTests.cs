@@ -67,10 +67,9 @@ namespace DrateFen.Tests
                 }
                 Assert.Equal(2, FormMembers.Field<DataGridView>(screen, "dgvDept").Rows.Count);
 
-                // The POS screen's Enter handler, as Windows runs it when the focus comes back to
-                // the screen (Mono raises no Enter for a form inside another).
+                // Home takes the screen away and gives the POS screen back.
+                FormMembers.Field<ToolStripMenuItem>(mdi, "toolStripMenuItem1").PerformClick();
                 RxPOSForm pos = FormMembers.Field<RxPOSForm>(mdi, "ObjPOSForm");
-                FormMembers.Call(pos, "RxPOSForm_Enter", pos, EventArgs.Empty);
                 Assert.Equal(new[] { "GROCERY", "SNACKS" }, FormMembers.Field<Panel>(pos, "__panel3").Controls.Cast<Control>().Select(c => c.Text));
             }
         }
