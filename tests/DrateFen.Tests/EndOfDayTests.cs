@@ -29,8 +29,9 @@ namespace DrateFen.Tests
                 GlobalVariables.harddiskid, GlobalVariables.ComputerName);
         }
 
-        // A bill of one item paid on the Payment screen: $20 cash on the keypad, or the PAX card.
-        private static POS_Payment Sell(decimal amount, bool cash)
+        // A bill of one item paid on the Payment screen: $20 cash on the keypad, or the PAX card
+        // (for the amount given, or the whole bill).
+        private static POS_Payment Sell(decimal amount, bool cash, string card = null)
         {
             POSParent bill = new POSParent { SubTotal = amount, AmountToCollect = amount, CreatedBy = 1, ModifiedBy = 1 };
             bill.PosChilds = new[] { new POSChild { RxID = "OTC1", OTCRecordID = "0", Description = "BANDAGES", Qty = 1, UnitPrice = amount, TotalAmount = amount, CreatedBy = 1, ModifiedBy = 1 } };
@@ -52,6 +53,7 @@ namespace DrateFen.Tests
                     foreach (DataGridViewRow row in tenders.Rows)
                         if (row.Cells["type"].Value.ToString() == "Credit Card")
                             Call(payment, "dgvRecords_CellClick", tenders, new DataGridViewCellEventArgs(0, row.Index));
+                    if (card != null) payment.txtCCAmt.Text = card;
                     Field<Button>(payment, "btnCCOk").PerformClick();
                 }
                 payment.Hide();
@@ -66,6 +68,15 @@ namespace DrateFen.Tests
             Assert.True(opening.InsertCash(opening, "1"));
             Sell(13.72m, true);
             Sell(10.50m, false);
+            // A bill paid 4.00 by card and then cancelled: the card sale is voided.
+            POS_Payment cancelled = Sell(20m, false, "4.00");
+            using (new ClosingPopups(cancelled, f =>
+            {
+                if (!(f is BelmeRixYesNoPopup)) return false;
+                ((BelmeRixYesNoPopup)f).btnYes.PerformClick();
+                return true;
+            }))
+                cancelled.Close();
 
             string expected = null;
             EODClosed eod = new EODClosed();

@@ -114,10 +114,11 @@ namespace DrateFen.BLL.POS
 
         /// <summary>
         /// The daily batch between two dates (MM/dd/yyyy, both whole days): every tender of a bill
-        /// (POS_Payment; a returned one as "Returned Bill No n" in Debit) and every drawer entry
-        /// of the cash ledger other than the sold lines. UserID and PCName "0" take every user and
-        /// every computer. A bill's discount stands on its first tender, a return's (its returned
-        /// lines') on the first tender of that return.
+        /// that stands (POS_Payment, voided ones and their -Void rows left out; a returned one as
+        /// "Returned Bill No n" in Debit) and every drawer entry of the cash ledger other than the
+        /// sold lines. UserID and PCName "0" take every user and every computer. A bill's discount
+        /// stands on its first tender, a return's (its returned lines') on the first tender of that
+        /// return.
         /// </summary>
         public DataTable GetBatchData(string FromDate, string ToDate, string UserID, string PCName)
         {
@@ -130,7 +131,7 @@ namespace DrateFen.BLL.POS
                 "then isnull((select sum(d.Discount) from POS_PosDetail d where d.POSID = p.POSID and d.RxUniqueID in (select c.ItemNo from POS_CashLedger c where c.BillNo = p.POSID and c.BatchDesc = p.BatchDesc)),0) " +
                 "else isnull(pos.Discount,0) end else 0 end as Discount, " +
                 "isnull(p.PaymentType,'') as TerminalType, isnull(pos.PaymentDesc,'') as PayMode " +
-                "from POS_Payment p left join POS_Pos pos on pos.RecordID = p.POSID";
+                "from POS_Payment p left join POS_Pos pos on pos.RecordID = p.POSID where isnull(p.Isvoid,0) = 0 and p.PaymentType not like '%-Void'";
             string ledger = "select l.CreatedDate, l.ComputerName, l.CreatedBy, " +
                 "case when isnull(l.Itemdesc,'') != '' then l.Itemdesc " +
                 "when l.[Description] = 3 then 'Opening Bal Set' " +
