@@ -650,10 +650,11 @@ namespace DrateFen
         {
             // Only bills with ReturnStatus = 1 are listed, filtered by CreatedDate, the bill date,
             // not by the return date. SNo numbers the rows newest return first. Style 101 turns
-            // both dates into mm/dd/yyyy text. The aliases are the column names that dgvsetting
-            // and the Crystal report rely on.
+            // both dates into mm/dd/yyyy text, and cuts CreatedDate to its day before the BETWEEN,
+            // so every bill of the To day is included. The aliases are the column names that
+            // dgvsetting and the Crystal report rely on.
             string str = "select Row_Number() Over(order by ModifiedDate desc ) as 'SNo', description as 'Description',POSID BillNo,convert(varchar(50),CreatedDate,101) as BillDate,TotalAmount as 'Bill Amt',convert(varchar(50),ModifiedDate,101) as 'Returned Date' from dbo.POS_PosDetail where ReturnStatus = 1 " +
-                        " and CONVERT(DATETIME,CreatedDate) BETWEEN CONVERT(DATETIME, '" + dtpFrom.Value.ToString("MM/dd/yyyy") + "') AND CONVERT(DATETIME, '" + dtpTo.Value.ToString("MM/dd/yyyy") + "')"; 
+                        " and CONVERT(DATETIME,CONVERT(varchar,CreatedDate,101)) BETWEEN CONVERT(DATETIME, '" + dtpFrom.Value.ToString("MM/dd/yyyy") + "') AND CONVERT(DATETIME, '" + dtpTo.Value.ToString("MM/dd/yyyy") + "')"; 
 
 
             dt = DB.GetData(str);

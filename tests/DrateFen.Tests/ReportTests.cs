@@ -78,7 +78,8 @@ namespace DrateFen.Tests
 
             using (ReturnedRxReport form = new ReturnedRxReport())
             {
-                SetRange(form, Day.AddDays(-1), Day.AddDays(1));
+                // To is the return's own day, as the screen opens on today.
+                SetRange(form, Day.AddDays(-1), Day);
                 Call(form, "getdata", false);
                 ClosingDialogs(() => Call(form, "PrintEODReport"));
 
