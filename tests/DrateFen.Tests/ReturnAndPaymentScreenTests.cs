@@ -141,18 +141,25 @@ namespace DrateFen.Tests
             Assert.Equal("3", DB.Query("select Dispense_Status from RX_Process").Rows[0][0].ToString());
 
             OnDeliveryPayment form = new OnDeliveryPayment();
-            using (new ClosingPopups(form, PayCash("12.50")))
+            string change = null;
+            using (new ClosingPopups(form, f =>
+            {
+                if (f is ChangePopUp) change = ((ChangePopUp)f).label1.Text;
+                return PayCash("20.00")(f);
+            }))
             {
                 form.Show();
                 DataGridView bills = Field<DataGridView>(form, "dgvBills");
                 Assert.Equal(1, bills.Rows.Count);
                 Assert.Equal(12.50m, Convert.ToDecimal(bills.Rows[0].Cells["Amount"].Value));
+                Assert.Equal("DOE, JANE", bills.Rows[0].Cells["Patient"].Value);
                 Field<Button>(form, "btnPayment").PerformClick();
                 Assert.Equal(0, bills.Rows.Count);
             }
             form.Close();
-            DataTable paid = DB.Query("select POSID, PaymentType, Amount from pos_payment");
-            Assert.Equal(1, paid.Rows.Count);
+            Assert.Equal("Change Due = 7.50", change);
+            DataTable paid = DB.Query("select POSID, PaymentType, Amount from pos_payment order by RecordID");
+            Assert.Equal(2, paid.Rows.Count);
             Assert.Equal("CASH", paid.Rows[0]["PaymentType"].ToString());
             Assert.Equal(1, DB.Query("select * from POS_Pos").Rows.Count);
             Assert.Equal("1", DB.Query("select Dispense_Status from RX_Process").Rows[0][0].ToString());

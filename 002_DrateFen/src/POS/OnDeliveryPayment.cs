@@ -9,8 +9,9 @@ using GlobalData;
 namespace DrateFen.POS
 {
     /// <summary>
-    /// Delivery Payment menu: the bills sold On Delivery that have no payment yet. The bill picked
-    /// is paid through POS_Payment, and its Rx lines then move from on delivery to picked up.
+    /// Delivery Payment menu: the bills sold On Delivery that have no payment yet, with the patient
+    /// of the bill or of its Rx lines. The bill picked is paid through POS_Payment, the change due
+    /// shown as the POS screen shows it, and its Rx lines then move from on delivery to picked up.
     /// </summary>
     public partial class OnDeliveryPayment : Form
     {
@@ -37,7 +38,8 @@ namespace DrateFen.POS
         private void FillBills()
         {
             dgvBills.DataSource = DB.Query("select p.RecordID as 'Bill No', convert(varchar(10),p.CreatedDate,101) as 'Date', isnull(pt.PName,'') as 'Patient', " +
-                "p.AmountToCollect as 'Amount' from POS_Pos p left join RX_Patient pt on pt.RecordID = p.PatientID " +
+                "p.AmountToCollect as 'Amount' from POS_Pos p left join RX_Patient pt on pt.RecordID = isnull(nullif(p.PatientID,0), " +
+                "(select max(r.PatientID) from POS_PosDetail d inner join RX_Process r on r.RecordID = d.RxID where d.POSID = p.RecordID)) " +
                 "where p.OnDelivery = 1 and not exists (select 1 from pos_payment y where y.POSID = p.RecordID) order by p.RecordID");
         }
 
@@ -72,6 +74,12 @@ namespace DrateFen.POS
                 frmPayment.thermalprinter = GlobalVariables.POSPrinter;
                 ClsGeneral.BackGroundPopup(frmPayment);
                 if (frmPayment.IspaymentMaid == 1) PickedUp(bill);
+                if (frmPayment.Balance < 0)
+                {
+                    var cp = new ChangePopUp();
+                    cp.label1.Text = "Change Due = " + string.Format("{0:0.00}", frmPayment.Balance * -1);
+                    cp.ShowDialog();
+                }
                 FillBills();
             }
             catch (Exception ex)
