@@ -407,8 +407,7 @@ namespace DrateFen
 
         /// <summary>
         /// Overwrites the one-click item's stored tax rate with the rate chosen in the POSTax form,
-        /// then adds the line with tax on the full current amount. No discount is subtracted before
-        /// tax here.
+        /// then adds the line with tax on the current amount less the line's discount.
         /// </summary>
         private void SetOneClickTax(POSTax frm, string deptname, string deptID, int rowid)
         {
@@ -418,6 +417,9 @@ namespace DrateFen
 
                 decimal ttlamt = Convert.ToDecimal(frm.CurrentAmount);
                 decimal taxamt = 0; ;
+                // The discount applies before tax, in money as on the department line.
+                decimal OriginamT = frm.DiscountType == "$" ? Convert.ToDecimal(frm.DiscountAmount) : (ttlamt * Convert.ToDecimal(frm.DiscountAmount)) / 100;
+                ttlamt = ttlamt - OriginamT;
 
 
                 // The item id must be numeric before it is placed in the update statement.
@@ -458,7 +460,7 @@ namespace DrateFen
 
                 dgvRecords.Rows[rowid].Cells["Total"].Value = "$ " + string.Format("{0:0.00}", Convert.ToDouble(ttlamt));
 
-                dgvRecords.Rows[rowid].Cells["Discount"].Value = "$ " + string.Format("{0:0.00}", Convert.ToDouble(frm.DiscountAmount));
+                dgvRecords.Rows[rowid].Cells["Discount"].Value = "$ " + string.Format("{0:0.00}", Convert.ToDouble(OriginamT));
                 dgvRecords.Rows[rowid].Cells["Tax"].Value = "$ " + string.Format("{0:0.00}", Convert.ToDouble(taxamt)).ToString();
                 dgvRecords.Rows[rowid].Cells["DisType"].Value = frm.DiscountType;
 

@@ -166,6 +166,53 @@ namespace DrateFen.Tests
             }
         }
         [Fact]
+        public void TheRxOfAPosBillAreListedAndSignedWithoutAPatientChosen()
+        {
+            PharmacyWithPadAndOneRx();
+            DB.Query("insert into RX_Process(RxPrintID,rxSearchid,PatientID,DrugID,InsurancePlanID,Fill_Date,Qty,Total,RxStatus,Dispense_Status,IsEsigned) values(1008,'100800',1,1,0,@p0,10,4.00,3,2,0)", DateTime.Today);
+            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
+            using (Rx_Esign form = new Rx_Esign { arrRxID = "1,2" })
+            {
+                // As the POS screen's Rx E-Sign button opens it for a bill of both Rx.
+                form.Show();
+                WaitFor(() => Field<Button>(form, "btn__Save").Enabled);
+                Assert.Equal(2, Field<DataGridView>(form, "dgvSearch").Rows.Count);
+                Field<Button>(form, "btnSelectAll").PerformClick();
+                Topaz.SigPlusNET pad = Field<Topaz.SigPlusNET>(form, "sigPlusNET1");
+                Pen(pad, 85, 110);
+                Sign(pad);
+                Field<Button>(form, "btn__Save").PerformClick();
+
+                Assert.Contains("Signature saved successfully.", popups.Messages);
+                Assert.Equal(2, DB.Query("select RecordID from RX_Process where IsEsigned=1").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void ABillSoldOnDeliveryAndSignedOnThePadStaysOnDelivery()
+        {
+            PharmacyWithPadAndOneRx();
+            GlobalVariables.EsignBeforePayment = "0";
+            using (RxPOSForm pos = new RxPOSForm())
+            using (new ClosingPopups(pos, f =>
+            {
+                if (!(f is EsignForm)) return false;
+                Sign(Field<Topaz.SigPlusNET>(f, "sigPlusNET1"));
+                Field<Button>(f, "btnSave").PerformClick();
+                return true;
+            }))
+            {
+                pos.Show();
+                pos.txtItemSku.Text = "1007-00";
+                Field<Button>(pos, "btn__Search").PerformClick();
+                Field<Button>(pos, "btnOnDelivery").PerformClick();
+            }
+            DataTable rx = DB.Query("select IsEsigned, Dispense_Status from RX_Process");
+            Assert.True(Convert.ToBoolean(rx.Rows[0]["IsEsigned"]));
+            Assert.Equal("3", rx.Rows[0]["Dispense_Status"].ToString());
+        }
+
+        [Fact]
         public void TheCheckoutSignatureMarksEveryRxOfTheBillAndRecordsTheHipaaNotice()
         {
             PharmacyWithPadAndOneRx();

@@ -204,11 +204,14 @@ namespace DrateFen.Tests
                 Assert.Equal("$ 0.54", Cell(form, 1, "Tax"));
                 Assert.Equal("$ 11.34", Cell(form, 1, "Total"));
 
-                // The item at 2.50 taxed 4 % instead of 8 %; the item keeps the new rate.
+                // The item, three at 2.50 less 10 %, taxed 4 % instead of 8 %: 4 % of 6.75 adds
+                // 0.27 and the discount stays 0.75. The item keeps the new rate.
+                ClickCell(form, 0, "Qty");
                 ClickCell(form, 0, "Tax");
-                Assert.Equal("$ 0.10", Cell(form, 0, "Tax"));
+                Assert.Equal("$ 0.75", Cell(form, 0, "Discount"));
+                Assert.Equal("$ 0.27", Cell(form, 0, "Tax"));
                 Assert.Equal(4m, Convert.ToDecimal(DB.Query("select Tax from POS_OneClickItem where BarCode='0001'").Rows[0][0]));
-                Assert.Equal("$ 13.94", Field<Label>(form, "lblPayAmount").Text);
+                Assert.Equal("$ 18.36", Field<Label>(form, "lblPayAmount").Text);
                 Assert.Empty(popups.Messages);
             }
         }

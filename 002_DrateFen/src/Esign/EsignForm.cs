@@ -15,7 +15,8 @@ namespace Esign
     /// gateway is not the PAX terminal). The caller gives the bill's Rx record ids (comma
     /// separated), their count and the amount paid; the patient signs on the pad and Save writes
     /// the signature as a JPEG under GlobalVariables.EsignImagePath and marks every Rx as e-signed
-    /// and picked up. A patient with no HIPAA record (rx_rphinfo) is asked for it too.
+    /// and picked up, or left on delivery when sold On Delivery. A patient with no HIPAA record
+    /// (rx_rphinfo) is asked for it too.
     /// </summary>
     public class EsignForm : Form
     {
@@ -117,8 +118,9 @@ namespace Esign
 
         /// <summary>
         /// Saves the signature and marks each Rx of the bill e-signed and picked up (one
-        /// transaction each); records the HIPAA acknowledgement when it was given. A pad without
-        /// a signature is refused and the form stays open.
+        /// transaction each); an Rx on delivery (3, a bill sold On Delivery) stays on delivery, as
+        /// in RxPOSForm.AfterPaymentSettings. Records the HIPAA acknowledgement when it was given.
+        /// A pad without a signature is refused and the form stays open.
         /// </summary>
         public void SaveMySignature()
         {
@@ -134,7 +136,7 @@ namespace Esign
                     long recordId = Convert.ToInt64(id.Trim());
                     DB.Query("Insert into ttransactions (rphid,TransID,RefID,[Desc],CreatedDate,CreatedBy) values(@p0,33,@p1,'Esigned',@p2,@p3)",
                         GlobalVariables.RPH_RecordID, recordId, GlobalVariables.CurrentDate, GlobalVariables.UserRID);
-                    DB.Query("update Rx_Process set dispense_status = '1',EsignImage=@p0,IsEsigned=1,PickupDate=@p1 where RecordId=@p2",
+                    DB.Query("update Rx_Process set dispense_status = case when dispense_status = 3 then 3 else 1 end,EsignImage=@p0,IsEsigned=1,PickupDate=@p1 where RecordId=@p2",
                         FileName, GlobalVariables.CurrentDateTime, recordId);
                 }
                 if (chkHipaa.Visible && chkHipaa.Checked)
