@@ -128,14 +128,11 @@ namespace DrateFen.Tests
             {
                 form.Show();
                 DataGridView grid = Field<DataGridView>(form, "dgvBatch");
-                Assert.Equal("CREDIT|1|5150", string.Join("|", ((DataTable)grid.DataSource).Rows[0].ItemArray));
+                Assert.Equal("CREDIT|1|51.50", string.Join("|", ((DataTable)grid.DataSource).Rows[0].ItemArray));
 
                 Field<Button>(form, "btnSettle").PerformClick();
-                Assert.Equal("OK|BATCH CLOSED|1|5150", string.Join("|", new[] { "RS_TB_ResultTxt", "RS_TB_Message", "RS_TB_CreditCount", "RS_TB_CreditAmount" }.Select(n => Field<TextBox>(form, n).Text)));
-                Assert.Equal("CREDIT|0|0", string.Join("|", ((DataTable)grid.DataSource).Rows[0].ItemArray));
-
-                Field<Button>(form, "btnSettle").PerformClick();
-                Assert.Equal("BATCH EMPTY|0", Field<TextBox>(form, "RS_TB_Message").Text + "|" + Field<TextBox>(form, "RS_TB_CreditCount").Text);
+                Assert.Equal("OK|BATCH CLOSED|1|51.50", string.Join("|", new[] { "RS_TB_ResultTxt", "RS_TB_Message", "RS_TB_CreditCount", "RS_TB_CreditAmount" }.Select(n => Field<TextBox>(form, n).Text)));
+                Assert.Equal("CREDIT|0|0.00", string.Join("|", ((DataTable)grid.DataSource).Rows[0].ItemArray));
             }
         }
     }

@@ -43,7 +43,15 @@ namespace DrateFen.POS.PCCharge
         }
 
         /// <summary>
-        /// The open batch, a line a tender with its count and amount (in cents) and the total.
+        /// The terminal's amount in cents in dollars: 4026 is 40.26.
+        /// </summary>
+        private static string Dollars(string cents)
+        {
+            return string.Format("{0:0.00}", Convert.ToDecimal(cents) / 100);
+        }
+
+        /// <summary>
+        /// The open batch, a line a tender with its count and amount and the total.
         /// </summary>
         private void ShowBatch()
         {
@@ -59,9 +67,9 @@ namespace DrateFen.POS.PCCharge
                 OpenBatch.Columns.Add("Type");
                 OpenBatch.Columns.Add("Count");
                 OpenBatch.Columns.Add("Amount");
-                OpenBatch.Rows.Add("CREDIT", rg.CreditCount, rg.CreditAmount);
-                OpenBatch.Rows.Add("DEBIT", rg.DebitCount, rg.DebitAmount);
-                OpenBatch.Rows.Add("TOTAL", rg.TotalRecord, rg.TransTotal);
+                OpenBatch.Rows.Add("CREDIT", rg.CreditCount, Dollars(rg.CreditAmount));
+                OpenBatch.Rows.Add("DEBIT", rg.DebitCount, Dollars(rg.DebitAmount));
+                OpenBatch.Rows.Add("TOTAL", rg.TotalRecord, Dollars(rg.TransTotal));
                 dgvBatch.DataSource = OpenBatch;
                 ClsGeneral.DgvSetting(dgvBatch, false, "Count,Amount", "");
             }
@@ -90,9 +98,9 @@ namespace DrateFen.POS.PCCharge
                     RS_TB_BatchNum.Text = br.BatchNum;
                     RS_TB_Message.Text = br.Message;
                     RS_TB_CreditCount.Text = br.CreditCount;
-                    RS_TB_CreditAmount.Text = br.CreditAmount;
+                    RS_TB_CreditAmount.Text = Dollars(br.CreditAmount);
                     RS_TB_DebitCount.Text = br.DebitCount;
-                    RS_TB_DebitAmount.Text = br.DebitAmount;
+                    RS_TB_DebitAmount.Text = Dollars(br.DebitAmount);
                     GB_Batch_Response.Visible = true;
                 }
             }
