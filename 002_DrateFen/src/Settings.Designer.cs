@@ -136,7 +136,7 @@ namespace DrateFen
             this.grpSignIn.Size = new System.Drawing.Size(450, 455);
             this.grpSignIn.TabIndex = 1;
             this.grpSignIn.TabStop = false;
-            this.grpSignIn.Text = "Read at sign-in: changes take effect at the next sign-in";
+            this.grpSignIn.Text = "Read at start: changes take effect at the next start";
             // 
             // grpAtOnce
             // 

@@ -7,8 +7,8 @@ namespace DrateFen
 {
     /// <summary>
     /// Settings ▸ POS Settings: the RX_Miscellaneous and pos_othersetting columns the program reads.
-    /// Each box is named for its column (chk, txt or cmb before it). Those read at sign-in
-    /// (Program.LoadSettings, the POS screen's load) take effect at the next sign-in. A number box
+    /// Each box is named for its column (chk, txt or cmb before it). Those read at the start
+    /// (Program.LoadSettings, the POS screen's load) take effect at the next start. A number box
     /// left blank saves NULL.
     /// </summary>
     public partial class Settings : Form

@@ -98,7 +98,7 @@ namespace DrateFen.Tests
         }
 
         [Fact]
-        public void PosSettingsSavedThereAreReadAtTheNextSignInAndByTheDiscountCap()
+        public void PosSettingsSavedThereAreReadAtTheNextStartAndByTheDiscountCap()
         {
             using (ClosingPopups popups = new ClosingPopups(mdi))
             {
