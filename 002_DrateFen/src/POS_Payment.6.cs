@@ -947,6 +947,7 @@ namespace DrateFen
                 foreach (DataRow r in dtPay.Rows)
                 {
                     decimal amount = Convert.ToDecimal(r["Amount"] == DBNull.Value ? 0 : r["Amount"]);
+                    if (r["PaymentType"].ToString().Trim().ToUpper() == "CHANGE") amount = -amount;
                     str += Columns(PaymentName(r), string.Format("{0:0.00}", amount), width) + "\r\n";
                 }
                 return ReceiptBottom(str, dtPay.Rows.Count, dtItems.Rows.Count, BillNo, PrinterName, width);

@@ -217,6 +217,7 @@ namespace DrateFen.Tests
             Assert.Equal("CHANGE", pay.Rows[1]["PaymentType"].ToString());
             Assert.Equal(-4.50m, Convert.ToDecimal(pay.Rows[1]["Amount"]));
             Assert.Equal(2, DB.Query("select * from pos_posdetail where posid = @p0", form.BillNumber).Rows.Count);
+            Assert.Matches(@"CHANGE\s+4\.50", new POS_Payment().GetBill(form.BillNumber, "SALES", "", false));
         }
 
         // The PAX terminal of this workstation (PCChargeUser, processortype 2) is the card gateway.
