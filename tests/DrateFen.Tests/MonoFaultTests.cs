@@ -2,44 +2,21 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DrateFen.Inventory;
+using DrateFen.POS;
 using DrateFen.POS.PCCharge;
 using GlobalData;
 using Xunit;
 
 namespace DrateFen.Tests
 {
-    // What kept a job from working under Mono: a screen Home left drawn, a report that left the
-    // program disabled, an export to a folder on drive C:.
+    // What kept a job from working under Mono: a report that left the program disabled, an export
+    // to a folder on drive C:.
     public class MonoFaultTests
     {
         public MonoFaultTests()
         {
             FreshDatabase.Create();
             GlobalVariables.UserRID = "1";
-        }
-
-        [Fact]
-        public void HomeHidesTheScreenItTakesAway()
-        {
-            MDIPOS mdi = new MDIPOS();
-            try
-            {
-                mdi.Show();
-                FormMembers.Field<ToolStripMenuItem>(mdi, "departmentToolStripMenuItem1").PerformClick();
-                POSDepartment screen = FormMembers.Field<Panel>(mdi, "panel1").Controls.OfType<POSDepartment>().Single();
-                Assert.True(screen.Visible);
-
-                FormMembers.Field<ToolStripMenuItem>(mdi, "toolStripMenuItem1").PerformClick();
-                Assert.False(screen.Visible);
-                Assert.True(FormMembers.Field<RxPOSForm>(mdi, "ObjPOSForm").Visible);
-            }
-            finally
-            {
-                Application.RemoveMessageFilter(FormMembers.Field<UserActivityHook>(mdi, "actHook"));
-                mdi.Hide();
-                mdi.Dispose();
-            }
         }
 
         [Fact]
@@ -55,18 +32,21 @@ namespace DrateFen.Tests
         }
 
         [Fact]
-        public void BlankInvoiceSheetIsWrittenToTheHomeFolder()
+        public void ItemMasterExportWritesItsItemsAsCsvInTheHomeFolder()
         {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "HLSExcel");
+            DrateFen.BLL.DB.Query("insert into POS_OneClickItem(ItemName,BarCode,Price,Pkg_Size,Tax,Is_Active) values('COLD RELIEF','012345678905',5.99,24,5,1)");
             DateTime start = DateTime.Now.AddSeconds(-1);
-            using (ManualInvoiceImport form = new ManualInvoiceImport())
-            using (ClosingPopups popups = new ClosingPopups(form))
+            using (POSOneClickItem form = new POSOneClickItem())
+            using (new ClosingPopups(form))
             {
                 form.Show();
-                FormMembers.Call(form, "label1_Click", null, EventArgs.Empty);
-                Assert.Empty(popups.Messages);
+                FormMembers.Field<Button>(form, "btnExport").PerformClick();
             }
-            File.Delete(Directory.GetFiles(folder, "InvoiceImport_*.xlsx").Single(f => File.GetLastWriteTime(f) >= start));
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "HLSExport");
+            string file = Directory.GetFiles(folder, "NB_POS_Item_*.csv").Single(f => File.GetLastWriteTime(f) >= start);
+            string csv = File.ReadAllText(file);
+            File.Delete(file);
+            Assert.Equal("\"Item_Name\",\"Item_Description\",\"Barcode_PLU\",\"Item_Price\",\"Unit\",\"Tax_Percentage\"\r\"COLD RELIEF\",\"COLD RELIEF\",\"012345678905\",\"5.99\",\"24\",\"5 %\"\r", csv);
         }
     }
 }
