@@ -512,6 +512,7 @@ namespace DrateFen
                             AfterPaymentSettings(MakeMode, billno, strCCSignature);
                         }
                         #endregion
+                        frmPayment.Dispose();
                     }
                     catch (Exception Ex)
                     {
@@ -879,6 +880,7 @@ namespace DrateFen
             {
                 POS_Payment pMt = new POS_Payment();
                 pMt.openCashDrawer(thermalprinter);
+                pMt.Dispose();
             }
             catch
             {
@@ -890,6 +892,7 @@ namespace DrateFen
             {
                 POS_Payment pMt = new POS_Payment();
                 pMt.openCashDrawer(thermalprinter);
+                pMt.Dispose();
             }
             catch (Exception ex)
             {

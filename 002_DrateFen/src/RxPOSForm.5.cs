@@ -523,6 +523,7 @@ namespace DrateFen
                         catch
                         {
                         }
+                        rr.Dispose();
                     }
                     catch
                     {

@@ -459,6 +459,7 @@ namespace DrateFen
                         {
                             objPayment.GetBill(BillNumber, "SALES", thermalprinter, false);
                         }
+                        objPayment.Dispose();
 
                     }
                     catch

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DrateFen.BLL;
 using DrateFen.BLL.POS;
@@ -42,8 +43,8 @@ namespace DrateFen.Tests
             Field<Button>(form, "btn__Search").PerformClick();
         }
 
-        [Fact]
-        public void AQuickCashSaleIsInTheDailyBatch()
+        // The item sold for Exact Cash; its receipt goes to the POS printer (none is set here).
+        private static void QuickCashSale()
         {
             using (RxPOSForm pos = Till())
             using (new ClosingPopups(pos))
@@ -51,6 +52,12 @@ namespace DrateFen.Tests
                 Scan(pos, "0001");
                 Field<Button>(pos, "button2").PerformClick();
             }
+        }
+
+        [Fact]
+        public void AQuickCashSaleIsInTheDailyBatch()
+        {
+            QuickCashSale();
             POS_BatchReport batch = new POS_BatchReport();
             using (new ClosingPopups(batch))
             {
@@ -58,6 +65,23 @@ namespace DrateFen.Tests
                 Assert.Equal("2.50", Field<Label>(batch, "lblCash").Text);
                 batch.Hide();
             }
+        }
+
+        [Fact]
+        public void FlushMemoryOnExitReturnsAfterAQuickCashSale()
+        {
+            QuickCashSale();
+            // Application.Exit holds (Mono's) list of forms while MDIPOS's FormClosing runs
+            // FlushMemory; a form left to its finalizer takes that list too.
+            System.Threading.Thread flush = new System.Threading.Thread(() => typeof(MDIPOS).Assembly.GetType("DrateFen.MemoryManagement").GetMethod("FlushMemory").Invoke(null, null));
+            bool returned;
+            lock (typeof(Application).GetField("forms", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))
+            {
+                flush.Start();
+                returned = flush.Join(5000);
+            }
+            flush.Join();
+            Assert.True(returned);
         }
 
         [Fact]
