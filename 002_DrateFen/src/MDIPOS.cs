@@ -546,6 +546,9 @@ namespace DrateFen
 
         private void Exit_Click(object sender, EventArgs e)
         {
+            // Forms left to their finalizers go now: under Mono those wait for the form list that
+            // Application.Exit holds while MDIPOS's FormClosing runs FlushMemory.
+            MemoryManagement.FlushMemory();
             Application.Exit();
         }
 

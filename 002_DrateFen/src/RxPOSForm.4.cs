@@ -816,6 +816,9 @@ namespace DrateFen
 
         private void btn___Close_Click(object sender, EventArgs e)
         {
+            // Forms left to their finalizers go now: under Mono those wait for the form list that
+            // Application.Exit holds while MDIPOS's FormClosing runs FlushMemory.
+            MemoryManagement.FlushMemory();
             Application.Exit();
         }
 
