@@ -170,22 +170,23 @@ namespace DrateFen.Tests
         {
             PharmacyWithPadAndOneRx();
             DB.Query("insert into RX_Process(RxPrintID,rxSearchid,PatientID,DrugID,InsurancePlanID,Fill_Date,Qty,Total,RxStatus,Dispense_Status,IsEsigned) values(1008,'100800',1,1,0,@p0,10,4.00,3,2,0)", DateTime.Today);
-            using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
-            using (Rx_Esign form = new Rx_Esign { arrRxID = "1,2" })
-            {
-                // As the POS screen's Rx E-Sign button opens it for a bill of both Rx.
-                form.Show();
-                WaitFor(() => Field<Button>(form, "btn__Save").Enabled);
-                Assert.Equal(2, Field<DataGridView>(form, "dgvSearch").Rows.Count);
-                Field<Button>(form, "btnSelectAll").PerformClick();
-                Topaz.SigPlusNET pad = Field<Topaz.SigPlusNET>(form, "sigPlusNET1");
-                Pen(pad, 85, 110);
-                Sign(pad);
-                Field<Button>(form, "btn__Save").PerformClick();
+            // As the POS screen's Rx E-Sign button opens it: a bill whose only Rx has a one-digit id, then a bill of both Rx.
+            foreach (string ids in new[] { "2", "1,2" })
+                using (ClosingPopups popups = new ClosingPopups(null, f => !f.Modal))
+                using (Rx_Esign form = new Rx_Esign { arrRxID = ids })
+                {
+                    form.Show();
+                    WaitFor(() => Field<Button>(form, "btn__Save").Enabled);
+                    Assert.Equal(ids.Split(',').Length, Field<DataGridView>(form, "dgvSearch").Rows.Count);
+                    Field<Button>(form, "btnSelectAll").PerformClick();
+                    Topaz.SigPlusNET pad = Field<Topaz.SigPlusNET>(form, "sigPlusNET1");
+                    Pen(pad, 85, 110);
+                    Sign(pad);
+                    Field<Button>(form, "btn__Save").PerformClick();
 
-                Assert.Contains("Signature saved successfully.", popups.Messages);
-                Assert.Equal(2, DB.Query("select RecordID from RX_Process where IsEsigned=1").Rows.Count);
-            }
+                    Assert.Contains("Signature saved successfully.", popups.Messages);
+                    Assert.Equal(ids.Split(',').Length, DB.Query("select RecordID from RX_Process where IsEsigned=1").Rows.Count);
+                }
         }
 
         [Fact]

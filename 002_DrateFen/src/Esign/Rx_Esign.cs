@@ -603,7 +603,7 @@ namespace Esign
                     btnRefillAuth.Visible = false;
                     btnRefillAuthDisEnrol.Visible = false;
                 }
-                if (arrRxID.Trim() != "" && arrRxID.Trim().Length > 1)
+                if (arrRxID.Trim() != "")
                 {
                     // Opened from the POS: the patient is the one of the bill's Rx; the pad's thread reads it.
                     txtSearch2.Tag = DrateFen.BLL.DB.Query("select PatientID from rx_process where RecordID = @p0", Convert.ToInt64(arrRxID.Split(',')[0])).Rows[0][0].ToString();
@@ -706,7 +706,7 @@ namespace Esign
                 {
                     dynamicquery = dynamicquery + " and PatientID =" + txtSearch2.Tag.ToString();
                 }
-                if (arrRxID.Trim() != "" && arrRxID.Trim().Length > 1)
+                if (arrRxID.Trim() != "")
                 {
                     dynamicquery = " where p.rxid in (" + arrRxID.Trim() + ")";
                 }
