@@ -58,10 +58,10 @@ namespace DrateFen.CardProcess
                     // The terminal takes the amount in cents with no decimal point, for example
                     // "12.34" becomes "1234" and "5" becomes "500". Text that is not a number
                     // throws and returns null through the outer catch.
-                    double damount = Convert.ToDouble(amount);
-                    damount = damount * 100;
+                    decimal damount = Convert.ToDecimal(amount);
+                    damount = Math.Round(damount * 100, 0, MidpointRounding.AwayFromZero);
                     string samount = Convert.ToString(damount);
-                    paymentRequest.Amount = Convert.ToString(damount);
+                    paymentRequest.Amount = damount.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 paymentRequest.OrigRefNum = "";
                 paymentRequest.InvNum = BillNumber;
@@ -1021,7 +1021,7 @@ namespace DrateFen.CardProcess
                 POSLink.ProcessTransResult ptResult = new POSLink.ProcessTransResult();
                 POSLink.ManageRequest mgRequest = new POSLink.ManageRequest();
                 mgRequest.EDCType = mgRequest.ParseEDCType("ALL");
-                mgRequest.TransType = mgRequest.ParseTransType("DOSIGNATURE");
+                mgRequest.TransType = mgRequest.ParseTransType("RESET");
                 mgRequest.Upload = Convert.ToInt32("0");
                 mgRequest.HRefNum = "";
                 mgRequest.Timeout = SwipeTimeout;
