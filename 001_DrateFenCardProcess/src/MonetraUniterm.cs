@@ -675,7 +675,7 @@ namespace DrateFen.CardProcess
             {
                 mparams["u_flags"] = "DEVICEONLY"; // Don't perform host transaction!
             }
-            mparams["u_id"] = System.BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0).ToString().Substring(0, 5);
+            mparams["u_id"] = dt_UnitermSetting.Rows[0]["UnitermProfileNo"].ToString().Trim();
             mparams["action"] = "sale";
             mparams["amount"] = Amount;
             mparams["nsf"] = "yes";
@@ -757,7 +757,7 @@ namespace DrateFen.CardProcess
             mparams["u_deviceidlemessage"] = PharmacyName;  // chose your idle message for your display
             mparams["u_devicetype"] = "ingenico_rba"; // the type of hardware you are connected to this should always be this from our drivers side.
             mparams["u_flags"] = "DEVICEONLY"; // Don't perform host transaction!
-            mparams["u_id"] = System.BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0).ToString().Substring(0, 5);
+            mparams["u_id"] = dt_UnitermSetting.Rows[0]["UnitermProfileNo"].ToString().Trim();
             mparams["nsf"] = "yes";
             mparams["ordernum"] = GenerateUniqueIntegerID().ToString().Substring(0, 5);
             mparams["action"] = "void";
@@ -835,7 +835,7 @@ namespace DrateFen.CardProcess
             mparams["u_deviceidlemessage"] = PharmacyName;  // chose your idle message for your display
             mparams["u_devicetype"] = "ingenico_rba"; // the type of hardware you are connected to this should always be this from our drivers side.
             mparams["u_flags"] = "DEVICEONLY"; // Don't perform host transaction!
-            mparams["u_id"] = System.BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0).ToString().Substring(0, 5);
+            mparams["u_id"] = dt_UnitermSetting.Rows[0]["UnitermProfileNo"].ToString().Trim();
             mparams["nsf"] = "yes";
             mparams["ordernum"] = GenerateUniqueIntegerID().ToString().Substring(0, 5);
             mparams["action"] = "reversal";
@@ -920,7 +920,7 @@ namespace DrateFen.CardProcess
             mparams["u_deviceidlemessage"] = PharmacyName;  // chose your idle message for your display
             mparams["u_devicetype"] = "ingenico_rba"; // the type of hardware you are connected to this should always be this from our drivers side.
             mparams["u_flags"] = "DEVICEONLY"; // Don't perform host transaction!
-            mparams["u_id"] = System.BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0).ToString().Substring(0, 5);
+            mparams["u_id"] = dt_UnitermSetting.Rows[0]["UnitermProfileNo"].ToString().Trim();
             mparams["nsf"] = "yes";
             mparams["ordernum"] = GenerateUniqueIntegerID().ToString().Substring(0, 5);
             mparams["action"] = "return";
@@ -999,7 +999,7 @@ namespace DrateFen.CardProcess
             mparams["u_deviceidlemessage"] = PharmacyName;  // chose your idle message for your display
             mparams["u_devicetype"] = "ingenico_rba"; // the type of hardware you are connected to this should always be this from our drivers side.
             mparams["u_flags"] = "DEVICEONLY"; // Don't perform host transaction!
-            mparams["u_id"] = System.BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0).ToString().Substring(0, 5);
+            mparams["u_id"] = dt_UnitermSetting.Rows[0]["UnitermProfileNo"].ToString().Trim();
             mparams["u_action"] = "deviceload";
             #endregion
             #region -Excute Request, Print Response -
@@ -1077,7 +1077,7 @@ namespace DrateFen.CardProcess
             mparams["u_deviceidlemessage"] = PharmacyName;  // chose your idle message for your display
             mparams["u_devicetype"] = "ingenico_rba"; // the type of hardware you are connected to this should always be this from our drivers side.
             mparams["u_flags"] = "DEVICEONLY"; // Don't perform host transaction!
-            mparams["u_id"] = System.BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0).ToString().Substring(0, 5);
+            mparams["u_id"] = dt_UnitermSetting.Rows[0]["UnitermProfileNo"].ToString().Trim();
             mparams["u_action"] = "version";
             #endregion
             #region -Excute Request, Print Response -
@@ -1156,7 +1156,7 @@ namespace DrateFen.CardProcess
             mparams["u_deviceidlemessage"] = PharmacyName;  // chose your idle message for your display
             mparams["u_devicetype"] = "ingenico_rba"; // the type of hardware you are connected to this should always be this from our drivers side.
             mparams["u_flags"] = "DEVICEONLY"; // Don't perform host transaction!
-            mparams["u_id"] = System.BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0).ToString().Substring(0, 5);
+            mparams["u_id"] = dt_UnitermSetting.Rows[0]["UnitermProfileNo"].ToString().Trim();
             mparams["action"] = "sale";
             mparams["amount"] = "12.00";
             mparams["nsf"] = "yes";
