@@ -415,8 +415,19 @@ namespace DrateFen.CardProcess
                 MyBatch.CommMethod = PSCharge.CommMethod.PSINTERNET;
                 MyBatch.IPAddress = config.glbIP;
                 MyBatch.Port = Convert.ToInt16(config.glbPort);
-                // No certificate is set on this path. SSL uses only the plain port.
+                // With SSL on, the certificate is set and the SSL port replaces the plain port.
                 MyBatch.EnableSSL = config.glbSSL;
+
+                if (config.glbSSL)
+                {
+                    string Name = config.glbCertificateName.Trim();
+                    string Location = config.glbCertificateLocation.Trim();
+                    string Issuer = config.glbCertificateIssuer.Trim();
+                    string Serial = config.glbCertificateSerial.Trim();
+
+                    MyBatch.SetSSLCertificate(ref Name, ref Location, ref Issuer, ref Serial);
+                    MyBatch.Port = Convert.ToInt16(config.glbSSLPort);
+                }
             }
             MyBatch.User = config.glbUserID;
             // Batch calls use the separate glbSTimeout value, not the card timeout.

@@ -186,11 +186,17 @@ namespace PSCharge
         public short Port, TimeOut;
         public int Action;
         public bool EnableSSL, XMLTrans;
+        private string SSLCertificate = "";
         private Dictionary<string, string> response;
 
         public bool PccSysExists()
         {
             return Server.Busy(Path);
+        }
+
+        public void SetSSLCertificate(ref string Name, ref string Location, ref string Issuer, ref string Serial)
+        {
+            SSLCertificate = Name + "|" + Location + "|" + Issuer + "|" + Serial;
         }
 
         // Action 30 shows the open batch, 31 closes it.
