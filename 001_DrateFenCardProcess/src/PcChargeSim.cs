@@ -78,11 +78,12 @@ namespace DrateFen.CardProcess
                     }
                 }
 
-                // A forced sale puts "F" in front of config.Card. config is shared, so each forced
-                // call adds another "F" to the stored card.
+                // A forced sale puts "F" in front of the card that is sent. config.Card itself is
+                // left as it is.
+                string card = config.Card;
                 if (config.IsForced)
                 {
-                    config.Card = "F" + config.Card;
+                    card = "F" + card;
                     UPED.ForceFlag = "TRUE";
                 }
 
@@ -129,7 +130,7 @@ namespace DrateFen.CardProcess
                 // card it was given before.
                 if (config.Card.Contains("*") == false)
                 {
-                    UPED.Card = config.Card;
+                    UPED.Card = card;
                     UPED.ExpDate = config.ExpDate.Trim();
                 }
                 UPED.Member = config.CardHolderName.Replace("/", "").Trim();
@@ -197,7 +198,7 @@ namespace DrateFen.CardProcess
                 // unmasked card.
                 if (config.Card.Contains("*") == false)
                 {
-                    UPED.Card = config.Card.Trim();
+                    UPED.Card = card.Trim();
                     if (config.TrackData != "")
                     {
                         UPED.Track = config.TrackData;
@@ -355,7 +356,7 @@ namespace DrateFen.CardProcess
                         // which may be masked or start with "F".
                         if (MyResult.AcctNum == null || MyResult.AcctNum.Trim() == "")
                         {
-                            MyResult.AcctNum = config.Card.Trim();
+                            MyResult.AcctNum = card.Trim();
                         }
 
 
