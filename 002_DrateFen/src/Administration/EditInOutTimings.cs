@@ -7,6 +7,7 @@ using DrateFen.BLL;
 using Validation;
 using DrateFen.Master;
 using System.Drawing.Printing;
+using System.Globalization;
 
 namespace DrateFen.Administration
 {
@@ -136,10 +137,10 @@ namespace DrateFen.Administration
                 {
                     if (v.MsgBoxWarningYesNo("are you sure you want to update clock in timing?") == DialogResult.No)
                         return;
-                    // The picker value is joined in through DateTime.ToString, so the stored text
-                    // follows the machine's current culture. Only TimeIn and ComputerName change
+                    // The picker value is joined in as invariant ISO 8601 text, so the stored text
+                    // does not depend on the machine's culture. Only TimeIn and ComputerName change
                     // here.
-                    DB.GetData("update POS_TimingLog set TimeIn='" + dtpIn.Value + "', ComputerName='" + (GlobalData.GlobalVariables.ComputerName ?? "").Replace("'", "''") + "' where recordid='" + RecordID + "'");
+                    DB.GetData("update POS_TimingLog set TimeIn='" + dtpIn.Value.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "', ComputerName='" + (GlobalData.GlobalVariables.ComputerName ?? "").Replace("'", "''") + "' where recordid='" + RecordID + "'");
                     if (v.MsgBoxWarningYesNo("Do you want to print Receipt?") == DialogResult.Yes)
                     {
                         printGenBill("Clock IN : " + dtpIn.Value.ToString("HH:mm:ss tt"), txtNotes.Text.Trim());
@@ -160,7 +161,7 @@ namespace DrateFen.Administration
                 {
                     if (v.MsgBoxWarningYesNo("are you sure you want to update clock out timing?") == DialogResult.No)
                         return;
-                    DB.GetData("update POS_TimingLog set TimeOut='" + dtpOut.Value + "', ComputerName='" + (GlobalData.GlobalVariables.ComputerName ?? "").Replace("'", "''") + "' where recordid='" + RecordID + "'");
+                    DB.GetData("update POS_TimingLog set TimeOut='" + dtpOut.Value.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "', ComputerName='" + (GlobalData.GlobalVariables.ComputerName ?? "").Replace("'", "''") + "' where recordid='" + RecordID + "'");
                     if (v.MsgBoxWarningYesNo("Do you want to print Receipt?") == DialogResult.Yes)
                     {
                         printGenBill("Clock OUT : " + dtpOut.Value.ToString("HH:mm:ss tt"), txtNotes.Text.Trim());
