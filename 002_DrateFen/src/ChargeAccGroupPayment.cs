@@ -1148,6 +1148,7 @@ namespace DrateFen
 
             else if (dgvDisplayPrint.Rows.Count > 0)
             {
+                bool allDeleted = true;
                 foreach (DataGridViewRow dgvr in dgvDisplayPrint.Rows)
                 {
                     if (Convert.ToBoolean(dgvr.Cells["select"].Value))
@@ -1184,9 +1185,10 @@ namespace DrateFen
                                     DB.GetData("  insert into POS_tTransation(TransationId,   RefID, Description,CreateDate,CreateBy,RphID)" + "values (15," + Convert.ToInt64(dta.Rows[0]["recordid"].ToString()).ToString() + ",'Group Charge Account Payment Deleted of Amount: " + dgvr.Cells["Amount Paid"].Value.ToString().Replace("'", "''") + "',getdate(),'" + GlobalData.GlobalVariables.UserRID.ToString().Replace("'", "''") + "','" + GlobalData.GlobalVariables.RPH_RecordID.ToString().Replace("'", "''") + "')  ");
 
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
-
+                                    allDeleted = false;
+                                    Errorlog.WriteError("ChargeAccGroupPayment", "btnDeletepayment_Click", ex.Message.ToString(), ex);
                                 }
                             }
 
@@ -1202,7 +1204,10 @@ namespace DrateFen
                 }
 
                 getRetunData(false);
-                Validation.v.MsgBox("Payment Deleted Successfully..!!");
+                if (allDeleted)
+                    Validation.v.MsgBox("Payment Deleted Successfully..!!");
+                else
+                    Validation.v.MsgBox("Some payments could not be deleted completely. Please check the error log..!!");
             }
             else
             {
