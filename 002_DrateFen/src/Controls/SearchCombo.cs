@@ -389,6 +389,10 @@ namespace DrateFen.Controls
                     sdr = scmd.ExecuteReader();
                     ctrl.DataSource = null;
                     ctrl.Rows.Clear();
+                    DataTable dt = new DataTable();
+                    dt.Load(sdr);
+                    ctrl.DataSource = dt;
+                    gridsetting();
                 }
                 catch (Exception ex)
                 {
