@@ -1037,9 +1037,18 @@ rxSearchid = '" + txtSearch2.TextBox1.Text.Replace("-", "").Trim().Replace("'", 
         private void SetEsignDataToDevice()
         {
             IsHippaCheck = false;
-            LoadSigThread = new Thread(loadsig);
-            LoadSigThread.Priority = ThreadPriority.Highest;
-            LoadSigThread.Start();
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                try
+                {
+                    loadsig();
+                }
+                catch (Exception ex)
+                {
+                    DrateFen.BLL.Errorlog.WriteError(Name, "SetEsignDataToDevice", ex.Message, ex);
+                    DrateFen.Validation.v.MsgBox(ex.Message);
+                }
+            }));
         }
 
         private void ClearEsignDevice()
