@@ -639,7 +639,7 @@ namespace DrateFen
                 "  \"BusinessEmail\": " + JsonText(GlobalData.GlobalVariables.PharmacyEmail) + "," +
                 "  \"Subtotal\": " + JsonText(Subtotal) + "," +
                 "  \"CustomFee1\": " + JsonText(ConvenienceFee) + "," +
-                "  \"TotalAmountDue\": " + JsonText(Subtotal) + "," +
+                "  \"TotalAmountDue\": " + JsonText(TotalAmountDue) + "," +
                 "  \"SendSMSInvoice\": true," +
                 "  \"IsPartialPayment\": false," +
 
@@ -775,7 +775,7 @@ namespace DrateFen
   "\"ChargeType\": \"Charge\", "+
   "\"IsEmailReceipt\": \"true\", "+
   "\"IsSMSReceipt\": \"true\",  "+
-  "\"StatementDescriptor\": \"Testing Descriptor\", " +
+  "\"StatementDescriptor\": " + JsonText(GlobalData.GlobalVariables.PharmacyName) + ", " +
   "\"SalesSiteID\": "+JsonText(username)+", " +
   "\"ExternalSiteID\": " + JsonText(TrackingNumber) + " }";
 
