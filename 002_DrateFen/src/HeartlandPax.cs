@@ -80,11 +80,11 @@ namespace DrateFen
                     catch { }
 
                     // The terminal takes the amount in cents, so 51.50 becomes "5150". The value
-                    // is a double, so a fraction of a cent in the result is not trimmed.
-                    double sendAmount = Convert.ToDouble(amount);
-                    sendAmount = sendAmount * 100;
+                    // is rounded to whole cents and written without a decimal separator.
+                    decimal sendAmount = Convert.ToDecimal(amount);
+                    sendAmount = Math.Round(sendAmount * 100, 0, MidpointRounding.AwayFromZero);
                     string merchant = Convert.ToString(sendAmount);
-                    preq.Amount = Convert.ToString(sendAmount);
+                    preq.Amount = sendAmount.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
 
                 }
 
@@ -106,8 +106,7 @@ namespace DrateFen
                 preq.Misc2Amt = "";
                 preq.Misc3Amt = "";
                 preq.FuelAmt = "";
-                // ECRRefNum defaults to "1" and is replaced only for a void that finds a stored
-                // reference.
+                // ECRRefNum is always sent as "1".
                 preq.ECRRefNum = "1";
                 preq.ECRTransID = "";
                 preq.Misc3Amt = "";
@@ -130,13 +129,13 @@ namespace DrateFen
                 try
                 {
                     // A void looks up the RefNumber stored for the bill in pos_payment. If there
-                    // is no row or the lookup fails, ECRRefNum stays "1".
+                    // is no row or the lookup fails, OrigRefNum stays empty.
                     if (m_transType.Trim() == "VOID")
                     {
                         DataTable da = DB.GetData("select RefNumber from pos_payment  where POSID='" + BillNumber.Replace("'", "''") + "'");
                         if (da.Rows.Count > 0)
                         {
-                            preq.ECRRefNum = da.Rows[0]["RefNumber"].ToString().Trim();
+                            preq.OrigRefNum = da.Rows[0]["RefNumber"].ToString().Trim();
                         }
                     }
                 }
@@ -1121,7 +1120,7 @@ namespace DrateFen
                 POSLink.ProcessTransResult l_result = new POSLink.ProcessTransResult();
                 POSLink.ManageRequest mg = new POSLink.ManageRequest();
                 mg.EDCType = mg.ParseEDCType("ALL");
-                mg.TransType = mg.ParseTransType("DOSIGNATURE");
+                mg.TransType = mg.ParseTransType("RESET");
                 mg.Upload = Convert.ToInt32("0");
                 mg.HRefNum = "";
                 mg.Timeout = SwipeTimeout;

@@ -268,7 +268,8 @@ namespace DrateFen.Tests
             string[] last = System.IO.File.ReadAllLines(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "POSLinkTerminal.txt")).Last().Split('\t');
             Assert.Equal("VOID", last[2]);
             Assert.Equal("000000", last[6]);
-            Assert.Equal(saleRef, last[10]);
+            Assert.Equal("1", last[10]);
+            Assert.Equal(saleRef, last[12]);
             Assert.Equal("1", DB.Query("select ReturnStatus from POS_PosDetail where POSID = @p0", sale.BillNumber).Rows[0][0].ToString());
             Assert.Equal(1, DB.Query("select * from pos_payment where POSID = @p0 and PaymentType = 'CCReturned'", sale.BillNumber).Rows.Count);
         }
