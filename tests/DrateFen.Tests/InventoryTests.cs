@@ -87,13 +87,14 @@ namespace DrateFen.Tests
             SignIn();
             DB.Query("insert into POS_OneClickCategoryMaster(CategoryName,Tax,Active) values('VITAMINS',8.25,1)");
 
-            ImportInvoice("030000000017|VITAMIN C 500MG|INV-79|1|12|4.00|7.49|0|VITAMINS");
+            ImportInvoice("030000000017|VITAMIN C 500MG|INV-79|2|12|4.00|7.49|0|VITAMINS");
 
-            DataTable item = DB.Query("select RecordID,Tax,Price,convert(int,Qty_In_Hand) QOH from POS_OneClickItem where UPC='030000000017'");
+            DataTable item = DB.Query("select RecordID,Tax,Price,convert(int,Qty_In_Hand) QOH,convert(int,Pkg_Size) Pkg from POS_OneClickItem where UPC='030000000017'");
             Assert.Single(item.Rows);
             Assert.Equal(8.25m, Convert.ToDecimal(item.Rows[0]["Tax"]));
             Assert.Equal(7.49m, Convert.ToDecimal(item.Rows[0]["Price"]));
             Assert.Equal("12", item.Rows[0]["QOH"].ToString());
+            Assert.Equal("2", item.Rows[0]["Pkg"].ToString());
         }
 
         [Fact]

@@ -294,7 +294,7 @@ namespace DrateFen.Inventory
             try
             {
                 string filePath = string.Empty;
-                String oconn = "provider=Microsoft.ACE.OLEDB.12.0;Data Source= " + file + ";Extended Properties=Excel 8.0;";
+                String oconn = "provider=Microsoft.ACE.OLEDB.12.0;Data Source= " + file + ";Extended Properties=" + (Path.GetExtension(file).ToLower() == ".xlsx" ? "\"Excel 12.0 Xml\"" : "Excel 8.0") + ";";
 
                 safeFileName = safeFileName.Replace(".xlsx", "").Replace(".xls", "").Replace(".csv", "");
                 var sheetName = "Sheet1";
@@ -517,7 +517,7 @@ namespace DrateFen.Inventory
                             InvoiceNumber = dr.Cells["InvoiceNumber"].Value.ToString().Replace("$", "").Replace("'", "").Trim();
                             PkgSize = dr.Cells["PkgSize"].Value.ToString().Replace("$", "").Replace("'", "").Replace("-", "").Trim();
                             Qty = dr.Cells["Qty"].Value.ToString().Replace("$", "").Replace("'", "").Trim();
-                            AcqCost = dr.Cells["AcqCost"].Value.ToString().Replace("$", "").Replace("'", "").Replace("-", "").Trim();
+                            AcqCost = dr.Cells["AcqCost"].Value.ToString().Replace("$", "").Replace("'", "").Trim();
                             SalePrice = dr.Cells["SalePrice"].Value.ToString().Replace("$", "").Replace("'", "").Replace("-", "").Trim();
                             CreatedDate = dr.Cells["Date"].Value.ToString().Trim();
                             Tax = dr.Cells["Tax"].Value.ToString().Replace("$", "").Replace("'", "").Replace("-", "").Trim();
@@ -735,7 +735,7 @@ namespace DrateFen.Inventory
                 string fsa = "1";
                 if (ClsGeneral.IsNumeric(PkgSize) && PkgSize != "0" && PkgSize != "0.00")
                 {
-                    fsa = "1";
+                    fsa = PkgSize.Trim();
                 }
                 if (!ClsGeneral.IsNumeric(SalePrice)) { SalePrice = "1.00"; }
                 else
