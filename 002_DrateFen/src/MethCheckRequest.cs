@@ -116,7 +116,7 @@ namespace DrateFen
             {
                 // A local failure is reported as a reply with resultCode -4 and the exception
                 // message. Request still holds whatever was built before the exception.
-                Response = "<doInquiryResponse><result=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + ex.Message + "</Error></trxStatus></inquiryResult></doInquiryResponse>";
+                Response = "<doInquiryResponse><inquiryResult><result status=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + EscapeXml(ex.Message) + "</Error></trxStatus></inquiryResult></doInquiryResponse>";
             }
 
             return Response;
@@ -216,7 +216,7 @@ namespace DrateFen
             }
             catch (Exception ex)
             {
-                Response = "<doInquiryResponse><result=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + ex.Message + "</Error></trxStatus></inquiryResult></doInquiryResponse>";
+                Response = "<doInquiryResponse><inquiryResult><result status=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + EscapeXml(ex.Message) + "</Error></trxStatus></inquiryResult></doInquiryResponse>";
             }
 
             return Response;
@@ -347,7 +347,7 @@ namespace DrateFen
             }
             catch (Exception ex)
             {
-                Response = "<doInquiryResponse><result=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + ex.Message + "</Error></trxStatus></inquiryResult></doInquiryResponse>";
+                Response = "<doInquiryResponse><inquiryResult><result status=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + EscapeXml(ex.Message) + "</Error></trxStatus></inquiryResult></doInquiryResponse>";
             }
 
             return Response;
@@ -363,7 +363,7 @@ namespace DrateFen
             {
                 string webServiceLocation = "https://methcheck.appriss.com/RetailServicesWS/RetailWebService?wsdl";
 
-                string personIdentifier = "<pseTrxId>" + BillNumber + "</pseTrxId>";
+                string personIdentifier = "<pseTrxId>" + pseTrxId + "</pseTrxId>";
 
                 string products = "";
                 if (dtProduct.Rows.Count > 0)
@@ -436,7 +436,7 @@ namespace DrateFen
             }
             catch (Exception ex)
             {
-                Response = "<doInquiryResponse><result=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + ex.Message + "</Error></trxStatus></inquiryResult></doInquiryResponse>";
+                Response = "<doInquiryResponse><inquiryResult><result status=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + EscapeXml(ex.Message) + "</Error></trxStatus></inquiryResult></doInquiryResponse>";
             }
 
             return Response;
@@ -489,7 +489,7 @@ namespace DrateFen
             }
             catch (Exception ex)
             {
-                Response = "<doInquiryResponse><result=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + ex.Message + "</Error></trxStatus></inquiryResult></doInquiryResponse>";
+                Response = "<doInquiryResponse><inquiryResult><result status=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + EscapeXml(ex.Message) + "</Error></trxStatus></inquiryResult></doInquiryResponse>";
             }
 
             return Response;
@@ -545,7 +545,7 @@ namespace DrateFen
             {
                 // The signature failure reply uses a SignatureRequest root instead of
                 // doInquiryResponse, so callers parsing failures must handle both shapes.
-                Response = "<SignatureRequest><result=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + ex.Message + "</Error></trxStatus></SignatureRequest>";
+                Response = "<SignatureRequest><result status=\"FAIL\"></result><trxStatus><resultCode>-4</resultCode><Error>" + EscapeXml(ex.Message) + "</Error></trxStatus></SignatureRequest>";
             }
 
             return Response;
