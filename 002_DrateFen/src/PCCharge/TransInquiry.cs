@@ -67,6 +67,8 @@ namespace DrateFen.PCCharge
                     DataTable dt = new DataTable();
 
                     waitform.Show();
+                    try
+                    {
                     if (cmbTransactions.SelectedIndex == 0)
                     {
                         dt = monetraUniterm.CheckUnsettledTransactionReport(out XML);
@@ -165,7 +167,12 @@ namespace DrateFen.PCCharge
                         else
                             dgvResponse.RowTemplate.Height = 30;
                     }
-                    waitform.Hide();
+                    }
+                    finally
+                    {
+                        waitform.Hide();
+                        waitform.Dispose();
+                    }
                 }
                 else
                 {
