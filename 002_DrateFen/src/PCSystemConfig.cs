@@ -860,6 +860,7 @@ namespace DrateFen
             try
             {
                 Blank();
+                RecordId = "";
                 grbList.Visible = false;
                 grbCommunication.Visible = true;
                 grbSettings.Visible = true;
