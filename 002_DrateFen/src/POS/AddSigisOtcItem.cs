@@ -70,6 +70,7 @@ namespace DrateFen.POS
                             {
                                 if (item.Value.ToString().Replace("'", "").ToLower().Trim() == "upc")
                                 {
+                                    QueryFileds = ""; QueryValues = "";
                                     break;
                                 }
                             }
@@ -87,7 +88,7 @@ namespace DrateFen.POS
                     }
                 }
             }
-            catch (Exception ex) { Errorlog.WriteError(this.Name, "ExtractSigisItemFile", ex.Message, ex); }
+            catch (Exception ex) { Errorlog.WriteError(this.Name, "ExtractSigisItemFile", ex.Message, ex); v.MsgBox(ex.Message); }
         }
 
 
