@@ -292,7 +292,7 @@ namespace DrateFen.POS
                         txtcity.SelectAll();
                         return;
                     }
-                    if (cmbState.SelectedIndex <= 0)
+                    if (cmbState.SelectedIndex < 0 || cmbState.SelectedValue == null || cmbState.SelectedValue.ToString() == "0")
                     {
                         Validation.v.MsgBox("Invalid State.");
                         cmbState.Focus();
@@ -573,11 +573,11 @@ namespace DrateFen.POS
                                 {
 
                                     // Remaining boxes are the gram limit divided by grams per box,
-                                    // rounded to a whole box by the "0" format. For example, 7.2 g
+                                    // rounded down to a whole box. For example, 7.2 g
                                     // at 2.4 g per box shows "3", and 9 g at 2.4 g per box (3.75)
-                                    // shows "4". A zero or non-numeric grams per box makes this
+                                    // shows "3". A zero or non-numeric grams per box makes this
                                     // fail, and the display keeps "0".
-                                    outRemainingQty = string.Format("{0:0}", Convert.ToDecimal(gram) / Convert.ToDecimal(lblGramPerBox.Text));
+                                    outRemainingQty = string.Format("{0:0}", Math.Floor(Convert.ToDecimal(gram) / Convert.ToDecimal(lblGramPerBox.Text)));
                                 }
                             }
                             catch { }
@@ -876,8 +876,9 @@ namespace DrateFen.POS
                 lblSize.Text= dt.Rows[0]["Size"].ToString().Trim();
                 try
                 {
-                    // TAB is used only when assigning the stored dosage type throws.
+                    // TAB is used when the stored dosage type is not in the list or assigning it throws.
                     cmbType.SelectedValue = dt.Rows[0]["DosagesType"].ToString().Trim();
+                    if (cmbType.SelectedIndex < 0) { cmbType.SelectedValue = "TAB"; }
                 }
                 catch { cmbType.SelectedValue = "TAB"; }
                 // Quantity starts at the pack value and total grams at one box's grams. Transmit
