@@ -171,6 +171,11 @@ namespace DrateFen.POS
         {
             try
             {
+                if (Flag != "FullAccess")
+                {
+                    Validation.v.MsgBox("You are not Authorized. \n\r Please contact your Administrator");
+                    return;
+                }
                 if (txtCategoryName.Text.Trim().Replace("'", "") == "")
                 {
                     Validation.v.MsgBox("Invalid Category Name");
@@ -208,7 +213,15 @@ namespace DrateFen.POS
                 DataTable DtCheckOTCAccess = DB.GetData("select * from POS_OneClickCategoryMaster where CategoryName='" + txtCategoryName.Text.Replace("'", "").Trim().ToUpper() + "'");
                 if (DtCheckOTCAccess.Rows.Count > 0)
                 {
-                    RecordID = DtCheckOTCAccess.Rows[0]["Recordid"].ToString().Trim();
+                    string existingID = DtCheckOTCAccess.Rows[0]["Recordid"].ToString().Trim();
+                    if (ClsGeneral.IsNumeric(RecordID) && RecordID != "0" && RecordID != existingID)
+                    {
+                        Validation.v.MsgBox("Category Name already exists");
+                        txtCategoryName.Focus();
+                        txtCategoryName.SelectAll();
+                        return;
+                    }
+                    RecordID = existingID;
                 }
                 if (ClsGeneral.IsNumeric(RecordID) && RecordID != "0")
                 {
