@@ -326,9 +326,12 @@ namespace DrateFen.POS.PCCharge
 
                 this.Focus();
             }
-            catch
+            catch (Exception ex)
             {
-
+                Errorlog.WriteError("PaxReporting", "RT_BN_STP_Click", ex.Message, ex);
+                Thread.Sleep(100);
+                try { waitform_sample1.Invoke((MethodInvoker)(() => { try { waitform_sample1.Close(); } catch { } })); } catch { }
+                Validation.v.MsgBox(ex.Message);
             }
             finally
             {
