@@ -363,10 +363,10 @@ namespace DrateFen.POS.POSReports
                 {
                     if (dgvSearch.Rows.Count > 0)
                     {
-                        if (dgvSearch.FirstDisplayedScrollingRowIndex <= 0)
-                            dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.FirstDisplayedScrollingRowIndex + 1;
-                        else if (dgvSearch.FirstDisplayedScrollingRowIndex >= dgvSearch.Rows.Count - 1)
+                        if (dgvSearch.FirstDisplayedScrollingRowIndex >= dgvSearch.Rows.Count - 1)
                             dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.Rows.Count - 1;
+                        else if (dgvSearch.FirstDisplayedScrollingRowIndex <= 0)
+                            dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.FirstDisplayedScrollingRowIndex + 1;
                         else
                             dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.FirstDisplayedScrollingRowIndex + 1;
                     }
