@@ -564,7 +564,7 @@ namespace DrateFen.POS.POSReports
             {
                 WaitForm k = new WaitForm();
                 // istrue lets tabSalesTax_SelectedIndexChanged recompute totals. It is cleared
-                // below when the non-taxable list is empty or loading throws, and tab switches
+                // below when both lists are empty or loading throws, and tab switches
                 // then leave the panel as it is.
                 istrue = true;
                 Cursor.Current = Cursors.WaitCursor;
@@ -628,7 +628,7 @@ namespace DrateFen.POS.POSReports
                     
                     dtpFrom.Focus();
                     dtNonTaxable = null;
-                    istrue = false;
+                    istrue = dtSaleTax != null;
 
                 }
 
