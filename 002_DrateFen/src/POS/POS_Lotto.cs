@@ -517,7 +517,12 @@ namespace DrateFen.POS
                             Validation.v.MsgBox("Transaction Saved Successfully");
                             
                         }
-                        // Fields are cleared whether or not the save reported success.
+                        else
+                        {
+                            Validation.v.MsgBox("Transaction Not Saved..!!");
+                            return;
+                        }
+                        // Fields are cleared only after the save reported success.
                         txtAmount.Text = "";
                         txtRemark.Text = "";
                         txtAmount.Focus();
