@@ -54,6 +54,18 @@ namespace DrateFen.POS
 			}
 		}
 
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			// Escape closes the dialog without taking the highlighted patient.
+			if (keyData == Keys.Escape)
+			{
+				PatientID = "";
+				DialogResult = DialogResult.Cancel;
+				return true;
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
