@@ -78,7 +78,7 @@ namespace DrateFen.Tests
             }))
                 cancelled.Close();
 
-            string expected = null;
+            string expected = null, chequeMatch = null;
             EODClosed eod = new EODClosed();
             using (new ClosingPopups(eod, f =>
             {
@@ -86,6 +86,10 @@ namespace DrateFen.Tests
                 if (reconcile == null) return false;
                 expected = Field<Label>(reconcile, "label16").Text + "/ " + reconcile.txtCreditCard.Text;
                 reconcile.txtCash.Text = "113.72";
+                // A count typed with cents matches the same expected amount without them.
+                reconcile.txtCheque.Text = "0.00";
+                Call(reconcile, "txtCheque_Leave", reconcile.txtCheque, EventArgs.Empty);
+                chequeMatch = reconcile.lnkCheque__________.Text;
                 reconcile.txtCheque.Text = "0";
                 Field<Button>(reconcile, "btnchargeAccOK").PerformClick();
                 return true;
@@ -96,6 +100,7 @@ namespace DrateFen.Tests
             }
 
             Assert.Equal("Cash (13.72 + 100.00 = 113.72 ) / 10.50", expected);
+            Assert.Equal("Matched", chequeMatch);
             DataTable batch = DB.Query("select ManualReconcile, Cash, CreditCard, MisMatchReason, IsDailyBatchClosed from POS_CashLedger where [Description] = 3");
             Assert.Equal(1, Convert.ToInt32(batch.Rows[0]["ManualReconcile"]));
             Assert.Equal(113.72m, Convert.ToDecimal(batch.Rows[0]["Cash"]));

@@ -27,6 +27,13 @@ namespace DrateFen.POS
         }
 
 
+        // An amount matches when its text is the same or it is the same number, so "25" matches "25.00".
+        private static bool SameAmount(string entered, string expected)
+        {
+            decimal enteredAmount, expectedAmount;
+            return entered.Trim() == expected.Trim() || (decimal.TryParse(entered.Trim(), out enteredAmount) && decimal.TryParse(expected.Trim(), out expectedAmount) && enteredAmount == expectedAmount);
+        }
+
         private void UserReconcileEOD_Load(object sender, EventArgs e)
         {
             try
@@ -206,9 +213,9 @@ namespace DrateFen.POS
 
                 Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 string Reason = "";
-                if (txtCash.Text.Trim() == Cash.Trim()) lnkCash__________.Text = "Matched";
-                else if (txtCash.Text.Trim() == OpeningBalance.Trim()) lnkCash__________.Text = "Matched";
-                else if (txtCash.Text.Trim() == CashOpeningBalance.Trim()) lnkCash__________.Text = "Matched";
+                if (SameAmount(txtCash.Text, Cash)) lnkCash__________.Text = "Matched";
+                else if (SameAmount(txtCash.Text, OpeningBalance)) lnkCash__________.Text = "Matched";
+                else if (SameAmount(txtCash.Text, CashOpeningBalance)) lnkCash__________.Text = "Matched";
                 else
                 {
                     Reason = "Cash";
@@ -216,31 +223,31 @@ namespace DrateFen.POS
                 }
 
 
-                if (txtCreditCard.Text.Trim() == CreditCard.Trim()) lnkCreditCard__________.Text = "Matched";
+                if (SameAmount(txtCreditCard.Text, CreditCard)) lnkCreditCard__________.Text = "Matched";
                 else
                 {
                     Reason += ",CreditCard";
                     lnkCreditCard__________.Text = "Non-Matched";
                 }
-                if (txtDebitCard.Text.Trim() == DebitCard.Trim()) lnkDebitCard__________.Text = "Matched";
+                if (SameAmount(txtDebitCard.Text, DebitCard)) lnkDebitCard__________.Text = "Matched";
                 else
                 {
                     Reason += ",DebitCard";
                     lnkDebitCard__________.Text = "Non-Matched";
                 }
-                if (txtCheque.Text.Trim() == Cheque.Trim()) lnkCheque__________.Text = "Matched";
+                if (SameAmount(txtCheque.Text, Cheque)) lnkCheque__________.Text = "Matched";
                 else
                 {
                     Reason += ",Cheque";
                     lnkCheque__________.Text = "Non-Matched";
                 }
-                if (txtFSA.Text.Trim() == FSA.Trim()) lnkFSA__________.Text = "Matched";
+                if (SameAmount(txtFSA.Text, FSA)) lnkFSA__________.Text = "Matched";
                 else
                 {
                     Reason += ",FSA";
                     lnkFSA__________.Text = "Non-Matched";
                 }
-                if (txtTerminal2.Text.Trim() == Terminal2.Trim()) lnkTerminal2__________.Text = "Matched";
+                if (SameAmount(txtTerminal2.Text, Terminal2)) lnkTerminal2__________.Text = "Matched";
                 else
                 {
                     Reason += ",Terminal2";
@@ -306,9 +313,9 @@ namespace DrateFen.POS
             {
                 if (e.KeyChar == (char)13)
                 {
-                    if (txtCash.Text.Trim() == Cash.Trim()) lnkCash__________.Text = "Matched";
-                    else if (txtCash.Text.Trim() == OpeningBalance.Trim()) lnkCash__________.Text = "Matched";
-                    else if (txtCash.Text.Trim() == CashOpeningBalance.Trim()) lnkCash__________.Text = "Matched";
+                    if (SameAmount(txtCash.Text, Cash)) lnkCash__________.Text = "Matched";
+                    else if (SameAmount(txtCash.Text, OpeningBalance)) lnkCash__________.Text = "Matched";
+                    else if (SameAmount(txtCash.Text, CashOpeningBalance)) lnkCash__________.Text = "Matched";
                     else lnkCash__________.Text = "Non-Matched";
                     txtCreditCard.Focus();
                     txtCreditCard.SelectAll();
@@ -326,7 +333,7 @@ namespace DrateFen.POS
             {
                 if (e.KeyChar == (char)13)
                 {
-                    if (txtCreditCard.Text.Trim() == CreditCard.Trim()) lnkCreditCard__________.Text = "Matched";
+                    if (SameAmount(txtCreditCard.Text, CreditCard)) lnkCreditCard__________.Text = "Matched";
                     else lnkCreditCard__________.Text = "Non-Matched";
                     txtDebitCard.Focus();
                     txtDebitCard.SelectAll();
@@ -344,7 +351,7 @@ namespace DrateFen.POS
             {
                 if (e.KeyChar == (char)13)
                 {
-                    if (txtDebitCard.Text.Trim() == DebitCard.Trim()) lnkDebitCard__________.Text = "Matched";
+                    if (SameAmount(txtDebitCard.Text, DebitCard)) lnkDebitCard__________.Text = "Matched";
                     else lnkDebitCard__________.Text = "Non-Matched";
                     txtCheque.Focus();
                     txtCheque.SelectAll();
@@ -362,7 +369,7 @@ namespace DrateFen.POS
             {
                 if (e.KeyChar == (char)13)
                 {
-                    if (txtCheque.Text.Trim() == Cheque.Trim()) lnkCheque__________.Text = "Matched";
+                    if (SameAmount(txtCheque.Text, Cheque)) lnkCheque__________.Text = "Matched";
                     else lnkCheque__________.Text = "Non-Matched";
                     txtFSA.Focus();
                     txtFSA.SelectAll();
@@ -380,7 +387,7 @@ namespace DrateFen.POS
             {
                 if (e.KeyChar == (char)13)
                 {
-                    if (txtFSA.Text.Trim() == FSA.Trim()) lnkFSA__________.Text = "Matched";
+                    if (SameAmount(txtFSA.Text, FSA)) lnkFSA__________.Text = "Matched";
                     else lnkFSA__________.Text = "Non-Matched";
                     txtTerminal2.Focus();
                     txtTerminal2.SelectAll();
@@ -398,7 +405,7 @@ namespace DrateFen.POS
             {
                 if (e.KeyChar == (char)13)
                 {
-                    if (txtTerminal2.Text.Trim() == Terminal2.Trim()) lnkTerminal2__________.Text = "Matched";
+                    if (SameAmount(txtTerminal2.Text, Terminal2)) lnkTerminal2__________.Text = "Matched";
                     else lnkTerminal2__________.Text = "Non-Matched";
                         txtPBT.Focus();
                         txtPBT.SelectAll();
@@ -442,39 +449,39 @@ namespace DrateFen.POS
 
         private void txtCash_Leave(object sender, EventArgs e)
         {
-            if (txtCash.Text.Trim() == Cash.Trim()) lnkCash__________.Text = "Matched";
-            else if (txtCash.Text.Trim() == OpeningBalance.Trim()) lnkCash__________.Text = "Matched";
-            else if (txtCash.Text.Trim() == CashOpeningBalance.Trim()) lnkCash__________.Text = "Matched";
+            if (SameAmount(txtCash.Text, Cash)) lnkCash__________.Text = "Matched";
+            else if (SameAmount(txtCash.Text, OpeningBalance)) lnkCash__________.Text = "Matched";
+            else if (SameAmount(txtCash.Text, CashOpeningBalance)) lnkCash__________.Text = "Matched";
             else lnkCash__________.Text = "Non-Matched";
         }
 
         private void txtCreditCard_Leave(object sender, EventArgs e)
         {
-            if (txtCreditCard.Text.Trim() == CreditCard.Trim()) lnkCreditCard__________.Text = "Matched";
+            if (SameAmount(txtCreditCard.Text, CreditCard)) lnkCreditCard__________.Text = "Matched";
             else lnkCreditCard__________.Text = "Non-Matched";
         }
 
         private void txtDebitCard_Leave(object sender, EventArgs e)
         {
-            if (txtDebitCard.Text.Trim() == DebitCard.Trim()) lnkDebitCard__________.Text = "Matched";
+            if (SameAmount(txtDebitCard.Text, DebitCard)) lnkDebitCard__________.Text = "Matched";
             else lnkDebitCard__________.Text = "Non-Matched";
         }
 
         private void txtCheque_Leave(object sender, EventArgs e)
         {
-            if (txtCheque.Text.Trim() == Cheque.Trim()) lnkCheque__________.Text = "Matched";
+            if (SameAmount(txtCheque.Text, Cheque)) lnkCheque__________.Text = "Matched";
             else lnkCheque__________.Text = "Non-Matched";
         }
 
         private void txtFSA_Leave(object sender, EventArgs e)
         {
-            if (txtFSA.Text.Trim() == FSA.Trim()) lnkFSA__________.Text = "Matched";
+            if (SameAmount(txtFSA.Text, FSA)) lnkFSA__________.Text = "Matched";
             else lnkFSA__________.Text = "Non-Matched";
         }
 
         private void txtTerminal2_Leave(object sender, EventArgs e)
         {
-            if (txtTerminal2.Text.Trim() == Terminal2.Trim()) lnkTerminal2__________.Text = "Matched";
+            if (SameAmount(txtTerminal2.Text, Terminal2)) lnkTerminal2__________.Text = "Matched";
             else lnkTerminal2__________.Text = "Non-Matched";
         }
     }
