@@ -606,14 +606,14 @@ namespace DrateFen
                         + "from pos_payment where isnull(isreturned,0)!='1' and convert(datetime,convert(varchar(15),CreatedDate,101)) >='" + fromDate + "' "
                         + " and convert(datetime,convert(varchar(15),CreatedDate,101)) <=' " + toDate + "' "
                         + " and CreatedBy='" + cmbUser.SelectedValue.ToString().Trim().Replace("'", "''") + "' "
-                        + "  group by PaymentType";
+                        + PCNameMode + "  group by PaymentType";
 
                     query2 = "select Paymentmodedesc,convert(varchar(max), (sum(convert(money, Credit))-sum(convert(money, debit)))) as 'Amount' "
                             + " from ( select Credit,debit,upper(ltrim(rtrim(replace(replace(replace(Paymentmodedesc,debit,''),':',''),',','')))) Paymentmodedesc from pos_cashledger "
                             + " where description !='1' "
                             + " and convert(datetime,convert(varchar(15),CreatedDate,101)) >=convert(datetime,'" + fromDate.Trim() + "') "
                             + " and convert(datetime,convert(varchar(15),CreatedDate,101)) <=convert(datetime,'" + toDate.Trim() + "') "
-                            + " and CreatedBy='" + cmbUser.SelectedValue.ToString().Trim().Replace("'", "''") + "') abc group by Paymentmodedesc";
+                            + " and CreatedBy='" + cmbUser.SelectedValue.ToString().Trim().Replace("'", "''") + "' " + PCNameMode + ") abc group by Paymentmodedesc";
                 }
 
                 DataTable dt = DrateFen.BLL.DB.GetData(query);
@@ -1226,6 +1226,18 @@ namespace DrateFen
                             {
 
                             }
+                        }
+                    }
+                    else
+                    {
+                        try
+                        {
+                            crReportDocument.PrintOptions.PrinterName = PrinterName;
+                            crReportDocument.PrintToPrinter(printDocument1.PrinterSettings.Copies, false, printDocument1.PrinterSettings.FromPage, printDocument1.PrinterSettings.ToPage);
+                        }
+                        catch
+                        {
+
                         }
                     }
                     
