@@ -363,6 +363,8 @@ namespace DrateFen
                                 }
                                 catch
                                 {
+                                    this.Close();
+                                    return;
                                 }
                             }
 
@@ -387,7 +389,7 @@ namespace DrateFen
                             DB.GetData("Insert into pos_payment (ComputerName,[POSID],CCEsignImage,TicketNumber,[PaymentType],PCUser,Card,[Amount],[RequestXML],[ResponseXML],[TroutD],[RefNumber],CreatedBy,CardHolderName,CardType ) " +
                                "values" +
                                "('" + GlobalVariables.ComputerName + "'," + this.BillNumber + ",'" + ccesi.Replace("'", "''") + "'," +
-                               " '" + refcode.Replace("'", "''") + "','EverywareVT','" + cashmsg + "',  '" + cardnum + "', " +
+                               " '" + refcode.Replace("'", "''") + "','EverywareVT','" + cashmsg + "',  '" + (cardnum.Length > 4 ? "*******" + cardnum.Substring(cardnum.Length - 4) : cardnum) + "', " +
                                " '" + amount + "', " +
                                " '" + ccresp.Replace("'", "''") + "','" + refcode.Replace("'", "''") + "'," +
                                " '" + TroutD + "'," +
@@ -524,7 +526,7 @@ namespace DrateFen
                     return;
                 }
             }
-            if ((System.Convert.ToDecimal(lblPayAmount.Text.Replace("$", "").Trim()) - System.Convert.ToDecimal(txtCCAmt.Text)) != 0)
+            if (!ClsGeneral.IsNumeric(txtCCAmt.Text) || (System.Convert.ToDecimal(lblPayAmount.Text.Replace("$", "").Trim()) - System.Convert.ToDecimal(txtCCAmt.Text)) != 0)
             {
                 v.MsgBox("Invalid Amount..!!" +
                     "\r\n\r\n" +
@@ -565,7 +567,7 @@ namespace DrateFen
                 pictureBox2.Visible = true;
                 try
                 {
-                    DataTable db = DB.GetData("select * from  pos_payment where posid=" + this.ReturnedBillNumber + "");
+                    DataTable db = DB.GetData("select * from  pos_payment where posid=" + this.ReturnedBillNumber + " and PaymentType='EverywareVT'");
                     if (db.Rows.Count > 0)
                     {
                         posid = db.Rows[0]["TroutD"].ToString().Trim();
@@ -595,7 +597,7 @@ namespace DrateFen
                     transamt = txtCCAmt.Text.Trim();
                     
 
-                    string amt = txtCCAmt.Text.Trim();
+                    string amt = txtCCAmt.Text.Trim().Replace(".", "");
                     if (amt != "")
                     {
                         int len = amt.Length;
@@ -666,7 +668,7 @@ namespace DrateFen
 
                     DB.GetData("Insert into pos_payment (ComputerName,batchdesc,IsReturned,[POSID],CCEsignImage,TicketNumber,[PaymentType],PCUser,Card,[Amount],[RequestXML],[ResponseXML],[TroutD],[RefNumber],CreatedBy,CardHolderName,CardType ) values" +
                     "('" + GlobalVariables.ComputerName + "','" + this.BatchDesc + "','1'," + ReturnedBillNumber + ",'" + ccesi.Replace("'", "''") + "','" + garuid + "'," +
-                   "'CCReturned','" + usercode4 + "',  '" + accntnum.Replace("'", "''") + "'," +
+                   "'CCReturned','" + usercode4 + "',  '" + (accntnum.Length > 4 ? "*******" + accntnum.Substring(accntnum.Length - 4) : accntnum).Replace("'", "''") + "'," +
                " '" + transamt + "', " +
                " '" + custstr00.Replace("'", "''") + "'," +
                " '" + response.Replace("'", "''") + "', '" + refno + "','" + authcode + "'," +
