@@ -112,6 +112,7 @@ namespace DrateFen
                         RefNO = eBTVTrefNo;
                         custnum = eBTVTrefNo;
                         CardNumber = txtCard.Text.Trim().Replace("'", "");
+                        CardNumber = CardNumber.Length > 4 ? "*******" + CardNumber.Substring(CardNumber.Length - 4) : CardNumber;
                         amount = txtCCAmt.Text.Trim().Replace("'", "");
                         transtype = txtCCName.Text.Trim().Replace("'", "");
                         string issuneraddress = "";
@@ -164,9 +165,11 @@ namespace DrateFen
                                 Close();
                                 return;
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
-
+                                Errorlog.WriteError("POS_Payment", "ProcessCCBeyondVT", ex.Message, ex);
+                                Close();
+                                return;
                             }
                         }
 
@@ -283,6 +286,13 @@ namespace DrateFen
                 {
                     return;
                 }
+            }
+            if (ClsGeneral.IsNumeric(txtCCAmt.Text) == false)
+            {
+                Validation.v.MsgBox("Invalid Amount..!!");
+                txtCard.Text = "";
+                txtCCAmt.Focus(); txtCCAmt.Select();
+                return;
             }
             if ((Convert.ToDecimal(lblPayAmount.Text.Replace("$", "").Trim()) - Convert.ToDecimal(txtCCAmt.Text)) != 0)
             {
