@@ -205,6 +205,7 @@ namespace DrateFen
 				{
 						if(!obj_Parent.InsertPos(obj_Parent,ref BillNumber,"FSA/HRA",0,GlobalVariables.ComputerName,false))
 						{				
+							mnTest.ProcessVoidCreditCard(BillNumber.Trim(),GlobalVariables.PharmacyName.Trim(),ICRT, out RawRequest);
 							Validation.v.MsgBox("Bill could not be Generated..!!\r\nPlease try again");
 							txtCard.Text="";
 							txtCard.Focus();
@@ -311,7 +312,7 @@ namespace DrateFen
 				if(!checkchargeaccReturnItemCase("FSA/HRA",ReturnDGV)) return;	
 			}
 			string RAWData="";
-			if(Convert.ToDecimal(lblPayAmount.Text.Replace("$","").Trim())-Convert.ToDecimal(txtCCAmt.Text)!=0)
+			if(ClsGeneral.IsNumeric(txtCCAmt.Text)==false || ClsGeneral.IsNumeric(lblPayAmount.Text.Replace("$","").Trim())==false || Convert.ToDecimal(lblPayAmount.Text.Replace("$","").Trim())-Convert.ToDecimal(txtCCAmt.Text)!=0)
 			{
 				Validation.v.MsgBox("Invalid Amount..!!\r\n\r\n Partial Payment is not allowed in case of 'Return' item ");
 				txtCard.Text="";
