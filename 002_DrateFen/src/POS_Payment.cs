@@ -817,6 +817,8 @@ namespace DrateFen
                 }
                 catch
                 {
+                    Tracks = 0;
+                    QuestCount = 0;
                     Validation.v.MsgBox("Bad Swipe or Bad Card\r\nPlease Try to Swipe another card");
                     return;
                 }
@@ -891,13 +893,15 @@ namespace DrateFen
                     track2.Replace("?", "");
                     // When "=" is the first character, track 2 has no account number before the
                     // separator. The raw track 2 is put into the card box with an empty expiry,
-                    // and Tracks and QuestCount are not reset.
+                    // and the swipe counters are cleared for the next swipe.
                     if (track2.IndexOf("=") == 0)
                     {
                         cardNumber = track2;
                         TrackData = track2;
                         txtCard.Text = cardNumber;
                         txtExpDate.Text = expDate;
+                        Tracks = 0;
+                        QuestCount = 0;
                         return;
                     }
                     separatorIndex = track2.IndexOf("=");
