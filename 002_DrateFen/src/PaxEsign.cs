@@ -42,6 +42,12 @@ namespace DrateFen
             InitializeComponent();
         }
 
+        private void RunOnUi(MethodInvoker action)
+        {
+            if (this.IsDisposed) return;
+            if (this.InvokeRequired) this.Invoke(action); else action();
+        }
+
 
         /// <summary>
         /// Runs on the thread started in Load, and only the first Rx id is used to look up the
@@ -53,12 +59,12 @@ namespace DrateFen
         {
             try
             {
-                lblPleaseWait_______.Visible = true;
+                RunOnUi(delegate { lblPleaseWait_______.Visible = true; });
                 string message = "";
                 HeartlandPax paxPost = new HeartlandPax();
                 if (IsCCEsign)
                 {
-                    this.lblPleaseWait_______.Visible = false; return;
+                    RunOnUi(delegate { this.lblPleaseWait_______.Visible = false; }); return;
 
                 }
 
@@ -90,15 +96,15 @@ namespace DrateFen
                             sigImage = paxPost.DoSignature(@"C:\BelmeRix\PaxSigFile", SwipeTimeout, out message);
 
                             if (message.Trim() != "")
-                                Validation.v.MsgBox(message);
+                                RunOnUi(delegate { Validation.v.MsgBox(message); });
                         }
                         else if (message.Trim() != "")
-                            Validation.v.MsgBox(message);
+                            RunOnUi(delegate { Validation.v.MsgBox(message); });
                     }
                     else
                     {
                         sigImage = paxPost.DoSignature(@"C:\BelmeRix\PaxSigFile", SwipeTimeout, out message);
-                        if (message != "") Validation.v.MsgBox(message);
+                        if (message != "") RunOnUi(delegate { Validation.v.MsgBox(message); });
                     }
                 }
 
@@ -107,17 +113,17 @@ namespace DrateFen
                 {
                     if (File.Exists(sigImage.Trim()))
                     {
-                        GetImage(sigImage);
+                        RunOnUi(delegate { GetImage(sigImage); });
                     }
                 }
             }
             catch (Exception ex)
             {
-                Validation.v.MsgBox(ex.Message);
+                RunOnUi(delegate { Validation.v.MsgBox(ex.Message); });
             }
             finally 
             {
-                this.lblPleaseWait_______.Visible = false;
+                RunOnUi(delegate { this.lblPleaseWait_______.Visible = false; });
             }
         }
 
@@ -397,6 +403,7 @@ namespace DrateFen
 
         private void button2_Click(object sender, EventArgs e)
         {
+            if (LoadSigThread != null && LoadSigThread.IsAlive) return;
             try
             {
                 SaveMySignature();
@@ -406,6 +413,7 @@ namespace DrateFen
 
         private void button1_Click(object sender, EventArgs e)
         {
+            if (LoadSigThread != null && LoadSigThread.IsAlive) return;
             try
             {
                 this.lblPleaseWait_______.Visible = true;
