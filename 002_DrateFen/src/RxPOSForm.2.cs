@@ -626,14 +626,14 @@ namespace DrateFen
                     }
                     catch { }
                 }
-                // This check compares against the Qty value in place at this point, because Qty is
-                // set to 1 only further down. A missing or non-numeric quantity on hand is treated
+                // This check compares against a single unit, the default quantity set further
+                // down. A missing or non-numeric quantity on hand is treated
                 // as out of stock.
                 if (GlobalVariables.IsManagePOSInventory)
                 {
                     if (ClsGeneral.IsNumeric(dtMyOneClickMaster.Rows[0]["Qty_In_Hand"].ToString()))
                     {
-                        if (Convert.ToDouble(dtMyOneClickMaster.Rows[0]["Qty_In_Hand"].ToString()) < Qty)
+                        if (Convert.ToDouble(dtMyOneClickMaster.Rows[0]["Qty_In_Hand"].ToString()) < 1)
                         {
                             Validation.v.MsgBox("This Item Has not Qty In Hand \r\n\r\nItem Name : " + dtMyOneClickMaster.Rows[0]["ItemName"].ToString() + "\r\nQOH : " + dtMyOneClickMaster.Rows[0]["Qty_In_Hand"].ToString());
                             setcursor();
