@@ -146,7 +146,7 @@ namespace DrateFen
         }
         /// <summary>
         /// Rebuilds every footer total from the grid text. It also resets each line's FSAType: 2
-        /// when the description contains "rx", and 1 for every other line.
+        /// when the description contains "rx", and 1 for other lines in department 1.
         /// </summary>
         void AddDatainTextBoxOTC()
         {
@@ -171,7 +171,7 @@ namespace DrateFen
                     {
                         dgvRecords.Rows[i].Cells["FSAType"].Value = "2";
                     }
-                    else if (!dgvRecords.Rows[i].Cells["Description"].Value.ToString().ToLower().Trim().Contains("rx") || dgvRecords.Rows[i].Cells["Department"].Value.ToString().ToLower().Trim() == "1")
+                    else if (!dgvRecords.Rows[i].Cells["Description"].Value.ToString().ToLower().Trim().Contains("rx") && dgvRecords.Rows[i].Cells["Department"].Value.ToString().ToLower().Trim() == "1")
                     {
                         dgvRecords.Rows[i].Cells["FSAType"].Value = "1";
                     }
@@ -200,8 +200,8 @@ namespace DrateFen
                     {
                         totalFoodStamp += Convert.ToDecimal(dgvRecords.Rows[i].Cells["Total"].Value.ToString().Replace("$", "").Trim());
                     }
-                    // FSAType was just set to 1 or 2 for every line, so this test always passes
-                    // and every line total counts toward the health-account amount.
+                    // Any line whose FSAType is not 0 counts its total toward the
+                    // health-account amount.
                     if (dgvRecords.Rows[i].Cells["FSAType"].Value.ToString() != "0")
                     {
                         totalFSA += Convert.ToDecimal(dgvRecords.Rows[i].Cells["Total"].Value.ToString().Replace("$", "").Trim());

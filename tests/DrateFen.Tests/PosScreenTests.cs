@@ -231,6 +231,8 @@ namespace DrateFen.Tests
                 Assert.Equal(1, Field<DataGridView>(form, "dgvRecords").Rows.Count);
                 Assert.Equal("BANDAGE", Cell(form, 0, "Description"));
                 Assert.Equal("$ 4.00", Field<Label>(form, "lblPayAmount").Text);
+                // The item is not marked FSA eligible, so no part of the bill may go on a health account.
+                Assert.Equal("0", Field<TextBox>(form, "lblFSAEligible").Text);
                 Assert.Empty(popups.Messages);
             }
         }
