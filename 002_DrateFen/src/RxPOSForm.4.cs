@@ -426,7 +426,7 @@ namespace DrateFen
                         frmPayment.thermalprinter = thermalprinter;
                         // For email purpose set rx patient email
                         DataTable dtrecordid;
-                        for (int i = 0; i < dgvRecords.Rows.Count - 1; i++)
+                        for (int i = 0; i < dgvRecords.Rows.Count; i++)
                         {
                             if (ClsGeneral.IsNumeric(dgvRecords.Rows[i].Cells["rxRecordID"].Value.ToString()))
                             {
@@ -440,9 +440,9 @@ namespace DrateFen
                         // The id list is cleared here because the same property is reused to hold
                         // the email list.
                         frmPayment.RxPatientEmailID = "";
-                        for (int i = 0; i < dtrecordid.Rows.Count - 1; i++)
+                        for (int i = 0; i < dtrecordid.Rows.Count; i++)
                         {
-                            if (ClsGeneral.IsNumeric(dtrecordid.Rows[i]["EmailID"].ToString()))
+                            if (dtrecordid.Rows[i]["EmailID"].ToString().Trim() != "")
                             {
                                 frmPayment.RxPatientEmailID += dtrecordid.Rows[i]["EmailID"].ToString() + ",";
                             }
