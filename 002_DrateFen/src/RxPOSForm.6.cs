@@ -720,6 +720,7 @@ namespace DrateFen
                 }
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 string HoldBillNo = (ClsGeneral.GenerateUniqueIntegerID()).ToString().Substring(0, 7);
+                bool holdFailed = false;
                 foreach (DataGridViewRow addRow in dgvRecords.Rows)
                 {
                     try
@@ -735,8 +736,15 @@ namespace DrateFen
                                    ",getdate(),'" + GlobalVariables.UserRID + "','" + HoldBillNo + "','" + GlobalVariables.ComputerName.Replace("'", "''") + "')";
                         DB.GetData(strQuery);
                     }
-                    catch (Exception)
-                    { }
+                    catch (Exception rowEx)
+                    {
+                        holdFailed = true;
+                        Errorlog.WriteError("RxPOSForm", "button1_Click_1", rowEx.Message, rowEx);
+                    }
+                }
+                if (holdFailed)
+                {
+                    DB.GetData("delete from POS_PosOnHoldDetail where HoldBillNo='" + HoldBillNo + "'");
                 }
                 DataTable dtHoldBillDetail = DB.GetData("select * from POS_PosOnHoldDetail where HoldBillNo='" + HoldBillNo + "'");
                 if (dtHoldBillDetail.Rows.Count > 0)
