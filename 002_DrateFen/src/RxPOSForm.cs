@@ -382,6 +382,11 @@ namespace DrateFen
         {
             try
             {
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(LoadDevice));
+                    return;
+                }
                 Boolean IsSetDevice = false;
                 lblPinPadInitiaed.Visible = false;
                 // The table is cached for the life of the form. Later calls reuse it and do not
