@@ -590,7 +590,7 @@ namespace DrateFen
                 {
                     if (dgvList.Rows.Count > 0)
                     {
-                        if (dgvList.FirstDisplayedScrollingRowIndex <= 0)
+                        if (dgvList.FirstDisplayedScrollingRowIndex <= 0 && dgvList.Rows.Count > 1)
                         {
                             dgvList.FirstDisplayedScrollingRowIndex = dgvList.FirstDisplayedScrollingRowIndex + 1;
                         }

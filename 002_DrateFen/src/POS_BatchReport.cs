@@ -356,7 +356,7 @@ namespace DrateFen
                 {
                     if (dgvBatchCash.Rows.Count > 0)
                     {
-                        if (dgvBatchCash.FirstDisplayedScrollingRowIndex <= 0)
+                        if (dgvBatchCash.FirstDisplayedScrollingRowIndex <= 0 && dgvBatchCash.Rows.Count > 1)
                         {
                             dgvBatchCash.FirstDisplayedScrollingRowIndex
                                = (dgvBatchCash.FirstDisplayedScrollingRowIndex) + 1;

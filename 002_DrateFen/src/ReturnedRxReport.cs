@@ -394,7 +394,7 @@ namespace DrateFen
                 {
                     if (dgvReturnedRx.Rows.Count > 0)
                     {
-                        if (dgvReturnedRx.FirstDisplayedScrollingRowIndex <= 0)
+                        if (dgvReturnedRx.FirstDisplayedScrollingRowIndex <= 0 && dgvReturnedRx.Rows.Count > 1)
                         {
                             dgvReturnedRx.FirstDisplayedScrollingRowIndex = dgvReturnedRx.FirstDisplayedScrollingRowIndex + 1;
                         }

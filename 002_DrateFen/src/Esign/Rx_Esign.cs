@@ -364,7 +364,7 @@ namespace Esign
                 {
                     if ((dgvSearch.Rows.Count > 0))
                     {
-                        if ((dgvSearch.FirstDisplayedScrollingRowIndex <= 0))
+                        if ((dgvSearch.FirstDisplayedScrollingRowIndex <= 0 && dgvSearch.Rows.Count > 1))
                         {
                             dgvSearch.FirstDisplayedScrollingRowIndex = dgvSearch.FirstDisplayedScrollingRowIndex + 1;
                         }
