@@ -35,7 +35,6 @@ namespace Esign
         DateTime dtTo;
         DataTable dtList;
         Thread Thread_LoadDevice;
-        Thread LoadSigThread;
         Topaz.SigPlusNET sigPlusNET1;
         public string arrRxID = "";
         PictureBox picSigBox;
