@@ -83,7 +83,6 @@ namespace DrateFen
                     // is rounded to whole cents and written without a decimal separator.
                     decimal sendAmount = Convert.ToDecimal(amount);
                     sendAmount = Math.Round(sendAmount * 100, 0, MidpointRounding.AwayFromZero);
-                    string merchant = Convert.ToString(sendAmount);
                     preq.Amount = sendAmount.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
 
                 }

@@ -60,7 +60,6 @@ namespace DrateFen.CardProcess
                     // throws and returns null through the outer catch.
                     decimal damount = Convert.ToDecimal(amount);
                     damount = Math.Round(damount * 100, 0, MidpointRounding.AwayFromZero);
-                    string samount = Convert.ToString(damount);
                     paymentRequest.Amount = damount.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 paymentRequest.OrigRefNum = "";
