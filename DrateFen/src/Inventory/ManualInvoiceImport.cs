@@ -732,10 +732,10 @@ namespace DrateFen.Inventory
             try
             {
 
-                string fsa = "1";
+                string packageSize = "1";
                 if (ClsGeneral.IsNumeric(PkgSize) && PkgSize != "0" && PkgSize != "0.00")
                 {
-                    fsa = PkgSize.Trim();
+                    packageSize = PkgSize.Trim();
                 }
                 if (!ClsGeneral.IsNumeric(SalePrice)) { SalePrice = "1.00"; }
                 else
@@ -773,7 +773,7 @@ namespace DrateFen.Inventory
                     CategoryID = CategoryID.Replace("$", "").Replace("'", "").Replace("-", "").Trim();
                 }
 
-                string sql = "INSERT INTO dbo.POS_OneClickItem(CategoryID,UpdateAcqOnline,UpdateAWPOnline,ItemName,Price,Tax,Is_Active,CreatedDate,CreatedBy, modifiedDate,Modifiedby,BarCode,IsDispalyOnPOS,   ShortItemName,Manufacturer,UnitAcqCost,Discount,Pkg_Size,UPC,Min_Qty_On_Hand,MaxQtyOnHand, DiscountableItem,FoodStamp,Coupons,FSAType)  values('" + CategoryID + "',1,1,'" + ItemName.Replace("'", "").Replace("-", "").Trim() + "','" + SalePrice + "','" + Tax + "','1',getdate(),'" + GlobalData.GlobalVariables.UserRID + "',getdate(),  '" + GlobalData.GlobalVariables.UserRID + "','" + UPC.Replace("'", "").Replace("-", "").Trim() + "','0','" + ItemName.Replace("'", "").Replace("-", "").Trim() + "','','" + AcqCost + "','0',  '" + fsa + " ','" + UPC.Replace("'", "").Replace("-", "").Trim() + "','0','0', '0','0','0','0');select scope_identity()";
+                string sql = "INSERT INTO dbo.POS_OneClickItem(CategoryID,UpdateAcqOnline,UpdateAWPOnline,ItemName,Price,Tax,Is_Active,CreatedDate,CreatedBy, modifiedDate,Modifiedby,BarCode,IsDispalyOnPOS,   ShortItemName,Manufacturer,UnitAcqCost,Discount,Pkg_Size,UPC,Min_Qty_On_Hand,MaxQtyOnHand, DiscountableItem,FoodStamp,Coupons,FSAType)  values('" + CategoryID + "',1,1,'" + ItemName.Replace("'", "").Replace("-", "").Trim() + "','" + SalePrice + "','" + Tax + "','1',getdate(),'" + GlobalData.GlobalVariables.UserRID + "',getdate(),  '" + GlobalData.GlobalVariables.UserRID + "','" + UPC.Replace("'", "").Replace("-", "").Trim() + "','0','" + ItemName.Replace("'", "").Replace("-", "").Trim() + "','','" + AcqCost + "','0',  '" + packageSize + " ','" + UPC.Replace("'", "").Replace("-", "").Trim() + "','0','0', '0','0','0','0');select scope_identity()";
                 DataTable result = DB.GetData(sql);
                 if (result.Rows.Count > 0)
                 {
