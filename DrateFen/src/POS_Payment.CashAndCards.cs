@@ -536,13 +536,13 @@ namespace DrateFen
         {
             RunCardSale("ProcessCCIngenico", () =>
             {
-                MonetraUniterm mnTest = new MonetraUniterm();
+                MonetraUniterm monetra = new MonetraUniterm();
                 string RawRequest = "";
                 Hashtable htList;
                 if (CardType == "debit")
-                    htList = mnTest.ProcessDebitCard(chkMannual.Checked, txtCard.Text.Trim(), txtCVV.Text.Trim(), txtExpDate.Text.Trim(), txtCCStreet.Text.Trim(), txtCCZip.Text.Trim(), txtCCAmt.Text.Trim(), BillNumber.Trim(), GlobalVariables.PharmacyName.Trim(), out RawRequest);
+                    htList = monetra.ProcessDebitCard(chkMannual.Checked, txtCard.Text.Trim(), txtCVV.Text.Trim(), txtExpDate.Text.Trim(), txtCCStreet.Text.Trim(), txtCCZip.Text.Trim(), txtCCAmt.Text.Trim(), BillNumber.Trim(), GlobalVariables.PharmacyName.Trim(), out RawRequest);
                 else
-                    htList = mnTest.ProcessCreditCard(false, "", "", chkMannual.Checked, txtCard.Text.Trim(), txtCVV.Text.Trim(), txtExpDate.Text.Trim(), txtCCStreet.Text.Trim(), txtCCZip.Text.Trim(), txtCCAmt.Text.Trim(), BillNumber.Trim(), GlobalVariables.PharmacyName.Trim(), out RawRequest);
+                    htList = monetra.ProcessCreditCard(false, "", "", chkMannual.Checked, txtCard.Text.Trim(), txtCVV.Text.Trim(), txtExpDate.Text.Trim(), txtCCStreet.Text.Trim(), txtCCZip.Text.Trim(), txtCCAmt.Text.Trim(), BillNumber.Trim(), GlobalVariables.PharmacyName.Trim(), out RawRequest);
                 pictureBox2.Visible = false;
                 if (htList == null)
                 {

@@ -69,10 +69,10 @@ namespace DrateFen
 			{
 				this.Cursor = Cursors.WaitCursor;		
  
-				MonetraUniterm mnTest = new MonetraUniterm();
+				MonetraUniterm monetra = new MonetraUniterm();
  
 				string RawRequest = "";
-				Hashtable htList = mnTest.ProcessCreditCard(true, txtHealthCareAmt.Text.Trim(), txtRxAmt.Text.Trim(), chkMannual.Checked, txtCard.Text.Trim(), txtCVV.Text.Trim(), txtExpDate.Text.Trim(), txtCCStreet.Text.Trim(), txtCCZip.Text.Trim(), txtCCAmt.Text.Trim(), BillNumber.Trim(), GlobalVariables.PharmacyName.Trim(), out RawRequest); 
+				Hashtable htList = monetra.ProcessCreditCard(true, txtHealthCareAmt.Text.Trim(), txtRxAmt.Text.Trim(), chkMannual.Checked, txtCard.Text.Trim(), txtCVV.Text.Trim(), txtExpDate.Text.Trim(), txtCCStreet.Text.Trim(), txtCCZip.Text.Trim(), txtCCAmt.Text.Trim(), BillNumber.Trim(), GlobalVariables.PharmacyName.Trim(), out RawRequest); 
 
 				pictureBox2.Visible=false;
 
@@ -205,7 +205,7 @@ namespace DrateFen
 				{
 						if(!obj_Parent.InsertPos(obj_Parent,ref BillNumber,"FSA/HRA",0,GlobalVariables.ComputerName,false))
 						{				
-							mnTest.ProcessVoidCreditCard(BillNumber.Trim(),GlobalVariables.PharmacyName.Trim(),ICRT, out RawRequest);
+							monetra.ProcessVoidCreditCard(BillNumber.Trim(),GlobalVariables.PharmacyName.Trim(),ICRT, out RawRequest);
 							Validation.v.MsgBox("Bill could not be Generated..!!\r\nPlease try again");
 							txtCard.Text="";
 							txtCard.Focus();
@@ -353,14 +353,14 @@ namespace DrateFen
 			
 			try
 			{
-				MonetraUniterm mnTest = new MonetraUniterm();
+				MonetraUniterm monetra = new MonetraUniterm();
  
 				string RawRequest = "";
 				Hashtable htList;
 				if(IsVoidPosBill==true && TroutID!="")
-					htList = mnTest.ProcessVoidCreditCard(ReturnedBillNumber.Trim(),GlobalVariables.PharmacyName.Trim(),TroutID, out RawRequest); 
+					htList = monetra.ProcessVoidCreditCard(ReturnedBillNumber.Trim(),GlobalVariables.PharmacyName.Trim(),TroutID, out RawRequest); 
 				else
-				    htList = mnTest.ProcessReturnCreditCard(this.chkMannual.Checked,  txtCard.Text.Trim(),txtCVV.Text.Trim(), txtExpDate.Text.Trim(), txtCCStreet.Text.Trim(), txtCCZip.Text.Trim(), txtCCAmt.Text.Trim(),BillNumber.Trim(), GlobalVariables.PharmacyName.Trim(), out RawRequest); 
+				    htList = monetra.ProcessReturnCreditCard(this.chkMannual.Checked,  txtCard.Text.Trim(),txtCVV.Text.Trim(), txtExpDate.Text.Trim(), txtCCStreet.Text.Trim(), txtCCZip.Text.Trim(), txtCCAmt.Text.Trim(),BillNumber.Trim(), GlobalVariables.PharmacyName.Trim(), out RawRequest); 
 				pictureBox2.Visible=false;
 				if(htList==null)
 				{

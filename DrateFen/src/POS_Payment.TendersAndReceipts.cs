@@ -520,11 +520,11 @@ namespace DrateFen
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                MonetraUniterm mnTest = new MonetraUniterm();
+                MonetraUniterm monetra = new MonetraUniterm();
                 string RawRequest = "";
                 Hashtable htList = IsDebit
-                    ? mnTest.ProcessVoidDebitCard(BillNum.Trim(), GlobalVariables.PharmacyName.Trim(), TroutID, out RawRequest)
-                    : mnTest.ProcessVoidCreditCard(BillNum.Trim(), GlobalVariables.PharmacyName.Trim(), TroutID, out RawRequest);
+                    ? monetra.ProcessVoidDebitCard(BillNum.Trim(), GlobalVariables.PharmacyName.Trim(), TroutID, out RawRequest)
+                    : monetra.ProcessVoidCreditCard(BillNum.Trim(), GlobalVariables.PharmacyName.Trim(), TroutID, out RawRequest);
                 if (htList == null)
                 {
                     MessageShow("No Response Generated\r\n" + RawRequest, "Credit Card Void", "");
