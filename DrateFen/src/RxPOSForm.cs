@@ -609,8 +609,8 @@ namespace DrateFen
                 PcChargeVersion = ClsGeneral.GetDataField(dtPCChargeUser, "PcChargeVersion", 0);
 
                 PinPadOCXDevice();
-                // Device setup runs on its own thread so the form keeps loading without waiting
-                // for it. PinPadOCXDevice has just filled dtEsignDevice, so LoadDevice finds it
+                // Device setup is started on its own thread, which hands it to the form's thread to
+                // run once Load is done. PinPadOCXDevice has just filled dtEsignDevice, so LoadDevice finds it
                 // non-null and does not query again.
                 Thread_LoadDevice = new System.Threading.Thread(LoadDevice);
                 Thread_LoadDevice.Priority = System.Threading.ThreadPriority.Highest;

@@ -604,7 +604,7 @@ namespace Esign
                 }
                 if (arrRxID.Trim() != "")
                 {
-                    // Opened from the POS: the patient is the one of the bill's Rx; the pad's thread reads it.
+                    // Opened from the POS: the patient is the one of the bill's Rx; loading the pad reads it.
                     txtSearch2.Tag = DrateFen.BLL.DB.Query("select PatientID from rx_process where RecordID = @p0", Convert.ToInt64(arrRxID.Split(',')[0])).Rows[0][0].ToString();
                     getdata(false);
                 }
