@@ -44,7 +44,6 @@ namespace DrateFen
         public string Description;
         public string thermalprinter = "";
 
-        private System.Threading.Thread Thread_LoadDevice;
         public string EsignDeviceID = "0";
         public string EsignDeviceName = "";
         public bool IsPinPadInit = false;
@@ -382,11 +381,6 @@ namespace DrateFen
         {
             try
             {
-                if (InvokeRequired)
-                {
-                    BeginInvoke(new MethodInvoker(LoadDevice));
-                    return;
-                }
                 Boolean IsSetDevice = false;
                 lblPinPadInitiaed.Visible = false;
                 // The table is cached for the life of the form. Later calls reuse it and do not
@@ -609,12 +603,10 @@ namespace DrateFen
                 PcChargeVersion = ClsGeneral.GetDataField(dtPCChargeUser, "PcChargeVersion", 0);
 
                 PinPadOCXDevice();
-                // Device setup is started on its own thread, which hands it to the form's thread to
-                // run once Load is done. PinPadOCXDevice has just filled dtEsignDevice, so LoadDevice finds it
+                // Device setup is queued on the form's thread and runs once Load is done.
+                // PinPadOCXDevice has just filled dtEsignDevice, so LoadDevice finds it
                 // non-null and does not query again.
-                Thread_LoadDevice = new System.Threading.Thread(LoadDevice);
-                Thread_LoadDevice.Priority = System.Threading.ThreadPriority.Highest;
-                Thread_LoadDevice.Start();
+                BeginInvoke(new MethodInvoker(LoadDevice));
 
 
                 AcceptButton = btn__Search;
