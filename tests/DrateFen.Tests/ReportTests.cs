@@ -46,7 +46,7 @@ namespace DrateFen.Tests
                 Assert.Equal("15.00", values["TaxAmountCollected"]);
                 Assert.Equal("1.05", values["TaxCollected"]);
                 Assert.Equal("1.00", values["TaxDiscount"]);
-                Assert.Equal("14.95", values["TaxGrossSale"]);
+                Assert.Equal("16.00", values["TaxGrossSale"]);
                 Assert.Equal("1", values["NonTaxCount"]);
                 Assert.Equal("4.50", values["NonTaxAmountCollected"]);
                 Assert.Equal("5.00", values["NonTaxGrossSale"]);
@@ -98,35 +98,49 @@ namespace DrateFen.Tests
         {
             DB.Query("insert into RX_NursingHome (Nursing_HomeName, Phone, HighCopayTrackLimit) values (@p0, @p1, @p2)", "GREEN ACRES", "5185550199", 50m);
             DB.Query("insert into RX_NursingHome (Nursing_HomeName) values (@p0)", "ELM COURT");
+            // Home 12 comes first by name, and its ID holds home 1's.
+            DB.Query("insert into RX_NursingHome (RecordID, Nursing_HomeName, HighCopayTrackLimit) values (12, @p0, @p1)", "ASPEN HOUSE", 50m);
             DB.Query("insert into RX_Patient (PName, NursingID) values (@p0, @p1)", "DOE, JANE", 1);
+            DB.Query("insert into RX_Patient (PName, NursingID) values (@p0, @p1)", "ROE, RICK", 2);
+            DB.Query("insert into RX_Patient (PName, NursingID) values (@p0, @p1)", "POE, ANN", 12);
             DB.Query("insert into RX_Drug (Drug_Name) values (@p0)", "AMOXICILLIN 500MG");
             DB.Query("insert into RX_InsurancePlan (PlanName) values (@p0)", "MEDICAID");
             Rx(101, 60m, Day);
             Rx(102, 40m, Day);
             Rx(103, 75m, Day.AddMonths(-2));
+            Rx(104, 55m, Day, 3);
 
             using (NursingHomeReport form = new NursingHomeReport())
             {
                 SetRange(form, Day.AddDays(-1), Day.AddDays(1));
                 Call(form, "NursingHomeReport_Load", null, EventArgs.Empty);
                 // Only a home with a copay limit is offered.
-                Assert.Equal(1, Field<ComboBox>(form, "cmbNursingList").Items.Count);
+                Assert.Equal(2, Field<ComboBox>(form, "cmbNursingList").Items.Count);
                 ClosingDialogs(() => Call(form, "btnPrint_Click", null, EventArgs.Empty));
 
                 Reportview view = Field<Reportview>(form, "objReportview");
                 string[] rows = view.Rpt.Text.Replace("\r\n", "\n").Split('\n');
 
-                Assert.Equal("Table PatientCopay (2 rows)", rows.First(r => r.StartsWith("Table")));
+                Assert.Equal("Table PatientCopay (4 rows)", rows.First(r => r.StartsWith("Table")));
+                Assert.Contains(rows, r => r.StartsWith(",,,LTC : ASPEN HOUSE,,,\"Copay Limit : 50"));
                 Assert.Contains(rows, r => r.StartsWith(",,,LTC : GREEN ACRES,,,\"Copay Limit : 50"));
                 Assert.Contains(rows, r => r.StartsWith("1,GREEN ACRES,5185550199,\"DOE, JANE\",101,1,AMOXICILLIN 500MG,") && r.Contains(",MEDICAID,60"));
                 Assert.DoesNotContain(rows, r => r.Contains(",102,") || r.Contains(",103,"));
+
+                // Yesterday's report leaves out a home without a copay limit.
+                Rx(105, 30m, DateTime.Today.AddDays(-1), 2);
+                Rx(106, 70m, DateTime.Today.AddDays(-1));
+                ClosingDialogs(() => form.getOneDayReport(null, EventArgs.Empty));
+                string report = view.Rpt.Text;
+                Assert.Contains(",106,", report);
+                Assert.DoesNotContain("ELM COURT", report);
             }
         }
 
-        private static void Rx(int rxNumber, decimal copay, DateTime fillDate)
+        private static void Rx(int rxNumber, decimal copay, DateTime fillDate, int patient = 1)
         {
-            DB.Query("insert into RX_Process (RxPrintID, PatientID, DrugID, InsurancePlanID, Fill_Date, Total, RxTotal, Copay, ApprovedByIns, RxStatus, status) values (@p0, 1, 1, 1, @p1, @p2, @p2, @p3, @p4, 1, 1)",
-                rxNumber, fillDate, copay + 5m, copay, 20m);
+            DB.Query("insert into RX_Process (RxPrintID, PatientID, DrugID, InsurancePlanID, Fill_Date, Total, RxTotal, Copay, ApprovedByIns, RxStatus, status) values (@p0, @p3, 1, 1, @p1, @p2, @p2, @p4, @p5, 1, 1)",
+                rxNumber, fillDate, copay + 5m, patient, copay, 20m);
         }
 
         private static void Sale(int bill, string item, decimal qty, decimal discount, decimal tax, decimal total, int? returnStatus, DateTime date)

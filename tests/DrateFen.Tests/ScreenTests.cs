@@ -381,7 +381,7 @@ namespace DrateFen.Tests
         [Fact]
         public void TheNursingHomeReportSearchedForOneHomeListsItsPatientsCopays()
         {
-            DB.Query("insert into RX_NursingHome (Nursing_HomeName, Phone, HighCopayTrackLimit) values ('GREEN ACRES', '5185550199', 50)");
+            DB.Query("insert into RX_NursingHome (Nursing_HomeName, Phone, HighCopayTrackLimit) values ('GREEN ACRES', '5185550199', 50.40)");
             DB.Query("insert into RX_NursingHome (Nursing_HomeName, Phone, HighCopayTrackLimit) values ('BLUE HILLS', '5185550198', 20)");
             DB.Query("insert into RX_Patient (PName, NursingID) values ('DOE, JANE', 1)");
             DB.Query("insert into RX_Patient (PName, NursingID) values ('ROE, RICK', 2)");
@@ -390,6 +390,8 @@ namespace DrateFen.Tests
             DateTime day = new DateTime(2024, 3, 15);
             DB.Query("insert into RX_Process (RxPrintID, PatientID, DrugID, InsurancePlanID, Fill_Date, Total, RxTotal, Copay, ApprovedByIns, RxStatus, status) values (101, 1, 1, 1, @p0, 65, 65, 60, 20, 1, 1)", day);
             DB.Query("insert into RX_Process (RxPrintID, PatientID, DrugID, InsurancePlanID, Fill_Date, Total, RxTotal, Copay, ApprovedByIns, RxStatus, status) values (102, 2, 1, 1, @p0, 35, 35, 30, 20, 1, 1)", day);
+            // Under the limit by its cents.
+            DB.Query("insert into RX_Process (RxPrintID, PatientID, DrugID, InsurancePlanID, Fill_Date, Total, RxTotal, Copay, ApprovedByIns, RxStatus, status) values (103, 1, 1, 1, @p0, 50.20, 50.20, 50.20, 0, 1, 1)", day);
 
             using (DrateFen.POS.POSReports.NursingHomeReport form = new DrateFen.POS.POSReports.NursingHomeReport())
             {

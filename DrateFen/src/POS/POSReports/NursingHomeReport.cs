@@ -135,8 +135,9 @@ namespace DrateFen.POS.POSReports
             foreach (DataRow dr in dtsorted.Rows)
             {
                 // Each NursingID is handled only once, the first time it appears in name order.
-                // Its ID and a trailing comma are appended to the running list.
-                if (!nursingHomeName.Contains(dr["NursingID"].ToString()))
+                // Its ID and a trailing comma are appended to the running list, which is searched
+                // for the whole ID between commas, so ID 1 is not taken for part of 12.
+                if (!("," + nursingHomeName).Contains("," + dr["NursingID"].ToString() + ","))
                 {
                     nursingHomeName = nursingHomeName + dr["NursingID"].ToString() + ",";
                     System.Data.DataRow[] foundRows;
@@ -241,7 +242,7 @@ namespace DrateFen.POS.POSReports
         {
             // The limit is read once into @amt for the selected home. Every row is compared with
             // it and it is returned as CopayAmt, so all rows show the same limit.
-            getGridData(@"Declare @amt decimal; Select top 1 @amt = convert(money,isnull(HighCopayTrackLimit,'0')) from RX_NursingHome where Recordid =" + cmbNursingList.SelectedValue + "; SELECT NULL as 'SNO',  NH.Nursing_HomeName,NH.Phone,   rxP.PatientName, rxP.RxPrintID, rxP.NursingID, rxP.Drug_Name,rxP.Fill_Date,  rxP.[Plan], CASE WHEN (isnull(rxP.InsurancePlanID, 0) = 0)  THEN rxP.Total ELSE rxP.copay END AS 'PayAmt', CASE WHEN (isnull(rxP.PlanId, 0) = 0) THEN '0' ELSE rxP.ApprovedByIns END AS 'InsPaid',  CASE WHEN (isnull(rxP.InsurancePlanID, 0) = 0) THEN rxP.Total ELSE rxP.rxTotal END AS 'Total',@amt AS 'CopayAmt' FROM         dbo.rxv_Process AS rxP INNER JOIN dbo.RX_NursingHome AS NH ON rxP.NursingID = NH.RecordID where rxP.RxStatus in (1,3,5,8,9,10) and rxp.status=1 and (rxP.Total>=@amt or rxP.copay >=@amt) and rxP.NursingId =" + cmbNursingList.SelectedValue + " and (cast( fill_Date as datetime) between '" + dtpFrom.Value.ToString("MM/dd/yyyy").Trim() + "' and '" + dtpTo.Value.ToString("MM/dd/yyyy").Trim() + "' ) order by rxP.fill_date Desc ");
+            getGridData(@"Declare @amt money; Select top 1 @amt = convert(money,isnull(HighCopayTrackLimit,'0')) from RX_NursingHome where Recordid =" + cmbNursingList.SelectedValue + "; SELECT NULL as 'SNO',  NH.Nursing_HomeName,NH.Phone,   rxP.PatientName, rxP.RxPrintID, rxP.NursingID, rxP.Drug_Name,rxP.Fill_Date,  rxP.[Plan], CASE WHEN (isnull(rxP.InsurancePlanID, 0) = 0)  THEN rxP.Total ELSE rxP.copay END AS 'PayAmt', CASE WHEN (isnull(rxP.PlanId, 0) = 0) THEN '0' ELSE rxP.ApprovedByIns END AS 'InsPaid',  CASE WHEN (isnull(rxP.InsurancePlanID, 0) = 0) THEN rxP.Total ELSE rxP.rxTotal END AS 'Total',@amt AS 'CopayAmt' FROM         dbo.rxv_Process AS rxP INNER JOIN dbo.RX_NursingHome AS NH ON rxP.NursingID = NH.RecordID where rxP.RxStatus in (1,3,5,8,9,10) and rxp.status=1 and (rxP.Total>=@amt or rxP.copay >=@amt) and rxP.NursingId =" + cmbNursingList.SelectedValue + " and (cast( fill_Date as datetime) between '" + dtpFrom.Value.ToString("MM/dd/yyyy").Trim() + "' and '" + dtpTo.Value.ToString("MM/dd/yyyy").Trim() + "' ) order by rxP.fill_date Desc ");
             
         }
 
@@ -314,9 +315,10 @@ namespace DrateFen.POS.POSReports
         string PrinterName = "";
         public void getOneDayReport(object sender, EventArgs e)
         {
-            // Covers only the day before the server's current date. The grouped table is built and
-            // then printed directly, without rebinding the grid.
-            string str1 = "SELECT NULL as 'SNO',  NH.Nursing_HomeName, NH.Phone,  rxP.PatientName, rxP.RxPrintID, rxP.NursingID, rxP.Drug_Name,rxP.Fill_Date  ,rxP.[Plan], CASE WHEN (isnull(rxP.InsurancePlanID, 0) = 0)  THEN rxP.Total ELSE rxP.copay END AS 'PayAmt', CASE WHEN (isnull(rxP.PlanId, 0) = 0) THEN '0' ELSE rxP.ApprovedByIns END AS 'InsPaid',  CASE WHEN (isnull(rxP.InsurancePlanID, 0) = 0) THEN rxP.Total ELSE rxP.rxTotal END AS 'Total',(select convert(money,isnull(HighCopayTrackLimit,'0')) from RX_NursingHome where Recordid = NH.RecordID) as 'CopayAmt'  FROM         dbo.rxv_Process AS rxP INNER JOIN  dbo.RX_NursingHome AS NH ON rxP.NursingID = NH.RecordID  where rxP.RxStatus in (1,3,5,8,9,10) and (cast( fill_Date as datetime)='";
+            // Covers only the day before the server's current date, for the homes that have a copay
+            // limit, as the list on load does. The grouped table is built and then printed
+            // directly, without rebinding the grid.
+            string str1 = "SELECT NULL as 'SNO',  NH.Nursing_HomeName, NH.Phone,  rxP.PatientName, rxP.RxPrintID, rxP.NursingID, rxP.Drug_Name,rxP.Fill_Date  ,rxP.[Plan], CASE WHEN (isnull(rxP.InsurancePlanID, 0) = 0)  THEN rxP.Total ELSE rxP.copay END AS 'PayAmt', CASE WHEN (isnull(rxP.PlanId, 0) = 0) THEN '0' ELSE rxP.ApprovedByIns END AS 'InsPaid',  CASE WHEN (isnull(rxP.InsurancePlanID, 0) = 0) THEN rxP.Total ELSE rxP.rxTotal END AS 'Total',(select convert(money,isnull(HighCopayTrackLimit,'0')) from RX_NursingHome where Recordid = NH.RecordID) as 'CopayAmt'  FROM         dbo.rxv_Process AS rxP INNER JOIN  dbo.RX_NursingHome AS NH ON rxP.NursingID = NH.RecordID  where rxP.RxStatus in (1,3,5,8,9,10) and nh.recordID in (select recordID from RX_NursingHome  where  convert(money,isnull(HighCopayTrackLimit,0))>0 ) and (cast( fill_Date as datetime)='";
             DateTime date = ClsDate.ServerDateTime();
             date = date.AddDays(-1);
             getFinalTable(BLL.DB.GetData(str1 + date.ToString("MM/dd/yyyy").Trim() + "') and rxp.status=1  and (rxP.Total>=(select convert(money,isnull(HighCopayTrackLimit,'0')) from RX_NursingHome where Recordid = NH.RecordID)  or rxP.copay >=(select convert(money,isnull(HighCopayTrackLimit,'0')) from RX_NursingHome where Recordid = NH.RecordID)) order by rxP.fill_date Desc  "));

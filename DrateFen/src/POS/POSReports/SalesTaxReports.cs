@@ -1136,9 +1136,9 @@ namespace DrateFen.POS.POSReports
                             }
 
                         }
-                        // Gross sale puts the discount back and takes the tax off the summed
-                        // Price. Price 10.00, Discount 1.00 and Tax 0.70 give 10.30.
-                        TaxGrossSale = TaxAmountCollected + TaxDiscount - TaxCollected;
+                        // Gross sale puts the discount back on the summed Price, which is
+                        // already without tax. Price 10.00, Discount 1.00 and Tax 0.70 give 11.00.
+                        TaxGrossSale = TaxAmountCollected + TaxDiscount;
                         TaxCount = dtSaleTax.Rows.Count;
 
 
