@@ -328,6 +328,9 @@ namespace DrateFen
                         if (Validation.v.MsgBoxWarningYesNo("Do You Want To Cancel This Transaction ?") == System.Windows.Forms.DialogResult.Yes)
                         {
                             DataTable dt = DB.GetData("select * from  pos_payment where posid=" + BillNumber + "");
+                            // A card payment that can't be voided keeps the bill, and the screen,
+                            // open.
+                            bool voidFailed = false;
                             foreach (DataRow row in dt.Rows)
                             {
                                 try
@@ -348,32 +351,37 @@ namespace DrateFen
                                     {
                                         DB.GetData("delete from  pos_payment where recordid=" + row["recordid"].ToString() + "");
                                     }
+                                    else if (row["PaymentType"].ToString().ToUpper() == "CHARGEACC")
+                                    {
+                                        // The account's debits that this bill booked go with it.
+                                        DB.Query("delete from RX_ChargeAccTransaction where BillNo=@p0 and Remark='From POS' and isnull(IsReturned,0)=0;delete from pos_payment where recordid=@p1", BillNumber, row["recordid"].ToString());
+                                    }
                                     else if (row["PaymentType"].ToString().ToUpper() == "CC")
                                     {
                                         if (GlobalVariables.PaymentGatway == "1")
-                                            VoidTransactionIngenico(BillNumber, row["TroutD"].ToString());
+                                            voidFailed |= VoidTransactionIngenico(BillNumber, row["TroutD"].ToString()) != "VOIDED";
                                         else if (GlobalVariables.PaymentGatway == "2")
-                                            VoidTransactionPax(BillNumber, row["TroutD"].ToString());
+                                            voidFailed |= VoidTransactionPax(BillNumber, row["TroutD"].ToString()) != "VOIDED";
                                         else
-                                            VoidTransactionPCCharge(BillNumber, row["TroutD"].ToString(), false);
+                                            voidFailed |= VoidTransactionPCCharge(BillNumber, row["TroutD"].ToString(), false) != "VOIDED";
                                     }
                                     else if (row["PaymentType"].ToString().ToUpper() == "FSA/HRA")
                                     {
                                         if (GlobalVariables.PaymentGatway == "1")
-                                            VoidTransactionIngenico(BillNumber, row["TroutD"].ToString());
+                                            voidFailed |= VoidTransactionIngenico(BillNumber, row["TroutD"].ToString()) != "VOIDED";
                                         else if (GlobalVariables.PaymentGatway == "2")
-                                            VoidTransactionPax(BillNumber, row["TroutD"].ToString());
+                                            voidFailed |= VoidTransactionPax(BillNumber, row["TroutD"].ToString()) != "VOIDED";
                                         else
-                                            VoidTransactionPCCharge(BillNumber, row["TroutD"].ToString(), false);
+                                            voidFailed |= VoidTransactionPCCharge(BillNumber, row["TroutD"].ToString(), false) != "VOIDED";
                                     }
                                     else if (row["PaymentType"].ToString().ToUpper() == "DebitCard".ToUpper())
                                     {
                                         if (GlobalVariables.PaymentGatway == "1")
-                                            VoidDebitCardTransactionIngenico(BillNumber, row["TroutD"].ToString());
+                                            voidFailed |= VoidDebitCardTransactionIngenico(BillNumber, row["TroutD"].ToString()) != "VOIDED";
                                         else if (GlobalVariables.PaymentGatway == "2")
-                                            VoidDebitCardTransactionPax(BillNumber, row["TroutD"].ToString());
+                                            voidFailed |= VoidDebitCardTransactionPax(BillNumber, row["TroutD"].ToString()) != "VOIDED";
                                         else
-                                            VoidTransactionPCCharge(BillNumber, row["TroutD"].ToString(), true);
+                                            voidFailed |= VoidTransactionPCCharge(BillNumber, row["TroutD"].ToString(), true) != "VOIDED";
                                     }
                                 }
                                 catch
@@ -381,7 +389,10 @@ namespace DrateFen
 
                                 }
                             }
-                            DB.GetData("delete from  POS_CashLedger where billno=" + BillNumber + ";delete from  pos_pos where recordid=" + BillNumber + ";delete from  pos_posdetail where posid=" + BillNumber + "");
+                            if (voidFailed)
+                                e.Cancel = true;
+                            else
+                                DB.GetData("delete from  POS_CashLedger where billno=" + BillNumber + ";delete from  pos_pos where recordid=" + BillNumber + ";delete from  pos_posdetail where posid=" + BillNumber + "");
                         }
                         else
                         {

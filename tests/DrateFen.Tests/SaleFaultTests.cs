@@ -149,18 +149,24 @@ namespace DrateFen.Tests
             }
         }
 
-        // A bill of 20.00 on the payment screen.
-        private static POS_Payment Payment()
+        // A bill of 20.00 on the payment screen, of the patient billing given.
+        private static POS_Payment Payment(string billing = "0")
         {
             POSParent bill = new POSParent { SubTotal = 20m, AmountToCollect = 20m, CreatedBy = 1, ModifiedBy = 1 };
             bill.PosChilds = new[] { new POSChild { RxID = "OTC1", OTCRecordID = "0", Description = "SHAMPOO", Qty = 1, UnitPrice = 20m, TotalAmount = 20m, CreatedBy = 1, ModifiedBy = 1 } };
             POS_Payment form = new POS_Payment();
             form.obj_Parent = bill;
+            form.CurrentBillingID = billing;
             form.Show();
-            DataGridView tenders = Field<DataGridView>(form, "dgvDisplayPrint1");
-            int card = tenders.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["type"].Value.ToString() == "Credit Card").Index;
-            Call(form, "dgvRecords_CellClick", tenders, new DataGridViewCellEventArgs(0, card));
+            Tender(form, "Credit Card");
             return form;
+        }
+
+        private static void Tender(POS_Payment form, string type)
+        {
+            DataGridView tenders = Field<DataGridView>(form, "dgvDisplayPrint1");
+            int row = tenders.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["type"].Value.ToString() == type).Index;
+            Call(form, "dgvRecords_CellClick", tenders, new DataGridViewCellEventArgs(0, row));
         }
 
         [Fact]
@@ -202,7 +208,9 @@ namespace DrateFen.Tests
             GlobalVariables.PaymentGatway = "0";
             DB.Query("insert into PCChargeUser (CreditCardProcessorID, CCMerchantAccountNo, PcChargeVersion, UserName, IP, IsFileTransfer, EnableSSL, PathToPCcharge, TimeOutAuth) values (1, @p0, '5.9', 'U1', 'false', 1, 0, @p1, '30')", Guid.NewGuid().ToString("N").Substring(0, 10), Path.GetTempPath());
             DB.Query("update RX_User set PCChargeUserID = 1");
-            POS_Payment form = Payment();
+            DB.Query("insert into RX_Patient(LName,FName,PName,ChargeAccount,status) values('DOE','JANE','DOE, JANE',1,1)");
+            DB.Query("insert into RX_Billing(PatientID,BillingType,Name,Status) values(1,'Individual','DOE, JANE',1)");
+            POS_Payment form = Payment("1");
             // Cancel this transaction? Yes.
             using (new ClosingPopups(form, f =>
             {
@@ -211,6 +219,11 @@ namespace DrateFen.Tests
                 return true;
             }))
             {
+                Tender(form, "ChargeAccount");
+                Field<TextBox>(form, "txtChargeAccAmt").Text = "5.00";
+                Field<Button>(form, "btnchargeAccOK").PerformClick();
+                Assert.Equal(1, DB.Query("select * from RX_ChargeAccTransaction").Rows.Count);
+                Tender(form, "Credit Card");
                 form.txtCard.Text = "4111111111111111";
                 form.txtExpDate.Text = "1230";
                 form.txtCCAmt.Text = "5.00";
@@ -222,6 +235,28 @@ namespace DrateFen.Tests
             Assert.True(Convert.ToBoolean(pay.Rows[0]["Isvoid"]));
             string ledger = Path.Combine(Path.GetDirectoryName(typeof(POS_Payment).Assembly.Location), "PCCharge-transactions.txt");
             Assert.Contains(File.ReadAllLines(ledger), l => l.StartsWith(pay.Rows[0]["TroutD"] + "\t") && l.Contains("\tVOIDED\t"));
+            // The account is no longer charged for the cancelled bill.
+            Assert.Equal(0, DB.Query("select * from RX_ChargeAccTransaction").Rows.Count);
+
+            // A card sale the server will not void keeps the bill and its screen.
+            form = Payment();
+            using (new ClosingPopups(form, f =>
+            {
+                if (!(f is BelmeRixYesNoPopup)) return false;
+                ((BelmeRixYesNoPopup)f).btnYes.PerformClick();
+                return true;
+            }))
+            {
+                form.txtCard.Text = "4111111111111111";
+                form.txtExpDate.Text = "1230";
+                form.txtCCAmt.Text = "5.00";
+                Field<Button>(form, "btnCCOk").PerformClick();
+                DB.Query("update pos_payment set TroutD = @p0 where POSID = @p1", pay.Rows[0]["TroutD"], form.BillNumber);
+                form.Close();
+                Assert.True(form.Visible);
+                form.Hide();
+            }
+            Assert.Equal(1, DB.Query("select * from pos_pos where RecordID = @p0", form.BillNumber).Rows.Count);
         }
 
         [Fact]
