@@ -155,7 +155,6 @@ namespace DrateFen {
 			BackColor = Color.Black;
 			BackgroundImage = Resources.defaultpopuppos;
 			BackgroundImageLayout = ImageLayout.Center;
-			CancelButton = btnOk;
 			ClientSize = new Size(700, 467);
 			ControlBox = false;
 			Controls.Add(label1);

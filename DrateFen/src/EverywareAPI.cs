@@ -876,7 +876,7 @@ namespace DrateFen
                 string isSuccess = "0";
                 string apikey = dt.Rows[0]["APIKey"].ToString().Trim();
                 string username = dt.Rows[0]["UserName"].ToString().Trim();
-                string url = "https://rest.everyware.com/api/Default/CreatePayment";
+                string url = "https://rest.everyware.com/api/Default/CreateRefund";
 
                 if (username == "")
                 {

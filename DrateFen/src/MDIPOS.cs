@@ -566,11 +566,11 @@ namespace DrateFen
                             if (Validation.v.MsgBoxWarningYesNo("It will take a minute or two, would you like to proceed for the one time download.. ? ") == DialogResult.Yes)
                             {
                                 if (Directory.Exists("C:\\BelmeRix\\BelmerixQuickSupport\\"))
-                                    client.DownloadFile("http://remote-support.example/masterdrugdb/BelmerixQuickSupport/TeamViewer.exe", "C:\\BelmeRix\\BelmerixQuickSupport\\TeamViewer.exe");
+                                    client.DownloadFile("https://remote-support.example/masterdrugdb/BelmerixQuickSupport/TeamViewer.exe", "C:\\BelmeRix\\BelmerixQuickSupport\\TeamViewer.exe");
                                 else
                                 {
                                     Directory.CreateDirectory("C:\\BelmeRix\\BelmerixQuickSupport\\");
-                                    client.DownloadFile("http://remote-support.example//masterdrugdb//BelmerixQuickSupport//TeamViewer.exe", "C:\\BelmeRix\\BelmerixQuickSupport\\TeamViewer.exe");
+                                    client.DownloadFile("https://remote-support.example//masterdrugdb//BelmerixQuickSupport//TeamViewer.exe", "C:\\BelmeRix\\BelmerixQuickSupport\\TeamViewer.exe");
                                 }
                             }
                         }

@@ -884,8 +884,8 @@ namespace DrateFen
                     int printTo = 0;
                     // The printer dialog appears only until a printer is confirmed. Later prints
                     // from this form reuse PrinterName and the settings held on printDocument1
-                    // without asking. Cancelling leaves PrinterName empty, so the dialog shows
-                    // again next time.
+                    // without asking. Cancelling prints nothing and leaves PrinterName empty, so
+                    // the dialog shows again next time.
                     if (PrinterName == "")
                     {
                         DialogResult result = printDialog1.ShowDialog();
@@ -893,6 +893,7 @@ namespace DrateFen
                         {
                             PrinterName = printDocument1.PrinterSettings.PrinterName;
                         }
+                        else return;
                     }
                     try
                     {
