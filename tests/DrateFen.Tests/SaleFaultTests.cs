@@ -210,24 +210,30 @@ namespace DrateFen.Tests
             DB.Query("update RX_User set PCChargeUserID = 1");
             DB.Query("insert into RX_Patient(LName,FName,PName,ChargeAccount,status) values('DOE','JANE','DOE, JANE',1,1)");
             DB.Query("insert into RX_Billing(PatientID,BillingType,Name,Status) values(1,'Individual','DOE, JANE',1)");
-            POS_Payment form = Payment("1");
             // Cancel this transaction? Yes.
-            using (new ClosingPopups(form, f =>
+            Func<Form, bool> yes = f =>
             {
                 if (!(f is BelmeRixYesNoPopup)) return false;
                 ((BelmeRixYesNoPopup)f).btnYes.PerformClick();
                 return true;
-            }))
+            };
+            // 5.00 of the bill by card.
+            void CardSale(POS_Payment payment)
+            {
+                payment.txtCard.Text = "4111111111111111";
+                payment.txtExpDate.Text = "1230";
+                payment.txtCCAmt.Text = "5.00";
+                Field<Button>(payment, "btnCCOk").PerformClick();
+            }
+            POS_Payment form = Payment("1");
+            using (new ClosingPopups(form, yes))
             {
                 Tender(form, "ChargeAccount");
                 Field<TextBox>(form, "txtChargeAccAmt").Text = "5.00";
                 Field<Button>(form, "btnchargeAccOK").PerformClick();
                 Assert.Equal(1, DB.Query("select * from RX_ChargeAccTransaction").Rows.Count);
                 Tender(form, "Credit Card");
-                form.txtCard.Text = "4111111111111111";
-                form.txtExpDate.Text = "1230";
-                form.txtCCAmt.Text = "5.00";
-                Field<Button>(form, "btnCCOk").PerformClick();
+                CardSale(form);
                 form.Close();
             }
             DataTable pay = DB.Query("select PaymentType, Isvoid, TroutD from pos_payment order by RecordID");
@@ -240,17 +246,9 @@ namespace DrateFen.Tests
 
             // A card sale the server will not void keeps the bill and its screen.
             form = Payment();
-            using (new ClosingPopups(form, f =>
+            using (new ClosingPopups(form, yes))
             {
-                if (!(f is BelmeRixYesNoPopup)) return false;
-                ((BelmeRixYesNoPopup)f).btnYes.PerformClick();
-                return true;
-            }))
-            {
-                form.txtCard.Text = "4111111111111111";
-                form.txtExpDate.Text = "1230";
-                form.txtCCAmt.Text = "5.00";
-                Field<Button>(form, "btnCCOk").PerformClick();
+                CardSale(form);
                 DB.Query("update pos_payment set TroutD = @p0 where POSID = @p1", pay.Rows[0]["TroutD"], form.BillNumber);
                 form.Close();
                 Assert.True(form.Visible);
